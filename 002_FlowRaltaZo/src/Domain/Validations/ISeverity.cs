@@ -1,0 +1,11 @@
+namespace Flow.RaltaZo.Domain.Validations
+{
+    /// <summary>
+    /// Level of a validation message, such as error, warning or info.
+    /// </summary>
+    public interface ISeverity
+    {
+        SeverityKey Key { get; }
+        string Name { get; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Flow.RaltaZo.Persistence.Payments
+{
+    /// <summary>
+    /// Response from the MoveToHistoryWithEndAndPriceAndDelete method
+    /// </summary>
+    public class ParkingSessionRepositoryMoveToHistoryWithEndAndPriceAndDeleteResponse
+    {
+    }
+}

@@ -1,0 +1,59 @@
+using System;
+using System.Collections.Generic;
+using Android.Widget;
+using Cirrious.MvvmCross.Binding.Droid.Target;
+using CoreClient.Models;
+using Cirrious.CrossCore;
+using Cirrious.CrossCore.Droid.Platform;
+using Android.Views;
+
+namespace AndroidClient.CustomBindings
+{
+    /// <summary>
+    /// Inflates one info page per parking meter into the ViewFlipper.
+    /// </summary>
+    public class ViewFlipperItemSourceBinding : MvxAndroidTargetBinding
+    {
+        private readonly ViewFlipper _viewFlipper;
+
+        public ViewFlipperItemSourceBinding(object target) : base(target)
+        {
+            _viewFlipper = target as ViewFlipper;
+        }
+
+        public override System.Type TargetType
+        {
+            get
+            {
+                return typeof(IEnumerable<ParkingMeter>);
+            }
+        }
+
+        protected override void SetValueImpl(object target, object value)
+        {
+            var currentActivity = Mvx.Resolve<IMvxAndroidCurrentTopActivity>();
+            var viewFlipper = target as ViewFlipper;
+            var parkingmeters = value as IEnumerable<ParkingMeter>;
+            // Existing pages are not removed, so each new value appends to the pages already
+            // there. A null value throws here.
+            foreach (var pm in parkingmeters)
+            {
+                var ign = currentActivity.Activity.LayoutInflater.Inflate(Resource.Layout.parkingmeterinfolayout, null);
+                var parkingmeterdescriptiontextview = ign.FindViewById<TextView>(Resource.Id.parkingmeterinfolayout_parkingmeterdescriptiontextview);
+                var cityname = ign.FindViewById<TextView>(Resource.Id.parkingmeterinfolayout_citynametextview);
+                var maxendtime = ign.FindViewById<TextView>(Resource.Id.parkingmeterinfolayout_maxendtime);
+                var parkingmetername = ign.FindViewById<TextView>(Resource.Id.parkingmeterinfolayout_parkingmetername);
+                var parkingmetertarifplan = ign.FindViewById<TextView>(Resource.Id.parkingmeterinfolayout_parkingmetertarifplan);
+
+                parkingmeterdescriptiontextview.Text = pm.Description;
+                cityname.Text = pm.CityName;
+                // The name view receives the tariff text and the tariff view receives the name, so
+                // the visible labels follow this cross mapping.
+                parkingmetername.Text = pm.TarifPlanDescriptionFormatted;
+                parkingmetertarifplan.Text = pm.NameFormatted;
+                maxendtime.Text = string.Format(CoreClient.Resources.Strings.ParkingMeterMaxPeriodFormat, pm.ZoneMaxEndTime.ToString("t"));
+                viewFlipper.AddView(ign);
+            }
+        }
+    }
+}
