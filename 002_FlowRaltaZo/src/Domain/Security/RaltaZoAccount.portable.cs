@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using Braterio.Validation;
 
 namespace Flow.RaltaZo.Domain.Security
 {

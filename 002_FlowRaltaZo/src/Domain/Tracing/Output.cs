@@ -4,7 +4,6 @@ namespace Flow.RaltaZo.Domain.Tracing
     using System.ComponentModel;
     using System.Runtime.CompilerServices;
     using System.Runtime.Serialization;
-    using Foundation;
 
     /// <summary>
     /// IsReference keeps object identity. An instance reachable twice, such as a shared Trace, is

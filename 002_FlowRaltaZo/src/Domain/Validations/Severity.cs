@@ -4,7 +4,6 @@ namespace Flow.RaltaZo.Domain.Validations
     using System.ComponentModel;
     using System.Runtime.CompilerServices;
     using System.Runtime.Serialization;
-    using Foundation;
 
     /// <summary>
     /// IsReference keeps a shared Severity as one object through serialization, so messages

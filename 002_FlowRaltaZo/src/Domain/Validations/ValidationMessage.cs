@@ -4,7 +4,6 @@ namespace Flow.RaltaZo.Domain.Validations
     using System.ComponentModel;
     using System.Runtime.CompilerServices;
     using System.Runtime.Serialization;
-    using Foundation;
 
     /// <summary>
     /// A message tied to a named element, with text and a severity. ValidationResult decides
@@ -43,12 +42,12 @@ namespace Flow.RaltaZo.Domain.Validations
             _message = message;
         }
 
-        public ValidationMessage(ValidationMessageKey key, string element, string message, Severity severity)
+        public ValidationMessage(ValidationMessageKey key, string element, string message, ISeverity severity)
         {
             _key = key;
             _element = element;
             _message = message;
-            _severity = severity;
+            _severity = (Severity)severity;
         }
 
         public ValidationMessageKey Key { get { return _key; } }

@@ -7,7 +7,6 @@ namespace Flow.RaltaZo.Domain.Validations
     using System.Linq;
     using System.Runtime.CompilerServices;
     using System.Runtime.Serialization;
-    using Foundation;
 
     /// <summary>
     /// Collects messages for one named check. IsSuccess is false as soon as any message carries the

@@ -717,10 +717,10 @@ namespace Flow.RaltaZo.Logic.Payments
                         // to this run's traces.
                         var resultCode = creditCardLogicFactory.Instance.Debit(
                             new CreditCardLogicDebitRequest(amount*100, parkingSessions.Key, invoiceReference.ToString(), request.CurrentTime, traceId)).ResultCode;
-                        // Every result other than Successful, failures included, marks the
+                        // Every result other than Success, failures included, marks the
                         // sessions as Charged instead of Payed.
                         var parkingSessionStateId =
-                            resultCode == PayboxResultCode.Successful
+                            resultCode == PayboxResultCode.Success
                                 ? ParkingSessionStates.Payed.Key.ParkingSessionStateId
                                 : ParkingSessionStates.Charged.Key.ParkingSessionStateId;
                         // Every session in the group gets the same invoice reference and invoice

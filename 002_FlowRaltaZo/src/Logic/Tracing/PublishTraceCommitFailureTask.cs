@@ -7,7 +7,6 @@ using Flow.RaltaZo.Domain.Tracing;
 using Flow.RaltaZo.Logic.Mail;
 using Braterio.Framework.Construction;
 using Braterio.Framework.Threading;
-using Braterio.Framework.Utilities;
 
 namespace Flow.RaltaZo.Logic.Tracing
 {

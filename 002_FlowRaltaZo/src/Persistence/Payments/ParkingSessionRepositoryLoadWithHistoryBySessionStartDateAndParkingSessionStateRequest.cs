@@ -1,4 +1,5 @@
 using System;
+using Flow.RaltaZo.Domain.Payments;
 
 namespace Flow.RaltaZo.Persistence.Payments
 {

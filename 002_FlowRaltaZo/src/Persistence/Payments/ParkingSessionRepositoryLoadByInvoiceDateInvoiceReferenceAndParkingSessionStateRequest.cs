@@ -1,0 +1,9 @@
+namespace Flow.RaltaZo.Persistence.Payments
+{
+    /// <summary>
+    /// Request for the command class to load the parking sessions by invoice date, invoice reference and parking session state
+    /// </summary>
+    public class ParkingSessionRepositoryLoadByInvoiceDateInvoiceReferenceAndParkingSessionStateRequest
+    {
+    }
+}
