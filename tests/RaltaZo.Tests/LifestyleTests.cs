@@ -3,6 +3,7 @@ using Xunit;
 
 namespace RaltaZo.Tests
 {
+    [Collection("Lifestyles")]
     public class LifestyleTests
     {
         private class Thing { }

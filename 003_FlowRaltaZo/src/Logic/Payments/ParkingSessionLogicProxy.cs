@@ -47,5 +47,53 @@ namespace Flow.RaltaZo.Logic.Payments
             // session reaches the app as nulls.
             return new ParkingSessionLogicCheckCurrentResponse(response.LicensePlate, response.StartTime, response.CurrentTime, response.CurrentPrice, response.Meter, response.ParkingSessionState);
         }
+
+        protected override ParkingSessionLogicServiceEndExpiredSessionsRequest Convert(ParkingSessionLogicEndExpiredSessionsRequest request)
+        {
+            // The service request carries only the user token; CurrentTime is not sent.
+            return new ParkingSessionLogicServiceEndExpiredSessionsRequest();
+        }
+
+        protected override ParkingSessionLogicEndExpiredSessionsResponse Convert(ParkingSessionLogicServiceEndExpiredSessionsResponse response)
+        {
+            return new ParkingSessionLogicEndExpiredSessionsResponse();
+        }
+
+        protected override ParkingSessionLogicServicePayClosedParkingSessionsRequest Convert(ParkingSessionLogicPayClosedParkingSessionsRequest request)
+        {
+            // The service request carries only the user token; CurrentTime is not sent.
+            return new ParkingSessionLogicServicePayClosedParkingSessionsRequest();
+        }
+
+        protected override ParkingSessionLogicPayClosedParkingSessionsResponse Convert(ParkingSessionLogicServicePayClosedParkingSessionsResponse response)
+        {
+            return new ParkingSessionLogicPayClosedParkingSessionsResponse();
+        }
+
+        protected override ParkingSessionLogicServiceStartByParkingMeterNameAndPlateNumberRequest Convert(ParkingSessionLogicStartByParkingMeterNameAndPlateNumberRequest request)
+        {
+            // The service request carries only the user token; the meter name, plate number,
+            // mobile number and customer are not sent.
+            return new ParkingSessionLogicServiceStartByParkingMeterNameAndPlateNumberRequest();
+        }
+
+        protected override ParkingSessionLogicStartByParkingMeterNameAndPlateNumberResponse Convert(ParkingSessionLogicServiceStartByParkingMeterNameAndPlateNumberResponse response)
+        {
+            // The service reply has no body members, so no ValidationResult comes back.
+            return new ParkingSessionLogicStartByParkingMeterNameAndPlateNumberResponse(null);
+        }
+
+        protected override ParkingSessionLogicServiceStopByCustomerRequest Convert(ParkingSessionLogicStopByCustomerRequest request)
+        {
+            // The service request carries only the user token; the customer and mobile number
+            // are not sent.
+            return new ParkingSessionLogicServiceStopByCustomerRequest();
+        }
+
+        protected override ParkingSessionLogicStopByCustomerResponse Convert(ParkingSessionLogicServiceStopByCustomerResponse response)
+        {
+            // The service reply has no body members, so no ValidationResult comes back.
+            return new ParkingSessionLogicStopByCustomerResponse(null);
+        }
     }
 }

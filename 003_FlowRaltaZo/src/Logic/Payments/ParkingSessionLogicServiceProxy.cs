@@ -1,6 +1,5 @@
 namespace Flow.RaltaZo.Logic.Payments
 {
-    using Braterio.Framework.Core;
     using System;
     using System.ServiceModel;
     using System.ServiceModel.Channels;

@@ -88,5 +88,78 @@ namespace Flow.RaltaZo.Logic.Security
         {
             return new AuthenticationLogicForgotPasswordResponse(response.ValidationResult);
         }
+
+        protected override AuthenticationLogicServiceConfirmRegistrationRequest Convert(AuthenticationLogicConfirmRegistrationRequest request)
+        {
+            return new AuthenticationLogicServiceConfirmRegistrationRequest();
+        }
+
+        protected override AuthenticationLogicConfirmRegistrationResponse Convert(AuthenticationLogicServiceConfirmRegistrationResponse response)
+        {
+            return new AuthenticationLogicConfirmRegistrationResponse();
+        }
+
+        protected override AuthenticationLogicServiceRegisterMobileRequest Convert(AuthenticationLogicRegisterMobileRequest request)
+        {
+            return new AuthenticationLogicServiceRegisterMobileRequest();
+        }
+
+        protected override AuthenticationLogicRegisterMobileResponse Convert(AuthenticationLogicServiceRegisterMobileResponse response)
+        {
+            return new AuthenticationLogicRegisterMobileResponse();
+        }
+
+        protected override AuthenticationLogicServiceResentMobileVerificationCodeRequest Convert(AuthenticationLogicResentMobileVerificationCodeRequest request)
+        {
+            return new AuthenticationLogicServiceResentMobileVerificationCodeRequest();
+        }
+
+        protected override AuthenticationLogicResentMobileVerificationCodeResponse Convert(AuthenticationLogicServiceResentMobileVerificationCodeResponse response)
+        {
+            return new AuthenticationLogicResentMobileVerificationCodeResponse();
+        }
+
+        protected override AuthenticationLogicServiceCompleteSignupRequest Convert(AuthenticationLogicCompleteSignupRequest request)
+        {
+            return new AuthenticationLogicServiceCompleteSignupRequest();
+        }
+
+        protected override AuthenticationLogicCompleteSignupResponse Convert(AuthenticationLogicServiceCompleteSignupResponse response)
+        {
+            return new AuthenticationLogicCompleteSignupResponse();
+        }
+
+        protected override AuthenticationLogicServiceChangePasswordAfterResetRequest Convert(AuthenticationLogicChangePasswordAfterResetRequest request)
+        {
+            return new AuthenticationLogicServiceChangePasswordAfterResetRequest();
+        }
+
+        protected override AuthenticationLogicChangePasswordAfterResetResponse Convert(AuthenticationLogicServiceChangePasswordAfterResetResponse response)
+        {
+            return new AuthenticationLogicChangePasswordAfterResetResponse();
+        }
+
+        protected override AuthenticationLogicServiceConfirmMobileRequest Convert(AuthenticationLogicConfirmMobileRequest request)
+        {
+            return new AuthenticationLogicServiceConfirmMobileRequest();
+        }
+
+        protected override AuthenticationLogicConfirmMobileResponse Convert(AuthenticationLogicServiceConfirmMobileResponse response)
+        {
+            return new AuthenticationLogicConfirmMobileResponse();
+        }
+
+        protected override AuthenticationLogicServiceUpdateUserAccountRequest Convert(AuthenticationLogicUpdateUserAccountRequest request)
+        {
+            // The service request carries only the user token, so none of the account fields
+            // reach the service.
+            return new AuthenticationLogicServiceUpdateUserAccountRequest();
+        }
+
+        protected override AuthenticationLogicUpdateUserAccountResponse Convert(AuthenticationLogicServiceUpdateUserAccountResponse response)
+        {
+            // The service reply has no body members, so no ValidationResult comes back.
+            return new AuthenticationLogicUpdateUserAccountResponse(null);
+        }
     }
 }

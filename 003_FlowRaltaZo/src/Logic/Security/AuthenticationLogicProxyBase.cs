@@ -2,6 +2,7 @@ using System.ServiceModel;
 using System.Threading.Tasks;
 using Braterio.Framework.Define;
 using Flow.RaltaZo.Domain.Security;
+using Principal = Braterio.Framework.Construction.Lifestyle<string, Flow.RaltaZo.Domain.Security.IPrincipal>;
 
 namespace Flow.RaltaZo.Logic.Security
 {

@@ -4,9 +4,9 @@ namespace Flow.RaltaZo.Persistence.Contacts
     using System.ServiceModel;
 
     /// <summary>
-    /// This class has no MessageContract attribute and no token setter, so UserToken is only ever
-    /// what deserialization puts there.
+    /// The proxy base sets UserToken through SetUserToken when a principal is current.
     /// </summary>
+    [MessageContract]
     public class CultureRepositoryServiceLoadAllCultureInvariantRequest
     {
         [MessageBodyMember(Name = "UserToken", Order = 0)] 
@@ -16,12 +16,17 @@ namespace Flow.RaltaZo.Persistence.Contacts
         {
             get { return _userToken; }
         }
+
+        public void SetUserToken(Guid userToken)
+        {
+            _userToken = userToken;
+        }
     }
 
     /// <summary>
-    /// This has the same shape as the culture-invariant request: there is no way to set the token
-    /// from code.
+    /// This has the same shape as the culture-invariant request.
     /// </summary>
+    [MessageContract]
     public class CultureRepositoryServiceLoadAllRequest
     {
         [MessageBodyMember(Name = "UserToken", Order = 0)] 
@@ -30,6 +35,11 @@ namespace Flow.RaltaZo.Persistence.Contacts
         public Guid? UserToken
         {
             get { return _userToken; }
+        }
+
+        public void SetUserToken(Guid userToken)
+        {
+            _userToken = userToken;
         }
     }
 }

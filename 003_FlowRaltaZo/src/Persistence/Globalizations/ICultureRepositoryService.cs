@@ -1,5 +1,6 @@
 using System;
 using System.ServiceModel;
+using Flow.RaltaZo.Persistence.Contacts;
 
 namespace Flow.RaltaZo.Persistence.Globalizations
 {

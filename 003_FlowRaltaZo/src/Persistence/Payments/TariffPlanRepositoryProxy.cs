@@ -1,6 +1,5 @@
 using System;
 using Flow.RaltaZo.Domain.Payments;
-using Flow.RaltaZo.Wcf.Contracts.Persistence.Payments;
 
 namespace Flow.RaltaZo.Persistence.Payments {
     /// <summary>

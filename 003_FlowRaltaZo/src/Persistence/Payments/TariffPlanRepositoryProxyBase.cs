@@ -2,7 +2,6 @@ using System;
 using System.ServiceModel;
 using System.Threading.Tasks;
 using Flow.RaltaZo.Domain.Payments;
-using Flow.RaltaZo.Wcf.Contracts.Persistence.Payments;
 using Braterio.Framework.Construction;
 
 namespace Flow.RaltaZo.Persistence.Payments {

@@ -2,7 +2,6 @@ using System;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.Threading.Tasks;
-using Flow.RaltaZo.Wcf.Contracts.Persistence.Payments;
 
 namespace Flow.RaltaZo.Persistence.Payments {
     /// <summary>

@@ -46,6 +46,26 @@ namespace Flow.RaltaZo.Persistence.Terminals
         {
             return new ParkingMeterRepositoryLoadByCityResponse(response.ParkingMeters);
         }
+        protected override ParkingMeterRepositoryServiceLoadByIdRequest Convert(ParkingMeterRepositoryLoadByIdRequest request) 
+        {
+            // The service request carries only the token, so the meter key is not sent.
+            return new ParkingMeterRepositoryServiceLoadByIdRequest();
+        }
+        protected override ParkingMeterRepositoryLoadByIdResponse Convert(ParkingMeterRepositoryServiceLoadByIdResponse response) 
+        {
+            // The service response has no body, so the meter is null.
+            return new ParkingMeterRepositoryLoadByIdResponse(null);
+        }
+        protected override ParkingMeterRepositoryServiceLoadByNameRequest Convert(ParkingMeterRepositoryLoadByNameRequest request) 
+        {
+            // The service request carries only the token, so the meter name is not sent.
+            return new ParkingMeterRepositoryServiceLoadByNameRequest();
+        }
+        protected override ParkingMeterRepositoryLoadByNameResponse Convert(ParkingMeterRepositoryServiceLoadByNameResponse response) 
+        {
+            // The service response has no body, so the meter is null.
+            return new ParkingMeterRepositoryLoadByNameResponse(null);
+        }
     }
     /// <summary>
     /// Wire names come from each MessageBodyMember Name, not the field name. Changing Name or Order

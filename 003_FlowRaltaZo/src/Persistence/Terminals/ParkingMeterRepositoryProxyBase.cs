@@ -1,7 +1,6 @@
 using System;
 using System.ServiceModel;
 using System.Threading.Tasks;
-using Flow.RaltaZo.Domain.Persistence;
 using Flow.RaltaZo.Domain.Security;
 using Braterio.Framework.Construction;
 

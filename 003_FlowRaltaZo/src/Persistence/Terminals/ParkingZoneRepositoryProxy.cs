@@ -3,7 +3,7 @@ using System;
 namespace Flow.RaltaZo.Persistence.Terminals
 {
     /// <summary>
-    /// Adds no Convert overrides, so all of its behaviour comes from
+    /// Converts between the LoadById messages; the calls themselves come from
     /// ParkingZoneRepositoryProxyBase.
     /// </summary>
     public class ParkingZoneRepositoryProxy : ParkingZoneRepositoryProxyBase
@@ -11,6 +11,22 @@ namespace Flow.RaltaZo.Persistence.Terminals
         public ParkingZoneRepositoryProxy(IParkingZoneRepositoryService repositoryService)
             : base(repositoryService)
         {
+        }
+
+        /// <summary>
+        /// The service request carries only the token, so the zone and culture keys are not sent.
+        /// </summary>
+        protected override ParkingZoneRepositoryServiceLoadByIdRequest Convert(ParkingZoneRepositoryLoadByIdRequest request)
+        {
+            return new ParkingZoneRepositoryServiceLoadByIdRequest();
+        }
+
+        /// <summary>
+        /// The service response has no body, so the zone is null.
+        /// </summary>
+        protected override ParkingZoneRepositoryLoadByIdResponse Convert(ParkingZoneRepositoryServiceLoadByIdResponse response)
+        {
+            return new ParkingZoneRepositoryLoadByIdResponse(null);
         }
     }
     /// <summary>

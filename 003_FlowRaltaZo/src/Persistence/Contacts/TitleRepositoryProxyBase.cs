@@ -1,0 +1,75 @@
+namespace Flow.RaltaZo.Persistence.Contacts
+{
+    using System.ServiceModel;
+    using System.Threading.Tasks;
+
+    using Braterio.Framework.Construction;
+
+    using Flow.RaltaZo.Domain.Security;
+
+    /// <summary>
+    /// Base for the title proxies. Subclasses map domain requests and responses to service
+    /// messages; this class adds the user token and manages the channel.
+    /// </summary>
+    public abstract class TitleRepositoryProxyBase : ITitleRepository, System.IDisposable
+    {
+        private readonly ITitleRepositoryService _repositoryService;
+
+        protected TitleRepositoryProxyBase(ITitleRepositoryService repositoryService)
+        {
+            _repositoryService = repositoryService;
+        }
+
+        protected abstract TitleRepositoryServiceLoadAllRequest Convert(TitleRepositoryLoadAllRequest request);
+
+        protected abstract TitleRepositoryLoadAllResponse Convert(TitleRepositoryServiceLoadAllResponse response);
+
+        public TitleRepositoryLoadAllResponse LoadAll(TitleRepositoryLoadAllRequest request)
+        {
+            var serviceRequest = Convert(request);
+
+            using (ILifestyled<string, IPrincipal> lifestyle = Lifestyle<string, IPrincipal>.Current())
+            {
+                if (lifestyle.Instance != null)
+                {
+                    serviceRequest.SetUserToken(lifestyle.Instance.Account.UserToken.Value);
+                }
+            }
+
+            return Convert(_repositoryService.LoadAll(serviceRequest));
+        }
+
+        public Task<TitleRepositoryLoadAllResponse> LoadAllAsync(TitleRepositoryLoadAllRequest request)
+        {
+            var serviceRequest = Convert(request);
+
+            using (ILifestyled<string, IPrincipal> lifestyle = Lifestyle<string, IPrincipal>.Current())
+            {
+                if (lifestyle.Instance != null)
+                {
+                    serviceRequest.SetUserToken(lifestyle.Instance.Account.UserToken.Value);
+                }
+            }
+
+            return Task.Factory.FromAsync(_repositoryService.BeginLoadAll, result => Convert(_repositoryService.EndLoadAll(result)), serviceRequest, null);
+        }
+
+        /// <summary>
+        /// The service passed in must also be an ICommunicationObject, or this cast throws
+        /// InvalidCastException.
+        /// </summary>
+        public void Dispose()
+        {
+            var communicationObject = (ICommunicationObject)_repositoryService;
+
+            if (communicationObject.State == CommunicationState.Faulted)
+            {
+                communicationObject.Abort();
+            }
+            else
+            {
+                communicationObject.Close();
+            }
+        }
+    }
+}

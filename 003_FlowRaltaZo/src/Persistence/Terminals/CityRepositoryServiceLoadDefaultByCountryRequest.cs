@@ -1,0 +1,42 @@
+namespace Flow.RaltaZo.Persistence.Terminals
+{
+    using System;
+    using System.ServiceModel;
+
+    /// <summary>
+    /// Carries the user token and the country whose default city is asked for.
+    /// </summary>
+    [MessageContract]
+    public class CityRepositoryServiceLoadDefaultByCountryRequest
+    {
+        [MessageBodyMember(Name = "UserToken", Order = 0)]
+        private Guid? _userToken;
+
+        [MessageBodyMember(Name = "CountryId", Order = 1)]
+        private Guid _countryId;
+
+        public CityRepositoryServiceLoadDefaultByCountryRequest(Guid countryId)
+        {
+            _countryId = countryId;
+        }
+
+        public CityRepositoryServiceLoadDefaultByCountryRequest()
+        {
+        }
+
+        public Guid? UserToken
+        {
+            get { return _userToken; }
+        }
+
+        public Guid CountryId
+        {
+            get { return _countryId; }
+        }
+
+        public void SetUserToken(Guid userToken)
+        {
+            _userToken = userToken;
+        }
+    }
+}
