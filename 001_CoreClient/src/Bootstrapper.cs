@@ -7,7 +7,6 @@ using System.ServiceModel.Channels;
 using Cirrious.CrossCore;
 using Flow.RaltaZo.Domain.Configurations;
 using Flow.RaltaZo.Domain.Contacts;
-using Flow.RaltaZo.Domain.Faults;
 using Flow.RaltaZo.Domain.Globalizations;
 using Flow.RaltaZo.Domain.Payments;
 using Flow.RaltaZo.Domain.Security;
@@ -22,7 +21,6 @@ using Flow.RaltaZo.Persistence.Globalizations;
 using Flow.RaltaZo.Persistence.Payments;
 using Flow.RaltaZo.Persistence.Terminals;
 using Flow.RaltaZo.Persistence.Validations;
-using Flow.RaltaZo.Wcf.Shared.Proxies;
 using Braterio.Framework.Construction;
 using CoreClient.Interfaces;
 
@@ -38,9 +36,10 @@ namespace CoreClient
         /// <summary>
         /// Every endpoint address below is built by appending its path to this value. Static field
         /// initializers run in textual order, so this field has to stay declared above the endpoint
-        /// fields, or they would be built from a null base.
+        /// fields, or they would be built from a null base. The RALTAZO_BASEURL environment variable,
+        /// when set, takes the place of the default.
         /// </summary>
-        private static string Baseurl = "https://www.parking-service.example/";
+        private static string Baseurl = Environment.GetEnvironmentVariable("RALTAZO_BASEURL") ?? "https://www.parking-service.example/";
 
         private static readonly EndpointAddress AppSettingsRepositoryServiceEndpoint = new EndpointAddress(Baseurl + @"/Persistence/Configurations/AppSettingRepositoryService.svc");
         private static readonly EndpointAddress SeverityRepositoryServiceEndpoint = new EndpointAddress(Baseurl + @"/Persistence/Validations/SeverityRepositoryService.svc");

@@ -1,5 +1,4 @@
 using System;
-using CoreClient.Interfaces.Security;
 using Flow.RaltaZo.Domain.Security;
 using Flow.RaltaZo.Domain.Validations;
 

@@ -3,7 +3,6 @@ namespace CoreClient.Interfaces
     #region
 
     using System.Threading.Tasks;
-    using Flow.RaltaZo.Core.Participants;
     using Flow.RaltaZo.Persistence.Configurations;
 
     #endregion
@@ -119,15 +118,6 @@ namespace CoreClient.Interfaces
         MustVerifyAccount,
 
         UserNameOrPasswordIncorrect
-    }
-
-    /// <summary>
-    /// Mobile platforms the client distinguishes; only these two are defined.
-    /// </summary>
-    public enum OSType
-    {
-        iOS,
-        Android
     }
 
     /// <summary>

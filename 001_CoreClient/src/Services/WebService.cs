@@ -9,15 +9,10 @@ using System.Net;
 using System.Net.Http;
 using System.Text;
 using Flow.RaltaZo.Domain.Contacts;
-using Flow.RaltaZo.Domain.Contacts.Validations;
-using Flow.RaltaZo.Domain.Finance;
-using Flow.RaltaZo.Domain.Finance.Validations;
 using Flow.RaltaZo.Domain.Payments;
+using Flow.RaltaZo.Domain.Security;
 using Flow.RaltaZo.Domain.Terminals;
-using Flow.RaltaZo.Domain.Terminals.Validations;
 using Flow.RaltaZo.Domain.Validations;
-using Flow.RaltaZo.Logic.Contacts;
-using Flow.RaltaZo.Logic.Finance;
 using Flow.RaltaZo.Logic.Payments;
 using Flow.RaltaZo.Logic.Security;
 using Flow.RaltaZo.Logic.Terminals;
@@ -25,13 +20,8 @@ using Flow.RaltaZo.Persistence.Configurations;
 using Flow.RaltaZo.Persistence.Contacts;
 using Flow.RaltaZo.Persistence.Payments;
 using Flow.RaltaZo.Persistence.Terminals;
-using Flow.RaltaZo.Services.Security.Authentication;
-using Flow.RaltaZo.Wcf;
-using CoreClient.Constants;
 using CoreClient.Resources;
-using Braterio.Framework.Extensions;
 using Cirrious.MvvmCross.Plugins.Messenger;
-using CoreClient.Messages;
 using System.Threading.Tasks;
 using Braterio.Framework.Construction;
 using ValidationResult = Flow.RaltaZo.Domain.Validations.ValidationResult;
@@ -55,50 +45,55 @@ namespace CoreClient.Services
 
         public async System.Threading.Tasks.Task<LogonResponse> LoginAsync(LogonRequest request)
         {
-            // delegate the request to the Authentication Service
-            var authenticationLogic =
-                CoreClientApplication.Instance.DependencyContainer.Retrieve<IAuthenticationLogic>();
-            var response = await authenticationLogic.LogonAsync(_ =>
+            // delegate the request to the Authentication Service. The proxy is a thread
+            // singleton: it is taken, called and disposed on one and the same thread.
+            var response = await Task.Run(() =>
             {
-                // Only the password is protected before it is sent. The username goes through as
-                // it is.
-                _.Password = Security.Protect(request.Password);
-                _.Credentials = new UsernamePassword(request.Username);
+                using (var authenticationLogic = Lifestyle<string, IAuthenticationLogic>.Current())
+                {
+                    // The username and the password go through as they are.
+                    return authenticationLogic.Instance.Logon(new AuthenticationLogicLogonRequest(
+                        request.Email,
+                        request.Password));
+                }
             });
 
-            // Starts as Success, so a state not listed in the switch is reported as a successful
+            // Starts as Success, so a result not listed below is reported as a successful
             // logon.
             var resultType = LogonResultType.Success;
 
             // interpret the authentication response
-            switch (response.State)
-            {
-                case Flow.RaltaZo.Logic.Security.AuthenticationLogicLogonResponse.ResponseState.Success:
-                    // do nothing
-                    break;
-                case Flow.RaltaZo.Logic.Security.AuthenticationLogicLogonResponse.ResponseState.AuthenticationFault:
-                    resultType = LogonResultType.AuthenticationFault;
-                    break;
-                case Flow.RaltaZo.Logic.Security.AuthenticationLogicLogonResponse.ResponseState.UnexpectedError:
-                    resultType = LogonResultType.UnexpectedError;
-                    break;
-            }
+            var result = response.AuthenticationResult.Key;
+            if (result == AuthenticationResultKeys.IncorrectPass)
+                resultType = LogonResultType.UserNameOrPasswordIncorrect;
+            else if (result == AuthenticationResultKeys.ChangePassword)
+                resultType = LogonResultType.MustChangePassword;
+            else if (result == AuthenticationResultKeys.ClosedAccount)
+                resultType = LogonResultType.UserBlocked;
+            else if (result == AuthenticationResultKeys.VerifyAccount)
+                resultType = LogonResultType.MustVerifyAccount;
+            else if (result == AuthenticationResultKeys.Failed)
+                resultType = LogonResultType.UserTokenInvalid;
 
             // transform result
             var reponse = new LogonResponse(
+                response.Principal,
                 resultType,
-                response.Token);
+                response.ValidationResult);
 
             return reponse;
         }
 
         public async  Task LogoffAsync(LogoffRequest request)
         {
-            var authenticationLogic =
-                CoreClientApplication.Instance.DependencyContainer.Retrieve<IAuthenticationLogic>();
-            var response= await authenticationLogic.LogoffAsync(_ =>
+            // The logoff request carries no field of its own: the proxy sends the signed-in
+            // user's token.
+            var response= await Task.Run(() =>
                 {
-                    _.Token = request.Token;
+                    using (var authenticationLogic = Lifestyle<string, IAuthenticationLogic>.Current())
+                    {
+                        return authenticationLogic.Instance.Logoff(new AuthenticationLogicLogoffRequest());
+                    }
                 });
 
            
@@ -111,36 +106,35 @@ namespace CoreClient.Services
         public async System.Threading.Tasks.Task<RegisterResponse> RegisterAsync(RegisterRequest request)
         {
             // delegate the request to the Authentication Service
-            var authenticationLogic =
-                CoreClientApplication.Instance.DependencyContainer
-                .Retrieve<IAuthenticationLogic>();
-
-            var response = await authenticationLogic.RegisterAsync(_ =>
+            var response = await Task.Run(() =>
             {
-                _.Username = request.Username;
-                _.Password =Security.Protect(request.Password);
-                _.Return = request.Return;
+                using (var authenticationLogic = Lifestyle<string, IAuthenticationLogic>.Current())
+                {
+                    // The plate and, when given, the card go along with the account. Without card
+                    // data the card fields are sent as null.
+                    var cardData = request.CardData;
+                    return authenticationLogic.Instance.Register(new AuthenticationLogicRegisterRequest(
+                        request.CustomerId,
+                        request.Email,
+                        request.Password,
+                        request.CultureId,
+                        request.CountryPlateId,
+                        request.PlateNumber,
+                        cardData?.PaymentMethod?.Id,
+                        cardData?.CardholderName,
+                        cardData?.CardNumberMasked,
+                        cardData?.CCV,
+                        cardData?.ExpirationDate,
+                        cardData?.PspAuthorizationDate,
+                        cardData?.PspAuthorizationTransactionId,
+                        cardData?.PspToken,
+                        cardData?.PspReferenceId));
+                }
             });
-
-            var resultType = RegisterResultType.Success;
-
-            // interpret the authentication response
-            switch (response.State)
-            {
-                case AuthenticationLogicRegisterResponse.ResponseState.Success:
-                    resultType = RegisterResultType.Success;
-                    break;
-                case AuthenticationLogicRegisterResponse.ResponseState.ValidationFailure:
-                    resultType = RegisterResultType.ValidationFailure;
-                    break;
-                case AuthenticationLogicRegisterResponse.ResponseState.UnexpectedError:
-                    resultType = RegisterResultType.UnexpectedError;
-                    break;
-            }
 
             // transform result
             var reponse = new RegisterResponse(
-                resultType,
+                response.Customer,
                 response.ValidationResult);
 
             return reponse;
@@ -149,36 +143,35 @@ namespace CoreClient.Services
         public async System.Threading.Tasks.Task<AuthenticateResponse> AuthenticateAsync(AuthenticateRequest request)
         {
             // delegate the request to the Authentication Service
-            var authenticationLogic =
-                CoreClientApplication.Instance.DependencyContainer
-                .Retrieve<IAuthenticationLogic>();
-
-            var response = await authenticationLogic.AuthenticateAsync(_ =>
+            var response = await Task.Run(() =>
             {
-                _.Token = request.Token;
+                using (var authenticationLogic = Lifestyle<string, IAuthenticationLogic>.Current())
+                {
+                    return authenticationLogic.Instance.Authenticate(new AuthenticationLogicAuthenticateRequest(
+                        request.UserToken));
+                }
             });
 
-            // A state not matched below stays Logon, meaning the caller is treated as still signed
-            // in.
-            var resultType = AuthenticationResultType.Logon;
+            // A result not matched below stays Success, meaning the caller is treated as still
+            // signed in.
+            var resultType = AuthenticationResultType.Success;
 
             // interpret the authentication response
-            switch (response.State)
-            {
-                case AuthenticationLogicAuthenticateResponse.ResponseState.Logon:
-                    resultType = AuthenticationResultType.Logon;
-                    break;
-                case AuthenticationLogicAuthenticateResponse.ResponseState.Logoff:
-                    resultType = AuthenticationResultType.Logoff;
-                    break;
-                case AuthenticationLogicAuthenticateResponse.ResponseState.UnexpectedError:
-                    resultType = AuthenticationResultType.UnexpectedError;
-                    break;
-            }
+            var result = response.AuthenticationResult.Key;
+            if (result == AuthenticationResultKeys.ChangePassword)
+                resultType = AuthenticationResultType.MustChangePassword;
+            else if (result == AuthenticationResultKeys.ClosedAccount)
+                resultType = AuthenticationResultType.UserBlocked;
+            else if (result == AuthenticationResultKeys.VerifyAccount)
+                resultType = AuthenticationResultType.MustVerifyAccount;
+            else if (result == AuthenticationResultKeys.IncorrectPass || result == AuthenticationResultKeys.Failed)
+                resultType = AuthenticationResultType.UserTokenInvalid;
 
             // transform result
             var reponse = new AuthenticateResponse(
-                resultType);
+                response.Principal,
+                resultType,
+                response.ValidationResult);
 
             return reponse;
         }
@@ -186,19 +179,22 @@ namespace CoreClient.Services
         public async System.Threading.Tasks.Task<ChangePasswordResponse> ChangePasswordAsync(ChangePasswordRequest request)
         {
             // delegate the request to the Authentication Service
-            var authenticationLogic =
-                CoreClientApplication.Instance.DependencyContainer
-                .Retrieve<IAuthenticationLogic>();
-
-            var response = await authenticationLogic.ChangePasswordAsync(_ =>
+            var response = await Task.Run(() =>
             {
-                _.CurrentPassword = request.CurrentPassword;
-                _.NewPassword = request.NewPassword;
-                _.Token = request.Token;
+                using (var authenticationLogic = Lifestyle<string, IAuthenticationLogic>.Current())
+                {
+                    // The request holds the new password once, so it is also sent as the
+                    // repeated one. The user token is sent by the proxy.
+                    return authenticationLogic.Instance.ChangePassword(new AuthenticationLogicChangePasswordRequest(
+                        request.OldPassword,
+                        request.NewPassword,
+                        request.NewPassword));
+                }
             });
 
             // transform result
             var reponse = new ChangePasswordResponse(
+                response.NewUserToken,
                 response.ValidationResult);
 
             return reponse;
@@ -206,41 +202,21 @@ namespace CoreClient.Services
 
         public async System.Threading.Tasks.Task<VerifyAccountResponse> VerifyAccountAsync(VerifyAccountRequest request)
         {
-            // delegate the request to the Authentication Service
-            var authenticationLogic =
-                CoreClientApplication.Instance.DependencyContainer
-                .Retrieve<IAuthenticationLogic>();
-
-            var response = await authenticationLogic.ConfirmRegistrationAsync(_ =>
+            // delegate the request to the Authentication Service. The confirmation request
+            // carries no field of its own, so only the user token set by the proxy is sent.
+            var response = await Task.Run(() =>
             {
-                _.Token = request.Token;
-                _.ConfirmationCode = request.ConfirmationCode;
+                using (var authenticationLogic = Lifestyle<string, IAuthenticationLogic>.Current())
+                {
+                    return authenticationLogic.Instance.ConfirmRegistration(new AuthenticationLogicConfirmRegistrationRequest());
+                }
             });
 
-
-            var resultType = VerifyAccountResultType.Success;
-            // Validation details are returned only for ValidationFailure. Success and
-            // UnexpectedError return null.
+            // The confirmation response carries no validation details, so none are returned.
             ValidationResult validations = null;
-
-            // interpret the authentication response
-            switch (response.State)
-            {
-                case Flow.RaltaZo.Logic.Security.AuthenticationLogicConfirmRegistrationResponse.ResponseState.Success:
-                    resultType = VerifyAccountResultType.Success;
-                    break;
-                case Flow.RaltaZo.Logic.Security.AuthenticationLogicConfirmRegistrationResponse.ResponseState.ValidationFailure:
-                    resultType = VerifyAccountResultType.ValidationFailure;
-                    validations = response.ValidationResult;
-                    break;
-                case Flow.RaltaZo.Logic.Security.AuthenticationLogicConfirmRegistrationResponse.ResponseState.UnexpectedError:
-                    resultType = VerifyAccountResultType.UnexpectedError;
-                    break;
-            }
 
             // transform result
             var reponse = new VerifyAccountResponse(
-                resultType,
                 validations);
 
             return reponse;
@@ -249,39 +225,21 @@ namespace CoreClient.Services
         public async System.Threading.Tasks.Task<ResetPasswordResponse> ResetPasswordAsync(ResetPasswordRequest request)
         {
             // delegate the request to the Authentication Service
-            var authenticationLogic =
-                CoreClientApplication.Instance.DependencyContainer
-                .Retrieve<IAuthenticationLogic>();
-
-            var response = await authenticationLogic.ForgotPasswordAsync(_ =>
+            var response = await Task.Run(() =>
             {
-                _.Username = request.UserName;
+                using (var authenticationLogic = Lifestyle<string, IAuthenticationLogic>.Current())
+                {
+                    return authenticationLogic.Instance.ForgotPassword(new AuthenticationLogicForgotPasswordRequest(
+                        request.Email));
+                }
             });
 
-            var resultType = ResetPasswordResultType.Success;
             // Unlike account verification, Success also returns the validation result, so the
             // caller can show messages from a successful reset.
-            ValidationResult validations = null;
-
-            // interpret the authentication response
-            switch (response.State)
-            {
-                case AuthenticationLogicForgotPasswordResponse.ResponseState.Success:
-                    resultType = ResetPasswordResultType.Success;
-                    validations = response.ValidationResult;
-                    break;
-                case AuthenticationLogicForgotPasswordResponse.ResponseState.ValidationFailure:
-                    resultType = ResetPasswordResultType.ValidationFailure;
-                    validations = response.ValidationResult;
-                    break;
-                case AuthenticationLogicForgotPasswordResponse.ResponseState.UnexpectedError:
-                    resultType = ResetPasswordResultType.UnexpectedError;
-                    break;
-            }
+            ValidationResult validations = response.ValidationResult;
 
             // transform result
             var reponse = new ResetPasswordResponse(
-                resultType,
                 validations);
 
             return reponse;
@@ -294,28 +252,30 @@ namespace CoreClient.Services
         public async System.Threading.Tasks.Task<UpdateAccountResponse> SaveAccountAsync(UpdateAccountRequest request)
         {
             // delegate the request to the Customer Repository
-            var authenticationLogic =
-                CoreClientApplication.Instance.DependencyContainer
-                .Retrieve<ICustomerRepository>();
-
-            var response = await authenticationLogic.SaveAsync(_ =>
+            var response = await Task.Run(() =>
             {
-                // A new Customer object is built from the request's id and four profile fields.
-                // Only these fields are sent to SaveAsync.
-                var customer = new Customer(new CustomerKey(request.CustomerId));
-                customer.FirstName = request.FirstName;
-                customer.LastName = request.LastName;
-                customer.CellPhone = request.CellPhone;
-                customer.BirthDate = request.BirthDate;
-
-
-
-                _.Token = request.Token;
-                _.Customer = customer;
+                using (var customerRepository = Lifestyle<string, ICustomerRepository>.Current())
+                {
+                    // The customer's profile fields are sent; the proxy adds the user token, which
+                    // tells the server whose account is saved.
+                    var customer = request.Customer;
+                    return customerRepository.Instance.Save(new CustomerRepositorySaveRequest(
+                        customer.TitleId,
+                        customer.FirstName,
+                        customer.LastName,
+                        customer.AddressLine1,
+                        customer.AddressLine2,
+                        customer.PostalCode,
+                        customer.City,
+                        customer.CountryId,
+                        customer.CultureId,
+                        customer.ConcurrencyId));
+                }
             });
 
             // transform result
             var reponse = new UpdateAccountResponse(
+                response.ConcurrencyId,
                 response.ValidationResult);
 
             return reponse;
@@ -324,26 +284,29 @@ namespace CoreClient.Services
         public async System.Threading.Tasks.Task<LoadAccountResponse> LoadAccountAsync(LoadAccountRequest request)
         {
             // delegate the request to the Customer Repository
-            var authenticationLogic =
-                CoreClientApplication.Instance.DependencyContainer
-                .Retrieve<ICustomerRepository>();
-
-            var response = await authenticationLogic.LoadByUserAccountIdAsync(_ =>
+            var response = await Task.Run(() =>
             {
-                _.Token = request.Token;
+                using (var customerRepository = Lifestyle<string, ICustomerRepository>.Current())
+                {
+                    return customerRepository.Instance.LoadByUserAccountId(new CustomerRepositoryLoadByUserAccountIdRequest(
+                        request.AccountId));
+                }
             });
 
             // transform result
 
-            var user = new User
+            var user = new CoreClient.Models.Customer
             {
-                CustomerKey = response.Customer.Key.CustomerId,
-                Token = request.Token,
-                IsActive = response.Customer.IsActive,
-                BirthDate = response.Customer.BirthDate,
+                TitleId = response.Customer.TitleId,
                 FirstName = response.Customer.FirstName,
                 LastName = response.Customer.LastName,
-                CellPhone = response.Customer.CellPhone
+                AddressLine1 = response.Customer.AddressLine1,
+                AddressLine2 = response.Customer.AddressLine2,
+                PostalCode = response.Customer.PostalCode,
+                City = response.Customer.City,
+                CountryId = response.Customer.CountryId,
+                CultureId = response.Customer.CultureId,
+                ConcurrencyId = response.Customer.ConcurrencyId
             };
 
             var reponse = new LoadAccountResponse(user);
@@ -357,11 +320,14 @@ namespace CoreClient.Services
 
         public async Task<AppSettingsRepositoryLoadAllAppSettingsResponse> LoadAllAppSettingsAsync()
         {
-            var response = await
-                CoreClientApplication.Instance
-                .DependencyContainer
-                .Retrieve<IAppSettingsRepository>()
-                .LoadAllAppSettingsAsync(_ => { });
+            var response = await Task.Run(() =>
+            {
+                using (var appSettingsRepository = Lifestyle<string, IAppSettingsRepository>.Current())
+                {
+                    return appSettingsRepository.Instance
+                        .LoadAllAppSettings(new AppSettingsRepositoryLoadAllAppSettingsRequest());
+                }
+            });
 
             return response;
         }
@@ -373,35 +339,27 @@ namespace CoreClient.Services
         public async System.Threading.Tasks.Task<ParkingMeterByIdResponse> GetParkingMeterById(ParkingMeterByIdRequest request)
         {
             // delegate the request to the ParkingMeter Logic
-            var parkingMeterLogic =
-                CoreClientApplication.Instance.DependencyContainer
-                .Retrieve<IParkingMeterLogic>();
-
-            var response = await parkingMeterLogic.LoadWithTariffPlanByParkingMeterIdAsync(_ =>
+            var response = await Task.Run(() =>
             {
-                _.ParkingMeterId = request.ParkingMeterId;
-
+                using (var parkingMeterLogic = Lifestyle<string, IParkingMeterLogic>.Current())
+                {
+                    return parkingMeterLogic.Instance.LoadWithTariffPlanByParkingMeterId(new ParkingMeterLogicLoadWithTariffPlanByParkingMeterIdRequest(
+                        request.ParkingMeterId));
+                }
             });
 
             // transform result
 
             var parkingMeter = new CoreClient.Models.ParkingMeter
             {
-                ParkingMeterId = response.ParkingMeter.Key.ParkingMeterId,
-                Name = response.ParkingMeter.Name,
-                Description = response.ParkingMeter.Description,
-                CityId = response.ParkingMeter.CityMunicipalities.Key.CityId,
-                TariffPlan = new TariffPlan
-                {
-                    MinimumParkingDurationInMinutes = response.ParkingMeter.TariffPlan.MinimumParkingDurationInMinutes,
-                    StopDateTime = response.ParkingMeter.TariffPlan.StopDateTime,
-                    StartDateTime = response.ParkingMeter.TariffPlan.StartDateTime,
-                    HolidayStartDateTime = response.ParkingMeter.TariffPlan.HolidayStartDateTime,
-                    HolidayStopDateTime = response.ParkingMeter.TariffPlan.HolidayStopDateTime,
-                    ParkingFee =
-                        response.ParkingMeter.TariffPlan.ParkingFees.Select(_ => (CoreClient.Models.ParkingFee)_)
-                        .ToList()
-                }
+                Id = response.Meter.ParkingMeterId,
+                Name = response.Meter.ParkingMeterName,
+                Description = response.Meter.ParkingMeterDescription,
+                CityName = response.Meter.CityName,
+                NameFormatted = response.Meter.ZoneName,
+                NameDescriptionFormatted = string.Format("{0} - {1}", response.Meter.ParkingMeterName, response.Meter.ParkingMeterDescription),
+                TarifPlanDescriptionFormatted = response.Meter.TariffPlan.TarifPlanDescription,
+                ZoneMaxEndTime = response.Meter.TariffPlan.ZoneMaxEndTime
             };
 
             var reponse = new ParkingMeterByIdResponse(parkingMeter);
@@ -412,51 +370,72 @@ namespace CoreClient.Services
         public async System.Threading.Tasks.Task<ParkingMetersByGeopositionResponse> GetParkingMeterByGeolocation(ParkingMetersByGeopositionRequest request)
         {
             // delegate the request to the ParkingMeter Logic
-            var parkingMeterRepository =
-                CoreClientApplication.Instance.DependencyContainer
-                .Retrieve<IParkingMeterLogic>();
-
-            var response = await parkingMeterRepository.LocateNearestWithTarifPlanByGeoLocation(_ =>
+            var response = await Task.Run(() =>
             {
-                _.Accuracy = request.Accuracy;
-                _.Latitude = request.Latitude;
-                _.Longitude = request.Longitude;
-                _.MaximumDistanceInMeters = request.MaximumDistanceInMeters;
+                using (var parkingMeterLogic = Lifestyle<string, IParkingMeterLogic>.Current())
+                {
+                    return parkingMeterLogic.Instance.LocateNearestWithTarifPlanByGeoLocation(new ParkingMeterLogicLocateNearestWithTarifPlanByGeoLocationRequest(
+                        request.MaxAmount,
+                        request.Latitude,
+                        request.Longitude));
+                }
             });
 
             // transform result
 
-            var response2 = new ParkingMetersByGeopositionResponse(response.ParkingMeterList.Select(_ => (CoreClient.Models.ParkingMeter)_).ToList());
+            var response2 = new ParkingMetersByGeopositionResponse(response.ParkingMeters.Select(_ => new CoreClient.Models.ParkingMeter
+            {
+                Id = _.ParkingMeterId,
+                Name = _.ParkingMeterName,
+                Description = _.ParkingMeterDescription,
+                CityName = _.CityName,
+                NameFormatted = _.ZoneName,
+                NameDescriptionFormatted = string.Format("{0} - {1}", _.ParkingMeterName, _.ParkingMeterDescription),
+                TarifPlanDescriptionFormatted = _.TariffPlan.TarifPlanDescription,
+                ZoneMaxEndTime = _.TariffPlan.ZoneMaxEndTime
+            }).ToList());
 
             return response2;
         }
 
         public async System.Threading.Tasks.Task<UserHistoryResponse> GetParkingHistoryByCurrentUserAsync()
         {
-            var parkingSessionHistoryRepository =
-                CoreClientApplication.Instance.DependencyContainer
-                .Retrieve<IParkingSessionHistoryRepository>();
+            // The request asks for the current user's last ten sessions.
+            var response = await Task.Run(() =>
+            {
+                using (var parkingSessionHistoryRepository = Lifestyle<string, IParkingSessionHistoryRepository>.Current())
+                {
+                    return parkingSessionHistoryRepository.Instance.GetByCurrentUser(new ParkingSessionHistoryRepositoryGetByCurrentUserRequest(10));
+                }
+            });
 
-            var response =
-                await parkingSessionHistoryRepository.GetByCurrentUserAsync(_ => { });
-
-            return new UserHistoryResponse(response.ParkingSessionList.Select(_ => (CoreClient.Models.ParkingSessionHistory)_).ToList());
+            return new UserHistoryResponse(response.ParkingSessionList.Select(_ => new CoreClient.Models.ParkingSessionHistory
+            {
+                Plate = new CoreClient.Models.LicensePlate
+                {
+                    Number = _.PlateNumber,
+                    NumberFormatted = _.PlateNumberFormatted,
+                    CountryId = _.CountryPlateId
+                },
+                SessionStart = _.SessionStart,
+                ParkingMeterId = _.ParkingMeterId
+            }).ToList());
         }
 
         public async System.Threading.Tasks.Task<GetParkingHistoryParkingByPeriodResponse> GetParkingHistoryParkingByPeriod(GetParkingHistoryParkingByPeriodRequest request)
         {
             // delegate the request to the Parking Session History Repository
-            var parkingSessionHistoryRepository =
-                CoreClientApplication.Instance.DependencyContainer
-                .Retrieve<IParkingSessionHistoryRepository>();
-
-            var response = await parkingSessionHistoryRepository.GetByPeriodAsync(_ =>
+            var response = await Task.Run(() =>
             {
+                using (var parkingSessionHistoryRepository = Lifestyle<string, IParkingSessionHistoryRepository>.Current())
+                {
+                    return parkingSessionHistoryRepository.Instance.GetByPeriod(new ParkingSessionHistoryRepositoryGetByPeriodRequest());
+                }
             });
 
-            // transform result
+            // transform result. The period response carries no sessions, so the list is empty.
 
-            var response2 = new GetParkingHistoryParkingByPeriodResponse(response.ParkingSessionList.Select(_ => (CoreClient.Models.ParkingSessionHistory)_).ToList());
+            var response2 = new GetParkingHistoryParkingByPeriodResponse(new List<CoreClient.Models.ParkingSessionHistory>());
 
             return response2;
         }
@@ -468,17 +447,17 @@ namespace CoreClient.Services
         public async System.Threading.Tasks.Task<LoadAllCountryResponse> GetCountryListAsync()
         {
             // delegate the request to the Country Repository
-            var authenticationLogic =
-                CoreClientApplication.Instance.DependencyContainer
-                .Retrieve<ICountryRepository>();
-
-            var response = await authenticationLogic.LoadAllAsync(_ =>
+            var response = await Task.Run(() =>
             {
+                using (var countryRepository = Lifestyle<string, ICountryRepository>.Current())
+                {
+                    return countryRepository.Instance.LoadAll(new CountryRepositoryLoadAllRequest());
+                }
             });
 
             // Countries are sorted by name after the conversion, so the order follows the client
             // model's Name.
-            var response2 = new LoadAllCountryResponse(response.CountryList.Select(_ => (CoreClient.Models.Country)_).OrderBy(_ => _.Name).ToArray());
+            var response2 = new LoadAllCountryResponse(response.Countries.Select(_ => new CoreClient.Models.Country { Id = _.Key.CountryId, Name = _.Name }).OrderBy(_ => _.Name).ToList());
 
             // transform result
             return response2;
@@ -487,15 +466,15 @@ namespace CoreClient.Services
         public async System.Threading.Tasks.Task<LoadAllCountryResponse> GetCountryWithActiveCityListAsync()
         {
             // delegate the request to the Country Repository
-            var authenticationLogic =
-                CoreClientApplication.Instance.DependencyContainer
-                .Retrieve<ICountryRepository>();
-
-            var response = await authenticationLogic.LoadWithActiveCitiesAsync(_ =>
+            var response = await Task.Run(() =>
             {
+                using (var countryRepository = Lifestyle<string, ICountryRepository>.Current())
+                {
+                    return countryRepository.Instance.LoadWithActiveCities(new CountryRepositoryLoadWithActiveCitiesRequest());
+                }
             });
 
-            var response2 = new LoadAllCountryResponse(response.CountryList.Select(_ => (CoreClient.Models.Country)_).OrderBy(_ => _.Name).ToArray());
+            var response2 = new LoadAllCountryResponse(response.Countries.Select(_ => new CoreClient.Models.Country { Id = _.Key.CountryId, Name = _.Name }).OrderBy(_ => _.Name).ToList());
 
             // transform result
             return response2;
@@ -516,33 +495,32 @@ namespace CoreClient.Services
 
         public async System.Threading.Tasks.Task<GetCityListByCountryResponse> GetCityListByCountryIdAsync(GetCityListByCountryRequest request)
         {
-            var cityRepository =
-                CoreClientApplication.Instance
-                .DependencyContainer
-                .Retrieve<ICityRepository>();
-
-            var response =
-                await cityRepository.LoadByCountryIdAsync(_ =>
+            var response = await Task.Run(() =>
+            {
+                using (var cityRepository = Lifestyle<string, ICityRepository>.Current())
                 {
-                    _.CountryId = request.CountryId;
-                });
+                    return cityRepository.Instance.LoadByCountryId(new CityRepositoryLoadByCountryIdRequest(
+                        request.CountryId));
+                }
+            });
 
-            var response2 = new GetCityListByCountryResponse(response.CityList.Select(m => (CoreClient.Models.City)m).OrderBy(_ => _.Name).ToArray());
+            var response2 = new GetCityListByCountryResponse(response.Cities.Select(m => new CoreClient.Models.City { Id = m.CityId, Name = m.CityName }).OrderBy(_ => _.Name).ToList());
 
             return response2;
         }
 
         public async Task<GetDefaultCityByCountryResponse> GetDefaultCityByCountryIdAsync(GetDefaultCityByCountryRequest request)
         {
-            var cityRepository =
-                CoreClientApplication.Instance.DependencyContainer.Retrieve<ICityRepository>();
-
-            var response = await cityRepository.LoadDefaultByCountryAsync(_ =>
+            var response = await Task.Run(() =>
+            {
+                using (var cityRepository = Lifestyle<string, ICityRepository>.Current())
                 {
-                    _.CountryId = request.CountryId;
-                });
+                    return cityRepository.Instance.LoadDefaultByCountry(new CityRepositoryLoadDefaultByCountryRequest(
+                        request.CountryId));
+                }
+            });
 
-            var response2 = new GetDefaultCityByCountryResponse((CoreClient.Models.City)response.City);
+            var response2 = new GetDefaultCityByCountryResponse(new CoreClient.Models.City { Id = response.DefaultCity.CityId, Name = response.DefaultCity.CityName });
 
             return response2;
         }
@@ -550,56 +528,55 @@ namespace CoreClient.Services
         public async System.Threading.Tasks.Task<GetParkingMeterListByCityResponse> GetParkingMeterListByCityAsync(GetParkingMeterListByCityRequest request)
         {
             // delegate the request to the ParkingMeter Repository
-            var parkingMeterRepository =
-                CoreClientApplication.Instance
-                .DependencyContainer
-                .Retrieve<IParkingMeterRepository>();
-
-            var response = await parkingMeterRepository
-                .LoadByCityAsync(_ =>
+            var response = await Task.Run(() =>
+            {
+                using (var parkingMeterRepository = Lifestyle<string, IParkingMeterRepository>.Current())
                 {
-                    // Round-trips the id through its text form. Guid.Parse throws if that text is
-                    // not a valid Guid.
-                    _.CityId = Guid.Parse(request.CityId.ToString());
-                });
+                    return parkingMeterRepository.Instance
+                        .LoadByCity(new ParkingMeterRepositoryLoadByCityRequest(
+                            // Round-trips the id through its text form. Guid.Parse throws if that text is
+                            // not a valid Guid.
+                            Guid.Parse(request.CityId.ToString())));
+                }
+            });
 
-            var response2 = new GetParkingMeterListByCityResponse(response.ParkingMeterList.Select(m => (CoreClient.Models.ParkingMeter)m).OrderBy(_ => _.Name).ToArray());
+            // The repository's meters carry no tariff plan, so the tariff texts stay empty.
+            var response2 = new GetParkingMeterListByCityResponse(response.ParkingMeters.Select(m => new CoreClient.Models.ParkingMeter
+            {
+                Id = m.ParkingMeterId,
+                Name = m.ParkingMeterName,
+                Description = m.ParkingMeterDescription,
+                CityName = m.CityName,
+                NameFormatted = m.ParkingZoneName,
+                NameDescriptionFormatted = string.Format("{0} - {1}", m.ParkingMeterName, m.ParkingMeterDescription)
+            }).OrderBy(_ => _.Name).ToList());
             return response2;
         }
 
         public async Task<GetParkingMeteDefaultByCityResponse> GetParkingMeteDefaultByCityAsync(GetParkingMeteDefaultByCityRequest request)
         {
-            var parkingMeterRepository = CoreClientApplication.Instance
-                .DependencyContainer
-                .Retrieve<IParkingMeterRepository>();
-
-
-            var response = await parkingMeterRepository.LoadDefaultByCityAsync(_ =>
+            var response = await Task.Run(() =>
             {
-                _.CityId = request.CityId;
+                using (var parkingMeterRepository = Lifestyle<string, IParkingMeterRepository>.Current())
+                {
+                    return parkingMeterRepository.Instance.LoadDefaultByCity(new ParkingMeterRepositoryLoadDefaultByCityRequest(
+                        request.CityId));
+                }
             });
 
             // No default meter for the city gives a response holding null rather than an error.
-            if (response.ParkingMeter == null)
+            if (response.Meter == null)
                 return new GetParkingMeteDefaultByCityResponse(null);
 
+            // The repository's meter carries no tariff plan, so the tariff texts stay empty.
             var parkingMeter = new CoreClient.Models.ParkingMeter
             {
-                ParkingMeterId = response.ParkingMeter.Key.ParkingMeterId,
-                Name = response.ParkingMeter.Name,
-                Description = response.ParkingMeter.Description,
-                CityId = response.ParkingMeter.CityMunicipalities.Key.CityId,
-                TariffPlan = new TariffPlan
-                {
-                    MinimumParkingDurationInMinutes = response.ParkingMeter.TariffPlan.MinimumParkingDurationInMinutes,
-                    StopDateTime = response.ParkingMeter.TariffPlan.StopDateTime,
-                    StartDateTime = response.ParkingMeter.TariffPlan.StartDateTime,
-                    HolidayStartDateTime = response.ParkingMeter.TariffPlan.HolidayStartDateTime,
-                    HolidayStopDateTime = response.ParkingMeter.TariffPlan.HolidayStopDateTime,
-                    ParkingFee =
-                        response.ParkingMeter.TariffPlan.ParkingFees.Select(_ => (CoreClient.Models.ParkingFee)_)
-                        .ToList()
-                }
+                Id = response.Meter.ParkingMeterId,
+                Name = response.Meter.ParkingMeterName,
+                Description = response.Meter.ParkingMeterDescription,
+                CityName = response.Meter.CityName,
+                NameFormatted = response.Meter.ParkingZoneName,
+                NameDescriptionFormatted = string.Format("{0} - {1}", response.Meter.ParkingMeterName, response.Meter.ParkingMeterDescription)
             };
 
             var response2 = new GetParkingMeteDefaultByCityResponse(parkingMeter);
@@ -615,52 +592,48 @@ namespace CoreClient.Services
         public async System.Threading.Tasks.Task<GetPlatesByUserResponse> GetPlatesByUserAsync()
         {
             // delegate the request to the License Plate Repository
-            var repository =
-                CoreClientApplication.Instance
-                .DependencyContainer
-                .Retrieve<ILicensePlateRepository>();
+            var response = await Task.Run(() =>
+            {
+                using (var repository = Lifestyle<string, ILicensePlateRepository>.Current())
+                {
+                    return repository.Instance.LoadByCurrentUser(new LicensePlateRepositoryLoadByCurrentUserRequest());
+                }
+            });
 
-            var response =
-                await repository.LoadByCurrentUserAsync(_ => { });
-
-            return new GetPlatesByUserResponse(response.LicensePlateList.Select(m => (CoreClient.Models.LicensePlate)m).ToArray());
+            return new GetPlatesByUserResponse(response.LicensePlates.Select(m => new CoreClient.Models.LicensePlate
+            {
+                Id = m.LicensePlateId,
+                Number = m.PlateNumber,
+                NumberFormatted = m.PlateNumberFormatted,
+                CountryId = m.CountryPlateId
+            }).ToList());
         }
 
         public async System.Threading.Tasks.Task<AddPlateResponse> AddPlateAsync(AddPlateRequest request)
         {
-            var response = await CoreClientApplication.Instance
-                .DependencyContainer
-                .Retrieve<ILicensePlateRepository>().AddAsync(_ =>
+            // Only the plate number and its country go to the server; the proxy adds the user
+            // token, which tells the server whose plate it is.
+            var response = await Task.Run(() =>
+            {
+                using (var repository = Lifestyle<string, ILicensePlateRepository>.Current())
                 {
-                    _.Customer = new Customer(new CustomerKey(request.CustomerId));
-                    _.CountryId = request.CountryId;
-                    // Every added plate gets the fixed name "Barro" and a local-time Timestamp.
-                    // The name can be changed later through SavePlateAsync.
-                    _.Name = "Barro";
-                    _.PlateNumber = request.Number;
-                    _.Timestamp = DateTime.Now;
-                });
+                    return repository.Instance.Add(new LicensePlateRepositoryAddRequest(
+                        request.PlateNumber,
+                        request.CountryId));
+                }
+            });
 
-            // The value is left at the enum default if the state is not one of the three cases
-            // below.
+            // The add response carries no state, so the value is left at the enum default.
             ValidationResultType result = default(ValidationResultType);
 
-            switch (response.State)
+            // The response holds the plate read back from the repository.
+            var retorno = new AddPlateResponse(new CoreClient.Models.LicensePlate
             {
-                case LicensePlateRepositoryAddResponse.ResponseState.Success:
-                    result = ValidationResultType.Success;
-                    break;
-                case LicensePlateRepositoryAddResponse.ResponseState.ValidationFailure:
-                    result = ValidationResultType.ValidationFailure;
-                    break;
-                case LicensePlateRepositoryAddResponse.ResponseState.UnexpectedError:
-                    result = ValidationResultType.UnexpectedError;
-                    break;
-            }
-
-            // The response echoes the number from the request, not a value read back from the
-            // repository.
-            var retorno = new AddPlateResponse(result, request.Number);
+                Id = response.LicensePlate.LicensePlateId,
+                Number = response.LicensePlate.PlateNumber,
+                NumberFormatted = response.LicensePlate.PlateNumberFormatted,
+                CountryId = response.LicensePlate.CountryPlateId
+            }, result);
 
             return retorno;
         }
@@ -668,32 +641,17 @@ namespace CoreClient.Services
         public async System.Threading.Tasks.Task<DeletePlateResponse> DeletePlateAsync(DeletePlateRequest request)
         {
             // delegate the request to the License Plate Repository
-            var repository =
-                CoreClientApplication.Instance.DependencyContainer
-                .Retrieve<ILicensePlateRepository>();
-
-            var response =
-                await repository.DeleteAsync(_ =>
-                {
-                    _.LicensePlateAccountId = request.LicensePlateId;
-                    _.CustomerId = request.CustomerId;
-                });
-
-            var resultType = DeleteResultType.Success;
-
-            // interpret the licenseplate repository response
-            switch (response.State)
+            var response = await Task.Run(() =>
             {
-                case LicensePlateRepositoryDeleteResponse.ResponseState.Success:
-                    resultType = DeleteResultType.Success;
-                    break;
-                case LicensePlateRepositoryDeleteResponse.ResponseState.ValidationFailure:
-                    resultType = DeleteResultType.ValidationFailure;
-                    break;
-                case LicensePlateRepositoryDeleteResponse.ResponseState.UnexpectedError:
-                    resultType = DeleteResultType.UnexpectedError;
-                    break;
-            }
+                using (var repository = Lifestyle<string, ILicensePlateRepository>.Current())
+                {
+                    return repository.Instance.Delete(new LicensePlateRepositoryDeleteRequest(
+                        request.PlateId));
+                }
+            });
+
+            // The delete response carries no state, so the result stays Success.
+            var resultType = ValidationResultType.Success;
 
             // transform result
             var reponse = new DeletePlateResponse(
@@ -705,41 +663,29 @@ namespace CoreClient.Services
         public async System.Threading.Tasks.Task<SavePlateResponse> SavePlateAsync(SavePlateRequest request)
         {
             // delegate the request to the License Plate Repository
-            var repository =
-                CoreClientApplication.Instance.DependencyContainer
-                .Retrieve<ILicensePlateRepository>();
-
-            var response =
-                await repository.SaveAsync(_ =>
-                {
-                    _.LicensePlate =
-                        new Flow.RaltaZo.Domain.Contacts.LicensePlate(new LicensePlateKey(request.LicensePlateId,
-                            new Flow.RaltaZo.Domain.Contacts.Customer.CustomerKey(request.CustomerId)))
-                        {
-                            PlateNumber = request.LicensePlateNumber,
-                            Name = request.LicensePlateName
-                        };
-                });
-
-            var resultType = ValidationResultType.Success;
-
-            // interpret the licenseplate repository response
-            switch (response.State)
+            var response = await Task.Run(() =>
             {
-                case LicensePlateRepositorySaveResponse.ResponseState.Success:
-                    resultType = ValidationResultType.Success;
-                    break;
-                case LicensePlateRepositorySaveResponse.ResponseState.ValidationFailure:
-                    resultType = ValidationResultType.ValidationFailure;
-                    break;
-                case LicensePlateRepositorySaveResponse.ResponseState.UnexpectedError:
-                    resultType = ValidationResultType.UnexpectedError;
-                    break;
-            }
+                using (var repository = Lifestyle<string, ILicensePlateRepository>.Current())
+                {
+                    return repository.Instance.Save(new LicensePlateRepositorySaveRequest(
+                        new Flow.RaltaZo.Domain.Contacts.LicensePlate
+                        {
+                            LicensePlateId = request.LicensePlate.Id,
+                            PlateNumber = request.LicensePlate.Number,
+                            CountryPlateId = request.LicensePlate.CountryId ?? Guid.Empty
+                        }));
+                }
+            });
 
             // transform result
             var reponse = new SavePlateResponse(
-                resultType, new CoreClient.Models.LicensePlate(request.CustomerId, request.LicensePlateId, request.LicensePlateNumber, request.LicensePlateName));
+                new CoreClient.Models.LicensePlate
+                {
+                    Id = response.LicensePlate.LicensePlateId,
+                    Number = response.LicensePlate.PlateNumber,
+                    NumberFormatted = response.LicensePlate.PlateNumberFormatted,
+                    CountryId = response.LicensePlate.CountryPlateId
+                });
 
             return reponse;
         }
@@ -747,23 +693,25 @@ namespace CoreClient.Services
         public async System.Threading.Tasks.Task<LoadDefaulPlateWithCountryByUserTokenResponse> LoadDefaulPlateWithCountryByUserTokenTokenAsync()
         {
             // delegate the request to the License Plate Repository
-            var repository =
-                CoreClientApplication.Instance.DependencyContainer
-                .Retrieve<ILicensePlateRepository>();
-
-            var response = await repository.LoadDefaultWithCountryByCurrentUserAsync(_ =>
+            var response = await Task.Run(() =>
             {
+                using (var repository = Lifestyle<string, ILicensePlateRepository>.Current())
+                {
+                    return repository.Instance.LoadDefaultWithCountryByCurrentUser(new LicensePlateRepositoryLoadDefaultWithCountryByCurrentUserRequest());
+                }
             });
 
-            // transform result
+            // transform result. The default plate carries no id and no formatted number, so the
+            // number is shown as it is.
             var reponse = new LoadDefaulPlateWithCountryByUserTokenResponse(
-                    response.LicensePlate?.Key.CustomerKey.CustomerId,
-                    response.LicensePlate?.Key.LicensePlateId,
-                    response.LicensePlate?.PlateNumber,
-                    response.LicensePlate?.Name,
-                    response.Country?.Key.CountryId,
-                    response.Country?.Name,
-                    response.Country?.Language.Key.LanguageId
+                    response.Plate != null
+                        ? new CoreClient.Models.LicensePlate
+                        {
+                            Number = response.Plate.PlateNumber,
+                            NumberFormatted = response.Plate.PlateNumber,
+                            CountryId = response.Plate.CountryPlateId
+                        }
+                        : null
                 );
             
 
@@ -773,23 +721,25 @@ namespace CoreClient.Services
         public async System.Threading.Tasks.Task<LoadPlateByIdResponse> LoadPlateByIdAsyncAsync(LoadPlateByIdRequest request)
         {
             // delegate the request to the License Plate Repository
-            var repository =
-                CoreClientApplication.Instance.DependencyContainer
-                .Retrieve<ILicensePlateRepository>();
-
-            var response = await repository.LoadByIdAsync(_ =>
+            var response = await Task.Run(() =>
             {
-                _.LicensePlateId = request.LicensePlateId;
+                using (var repository = Lifestyle<string, ILicensePlateRepository>.Current())
+                {
+                    return repository.Instance.LoadById(new LicensePlateRepositoryLoadByIdRequest(
+                        request.LicensePlateId));
+                }
             });
 
             // transform result
             var reponse = new LoadPlateByIdResponse(
                 response.LicensePlate != null
-                    ? new CoreClient.Models.LicensePlate(
-                        response.LicensePlate.Key.CustomerKey.CustomerId,
-                        response.LicensePlate.Key.LicensePlateId,
-                        response.LicensePlate.PlateNumber,
-                        response.LicensePlate.Name)
+                    ? new CoreClient.Models.LicensePlate
+                    {
+                        Id = response.LicensePlate.LicensePlateId,
+                        Number = response.LicensePlate.PlateNumber,
+                        NumberFormatted = response.LicensePlate.PlateNumberFormatted,
+                        CountryId = response.LicensePlate.CountryPlateId
+                    }
                     : null);
 
             return reponse;
@@ -801,38 +751,41 @@ namespace CoreClient.Services
 
         public async System.Threading.Tasks.Task<ParkingSessionStartResponse> StartSessionAsync(ParkingSessionStartRequest request)
         {
-            // delegate the request to the ParkingSession Service
-            var parkingSessionLogic =
-                CoreClientApplication.Instance.DependencyContainer
-                .Retrieve<IParkingSessionLogic>();
-
-            var response = await parkingSessionLogic.StartAsync(_ =>
+            // delegate the request to the ParkingSession Service. The proxy adds the user token.
+            var response = await Task.Run(() =>
             {
-                _.PlateNumber = request.PlateNumber;
-                _.Token = request.Token;
-                _.ParkingMeterUId = request.ParkingMeterUId;
-                _.ParkingSessionId = request.ParkingSessionId;
-                _.ParkingStartRealTime = request.ParkingStartRealTime;
-                _.KilometersBeforeReturn = request.KilometersBeforeReturn;
+                using (var parkingSessionLogic = Lifestyle<string, IParkingSessionLogic>.Current())
+                {
+                    return parkingSessionLogic.Instance.Start(new ParkingSessionLogicStartRequest(
+                        request.ParkingMeterId,
+                        request.LicensePlate,
+                        request.LicensePlateCountryId,
+                        request.ParkingSessionOrigin,
+                        request.Longitude,
+                        request.Latitude));
+                }
             });
 
-            // transform result
-            DateTime? parkingExpireRealTime = null;
-
-            if (response.ParkingExpireRealTime.HasValue)
-            {
-                // The logic layer's expiry time is turned into local time before it reaches the
-                // caller. CheckSessionAsync passes its expiry through without this conversion.
-                parkingExpireRealTime = response.ParkingExpireRealTime.Value.ToLocalTime();
-            }
-            
-
-            // Every state other than Success is reported as UnexpectedError. The expiry time and
-            // correlation id are still passed through for those states.
+            // transform result. A refused start carries only the validation result, and no meter.
             var reponse = new ParkingSessionStartResponse(
-                response.State == ParkingSessionLogicStartResponse.ResponseState.Success ? ParkingSessionStartResultType.Success : ParkingSessionStartResultType.UnexpectedError,
-                parkingExpireRealTime,
-                response.ParkingCorrelationId);
+                response.LicensePlate,
+                response.StartTime,
+                response.CurrentTime,
+                response.CurrentPrice,
+                response.Meter != null
+                    ? new CoreClient.Models.ParkingMeter
+                    {
+                        Id = response.Meter.ParkingMeterId,
+                        Name = response.Meter.ParkingMeterName,
+                        Description = response.Meter.ParkingMeterDescription,
+                        CityName = response.Meter.CityName,
+                        NameFormatted = response.Meter.ZoneName,
+                        NameDescriptionFormatted = string.Format("{0} - {1}", response.Meter.ParkingMeterName, response.Meter.ParkingMeterDescription),
+                        TarifPlanDescriptionFormatted = response.Meter.TarifPlanDescription,
+                        ZoneMaxEndTime = response.Meter.ZoneMaxEndTime
+                    }
+                    : null,
+                response.ValidationResult);
 
             return reponse;
         }
@@ -840,29 +793,39 @@ namespace CoreClient.Services
         public async System.Threading.Tasks.Task<CheckSessionResponse> CheckSessionAsync(CheckSessionRequest request)
         {
             // delegate the request to the ParkingSession Service
-            var parkingSessionLogic =
-                CoreClientApplication.Instance.DependencyContainer
-                .Retrieve<IParkingSessionLogic>();
-
-            var response = await parkingSessionLogic.CheckCurrentAsync(_ =>
+            var response = await Task.Run(() =>
             {
+                using (var parkingSessionLogic = Lifestyle<string, IParkingSessionLogic>.Current())
+                {
+                    return parkingSessionLogic.Instance.CheckCurrent(new ParkingSessionLogicCheckCurrentRequest());
+                }
             });
 
-            // transform result
-            var result = response.State != ParkingSessionLogicCheckCurrentResponse.ResponseState.UnexpectedError ? response.CheckSessionResultType : CheckSessionStatusResult.TechnicalError;
-            var parkingExpireRealTime = response.ParkingExpireRealTime;
-            var isStoppable = response.IsStoppable;
-            var isExtensible = response.IsExtensible;
-            var plateNumber = response.PlateNumber;
-            var parkingMeterScratchCode = response.ParkingMeterScratchCode;
+            // transform result. With no current session the state, the meter, the times and the
+            // price are all null.
+            var result = response.ParkingSessionState != null && response.ParkingSessionState.Key == ParkingSessionStateKeys.Active;
+            var plateNumber = response.LicensePlate;
+            var meter = response.Meter != null
+                ? new CoreClient.Models.ParkingMeter
+                {
+                    Id = response.Meter.ParkingMeterId,
+                    Name = response.Meter.ParkingMeterName,
+                    Description = response.Meter.ParkingMeterDescription,
+                    CityName = response.Meter.CityName,
+                    NameFormatted = response.Meter.ZoneName,
+                    NameDescriptionFormatted = string.Format("{0} - {1}", response.Meter.ParkingMeterName, response.Meter.ParkingMeterDescription),
+                    TarifPlanDescriptionFormatted = response.Meter.TarifPlanDescription,
+                    ZoneMaxEndTime = response.Meter.ZoneMaxEndTime
+                }
+                : null;
             
             var reponse = new CheckSessionResponse(
                 result,
-                parkingExpireRealTime,
-                isStoppable,
-                isExtensible,
                 plateNumber,
-                parkingMeterScratchCode);
+                response.StartTime,
+                response.CurrentTime,
+                response.CurrentPrice,
+                meter);
 
             return reponse;
         }
@@ -870,17 +833,17 @@ namespace CoreClient.Services
         public async System.Threading.Tasks.Task<ParkingSessionStopResponse> StopSessionAsync()
         {
             // delegate the request to the ParkingSession Service
-            var parkingSessionLogic =
-                CoreClientApplication.Instance.DependencyContainer
-                .Retrieve<IParkingSessionLogic>();
-
-            var response = await parkingSessionLogic.StopAsync(_ =>
+            var response = await Task.Run(() =>
             {
+                using (var parkingSessionLogic = Lifestyle<string, IParkingSessionLogic>.Current())
+                {
+                    return parkingSessionLogic.Instance.Stop(new ParkingSessionLogicStopRequest());
+                }
             });
 
             // transform result
             var reponse = new ParkingSessionStopResponse(
-                response.State == ParkingSessionLogicStopResponse.ResponseState.Success ? ParkingSessionStopResultType.Success : ParkingSessionStopResultType.GeneralProblem);
+                response.ValidationResult);
 
             return reponse;
         }
@@ -892,25 +855,29 @@ namespace CoreClient.Services
         {
             var responseFormat = new List<CoreClient.Models.PaymentMethod>();
 
-            var customerRepository = CoreClientApplication.Instance.DependencyContainer
-                .Retrieve<IPaymentMethodRepository>();
-
-            var response = await customerRepository.LoadAllAsync(_ => { });
+            var response = await Task.Run(() =>
+            {
+                using (var paymentMethodRepository = Lifestyle<string, IPaymentMethodRepository>.Current())
+                {
+                    return paymentMethodRepository.Instance.LoadAll(new PaymentMethodRepositoryLoadAllRequest());
+                }
+            });
 
 
             // Methods are sorted by name before the conversion.
-            responseFormat.AddRange(response.PaymentMethodList.OrderBy(_ => _.Name).Select(_ => (CoreClient.Models.PaymentMethod)_));
+            responseFormat.AddRange(response.PaymentMethods.OrderBy(_ => _.Name).Select(_ => new CoreClient.Models.PaymentMethod { Id = _.Key.PaymentMethodId, Name = _.Name }));
 
-            return new GetPaymentMethodsResponse(responseFormat.ToArray());
+            return new GetPaymentMethodsResponse(responseFormat);
         }
 
         public async System.Threading.Tasks.Task<LoadPaymentInfoResponse> LoadPaymentInfoAsync()
         {
-            var customerRepository = CoreClientApplication.Instance.DependencyContainer
-                .Retrieve<ICustomerRepository>();
-
-            var response = await customerRepository.LoadPaymentInfoByCurrentUserAsync(_ =>
+            var response = await Task.Run(() =>
             {
+                using (var customerRepository = Lifestyle<string, ICustomerRepository>.Current())
+                {
+                    return customerRepository.Instance.LoadPaymentInfoByCurrentUser(new CustomerRepositoryLoadPaymentInfoByCurrentUserRequest());
+                }
             });
 
             CreditCardData creditCard = null;
@@ -919,21 +886,16 @@ namespace CoreClient.Services
             // matched. FirstOrDefault leaves PaymentMethod null when there is no match.
             var paymentMethod = await GetPaymentMethodsAsync();
 
-            // A null CardNumber is taken to mean no stored card, and the response then carries a
-            // null card.
-            if (response.CardNumber != null)
+            // The card data is always returned, as the payment screen reads it. Without a stored
+            // card its payment method is null.
+            creditCard = new CreditCardData
             {
-       
-                creditCard = new CreditCardData
-                {
-                    ExpireMonth = response.ExpireMonth,
-                    ExpireYear = response.ExpireYear,
-                    HolderName = response.HolderName,
-                    GsmTelephone = response.GsmNumber,
-                    LastCardNumberDigits = response.CardNumber,
-                    PaymentMethod = paymentMethod.PaymentMethodList.FirstOrDefault(_ => _.Id == response.PaymentMethodId)
-                };
-            }
+                ExpirationDate = response.CreditCardExpiryDate.GetValueOrDefault(),
+                CardholderName = response.CreditcardHolderName,
+                CardNumber = response.CreditCardMask,
+                CCV = response.CreditCardCcv,
+                PaymentMethod = paymentMethod.PaymentMethods.FirstOrDefault(_ => _.Id == response.PaymentMethodId)
+            };
 
 
             return new LoadPaymentInfoResponse(creditCard, null);
@@ -941,30 +903,28 @@ namespace CoreClient.Services
 
         public async System.Threading.Tasks.Task<SavePaymentInfoResponse> SavePaymentInfoAsync(SavePaymentInfoRequest request)
         {
-            var customerRepository = CoreClientApplication.Instance.DependencyContainer
-                .Retrieve<ICustomerRepository>();
-
-            var response = await customerRepository.SavePaymentInfoAsync(
-                _ =>
+            var response = await Task.Run(() =>
+            {
+                using (var customerRepository = Lifestyle<string, ICustomerRepository>.Current())
                 {
-                    var creditCard = request.CreditCard;
-                    // When no card is given, the save still runs, with none of the card fields
-                    // set.
-                    if (creditCard != null)
-                    {
-                        _.HolderName = request.CreditCard.HolderName;
-                        _.CardNumber = request.CreditCard.LastCardNumberDigits;
-                        _.ExpireMonth = request.CreditCard.ExpireMonth;
-                        _.ExpireYear = request.CreditCard.ExpireYear;
-                
+                    // Only the masked card number is stored, with the gateway's authorisation
+                    // values.
+                    return customerRepository.Instance.SavePaymentInfo(new CustomerRepositorySavePaymentInfoRequest(
+                        request.PaymentMethodId,
+                        request.CardholderName,
+                        request.CardNumberMasked,
+                        request.ExpirationDate.Month,
+                        request.ExpirationDate.Year,
+                        request.CCV,
+                        request.PaymentAuthorizationTransaction,
+                        request.PaymentAuthorizationDate,
+                        request.PspReferenceId,
+                        request.PaymentToken));
+                }
+            });
 
-                    }
 
-                    return;
-                });
-
-
-            return new SavePaymentInfoResponse();
+            return new SavePaymentInfoResponse(response.ValidationResult);
         }
 
         public async Task<RegisterPaymentResponse> RegisterPaymentAsync(RegisterPaymentRequest request, bool failover = false)
@@ -985,7 +945,7 @@ namespace CoreClient.Services
 
             // The one UTC timestamp is passed to the gateway call and also returned in the
             // response. Both therefore carry the same instant.
-            var responseData = await RegisterCard(request.CustomerId, request.CardType.Id, pspReferenceId, cardNumberClean, request.ExpirationDate, request.CCV, currentTime);
+            var responseData = await RegisterCard(request.CustomerId, request.CardType.Id, pspReferenceId, cardNumberClean, request.ExpirationDate.ToString("MMyy"), request.CCV, currentTime);
             var validationText = new ValidationResult();
 
             // A null result leads to the general error response below, with null code, time and
@@ -1001,10 +961,10 @@ namespace CoreClient.Services
                     case PayboxResultCode.Success:
                         return new RegisterPaymentResponse(responseData.PspCode, currentTime, responseData.PayboxTransaction, validationText, pspReferenceId);
 
-                    case PayboxResultCode.InvalidDate:
+                    case PayboxResultCode.DateInvalid:
                         validationText.Add(new ValidationMessage(new ValidationMessageKey(), "PayboxError", Strings.PaymentMethodErrorDateInvalid, new Severity(SeverityKeys.Error, "dd")));
                         break;
-                    case PayboxResultCode.NotAuthorized:
+                    case PayboxResultCode.CardNotAuthorized:
                         validationText.Add(new ValidationMessage(new ValidationMessageKey(), "PayboxError", Strings.PaymentMethodErrorNotAuthorized, new Severity(SeverityKeys.Error, "dd")));
                         break;
                     case PayboxResultCode.InvalidCardNumber:
@@ -1102,12 +1062,12 @@ namespace CoreClient.Services
             using (var reader = new StreamReader(responseStream))
             {
                 var responseData = await reader.ReadToEndAsync();
-                // SplitParameters turns the gateway's reply into a key/value dictionary. Only
+                // QueryStringAnalyzer.Analyze turns the gateway's reply into a key/value dictionary. Only
                 // NUMTRANS, REFABONNE and CODEREPONSE are read from it.
-                var returnVariablesDict = responseData.SplitParameters();
+                var returnVariablesDict = QueryStringAnalyzer.Analyze(responseData);
 
                 // A missing NUMTRANS or REFABONNE becomes an empty string, and a missing
-                // CODEREPONSE becomes TechnicalError. When CODEREPONSE is present, Enum.Parse
+                // CODEREPONSE becomes QueryReplyIncoherence. When CODEREPONSE is present, Enum.Parse
                 // accepts either a member name or a numeric text. A numeric text with no matching
                 // member still parses to that raw value, which RegisterPaymentAsync sends to its
                 // general error message. A text that is neither a name nor a number makes
@@ -1122,7 +1082,7 @@ namespace CoreClient.Services
                           : string.Empty,
                     PayboxResult = returnVariablesDict.ContainsKey("CODEREPONSE")
                           ? (PayboxResultCode)Enum.Parse(typeof(PayboxResultCode), returnVariablesDict["CODEREPONSE"])
-                          : PayboxResultCode.TechnicalError,
+                          : PayboxResultCode.QueryReplyIncoherence,
                 };
             }
 

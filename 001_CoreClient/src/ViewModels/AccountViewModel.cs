@@ -3,14 +3,14 @@ using CoreClient.Validations;
 using CoreClient.Models;
 using Cirrious.MvvmCross.ViewModels;
 using CoreClient.Interfaces;
-using Flow.RaltaZo.Wcf;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Threading.Tasks;
-using Flow.RaltaZo.Domain.Assemblers;
 using Flow.RaltaZo.Domain.Security;
 using Flow.RaltaZo.Domain.Contacts;
+using Customer = CoreClient.Models.Customer;
+using Country = CoreClient.Models.Country;
 using System.Linq;
 
 namespace CoreClient.ViewModels

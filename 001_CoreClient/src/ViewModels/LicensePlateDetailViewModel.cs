@@ -2,7 +2,6 @@ namespace CoreClient.ViewModels
 {
     using Cirrious.MvvmCross.ViewModels;
     using FluentValidation;
-    using Braterio.Framework.Extensions.Linq;
     using Models;
     using System;
     using System.Net.Http;

@@ -7,6 +7,7 @@ using System.Threading.Tasks;
 using Cirrious.CrossCore;
 using Cirrious.MvvmCross.Plugins.Messenger;
 using Cirrious.MvvmCross.ViewModels;
+using ITimer = CoreClient.Interfaces.ITimer;
 
 namespace CoreClient.ViewModels
 {

@@ -6,12 +6,9 @@ using System.Threading.Tasks;
 using Cirrious.CrossCore;
 using Cirrious.MvvmCross.ViewModels;
 using CoreClient.Interfaces;
-using CoreClient.Managers;
 using CoreClient.Models;
 using CoreClient.Resources;
-using CoreClient.Utilities;
 using CoreClient.Validations;
-using Flow.RaltaZo.Domain.Logging;
 using Flow.RaltaZo.Domain.Payments;
 using Flow.RaltaZo.Domain.Security;
 

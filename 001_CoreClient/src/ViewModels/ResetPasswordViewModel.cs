@@ -2,12 +2,8 @@ using System;
 using System.Threading.Tasks;
 using Cirrious.MvvmCross.ViewModels;
 using CoreClient.Interfaces;
-using CoreClient.Managers;
 using CoreClient.Resources;
-using CoreClient.Utilities;
 using CoreClient.Validations;
-using Flow.RaltaZo.Domain.Logging;
-using Flow.RaltaZo.Wcf.Messaging;
 
 namespace CoreClient.ViewModels
 {

@@ -6,6 +6,7 @@ using CoreClient.Interfaces;
 using CoreClient.Models;
 using CoreClient.Resources;
 using Flow.RaltaZo.Domain.Payments;
+using ParkingSessionHistory = CoreClient.Models.ParkingSessionHistory;
 
 namespace CoreClient.ViewModels
 {

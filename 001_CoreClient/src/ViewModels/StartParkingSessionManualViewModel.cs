@@ -1,15 +1,11 @@
 using System;
 using System.Threading.Tasks;
 using CoreClient.Interfaces;
-using CoreClient.Messages;
 using CoreClient.Models;
 using CoreClient.Resources;
 using Cirrious.MvvmCross.ViewModels;
 using Cirrious.MvvmCross.Plugins.Messenger;
-using Flow.RaltaZo.Domain.Errors;
 using Flow.RaltaZo.Domain.Payments;
-using Flow.RaltaZo.Domain.RoadSide;
-using Flow.RaltaZo.RoadSide.Client.Common;
 
 namespace CoreClient.ViewModels
 {

@@ -129,9 +129,11 @@ namespace CoreClient.ViewModels
 
         /// <summary>
         /// With clearerrors false, errors from earlier calls stay and same-named properties are
-        /// overwritten, so several validators can add to one error set.
+        /// overwritten, so several validators can add to one error set. Exceptions thrown while
+        /// validating always reach the caller, which is what throwException (passed by
+        /// LoginViewModel) asks for; an invalid result is returned as false, never thrown.
         /// </summary>
-        protected bool ValidateData(IValidator validator, object data, bool clearerrors = true)
+        protected bool ValidateData(IValidator validator, object data, bool clearerrors = true, bool throwException = false)
         {
             if (clearerrors)
             {

@@ -15,6 +15,11 @@ namespace CoreClient.ViewModels
     public enum LicencePlateViewMode
     {
         Session,
-        Manager
+        Manager,
+        /// <summary>
+        /// Names that AddLicensePlateViewModel and LicensePlateDetailViewModel use for Session.
+        /// </summary>
+        Normal = Session,
+        Check = Session
     }
 }

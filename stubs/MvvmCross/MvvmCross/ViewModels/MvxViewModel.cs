@@ -42,6 +42,14 @@ namespace Cirrious.MvvmCross.ViewModels
             RaisePropertyChanged(((MemberExpression)body).Member.Name);
         }
 
+        /// <summary>
+        /// Tells the view that every property may have changed (an empty property name).
+        /// </summary>
+        public void RaiseAllPropertiesChanged()
+        {
+            RaisePropertyChanged(string.Empty);
+        }
+
         public void RaisePropertyChanged(string propertyName)
         {
             var handler = PropertyChanged;
