@@ -32,7 +32,7 @@ namespace CoreClient
         /// Every proxy below shares this one binding, and Transport mode sends all service calls
         /// over HTTPS, so each endpoint address has to keep an https scheme.
         /// </summary>
-        private static readonly System.ServiceModel.Channels.Binding DefaultBinding = new BasicHttpBinding(BasicHttpSecurityMode.Transport);
+        private static readonly System.ServiceModel.Channels.Binding DefaultBinding = new BasicHttpBinding(BasicHttpSecurityMode.Transport) { MaxReceivedMessageSize = 1048576 };
         /// <summary>
         /// Every endpoint address below is built by appending its path to this value. Static field
         /// initializers run in textual order, so this field has to stay declared above the endpoint

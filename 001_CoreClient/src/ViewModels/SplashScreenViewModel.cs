@@ -55,7 +55,7 @@ namespace CoreClient.ViewModels
 					if (innerException is WebException)
 						isWebException = true;
 
-					else if (innerException is EndpointNotFoundException)
+					else if (innerException is EndpointNotFoundException || innerException.InnerException is System.Net.Http.HttpRequestException)
 						isWebException = true;
 
 					else if (innerException is TimeoutException)

@@ -421,7 +421,10 @@ namespace RaltaZoServer.Persistence
             if (Own(customer).Any(p => p.PlateNumber == plateNumber))
                 throw new RequestRefusedException("The customer already has license plate " + plateNumber + ".");
             var plate = new LicensePlate(new LicensePlateKey(Guid.NewGuid()), customer.CustomerId, request.CountryPlateId, plateNumber,
-                                         GlobalizationLogic.Now(), customer.FullName, null, null, Guid.NewGuid());
+                                         GlobalizationLogic.Now(), customer.FullName, null, null, Guid.NewGuid())
+            {
+                PlateNumberFormatted = DataStore.FormatPlate(plateNumber, request.CountryPlateId)
+            };
             _s.LicensePlates.Add(plate);
             return new LicensePlateRepositoryAddResponse(plate);
         }
@@ -440,6 +443,7 @@ namespace RaltaZoServer.Persistence
                 plate.CountryPlateId = request.LicensePlate.CountryPlateId;
             }
             plate.PlateNumber = plateNumber;
+            plate.PlateNumberFormatted = DataStore.FormatPlate(plateNumber, plate.CountryPlateId);
             plate.ModifiedOn = GlobalizationLogic.Now();
             plate.ModifiedBy = customer.FullName;
             plate.ConcurrencyId = Guid.NewGuid();

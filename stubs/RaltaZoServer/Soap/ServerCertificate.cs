@@ -38,6 +38,8 @@ namespace RaltaZoServer.Soap
                     request.CertificateExtensions.Add(new X509SubjectKeyIdentifierExtension(request.PublicKey, false));
                     using (var created = request.CreateSelfSigned(DateTimeOffset.UtcNow.AddDays(-1), DateTimeOffset.UtcNow.AddYears(5)))
                         File.WriteAllBytes(pfxPath, created.Export(X509ContentType.Pfx));
+                    if (!OperatingSystem.IsWindows())
+                        File.SetUnixFileMode(pfxPath, UnixFileMode.UserRead | UnixFileMode.UserWrite);
                 }
             }
 

@@ -48,8 +48,6 @@ namespace RaltaZoServer.Soap
                         Name = operation.Name,
                         RequestType = input.MessageType,
                         ResponseType = output.MessageType,
-                        ReplyAction = output.Action,
-                        FaultAction = operation.Faults.Select(f => f.Action).FirstOrDefault(),
                         Request = TypedMessageConverter.Create(input.MessageType, input.Action, description.Namespace),
                         Reply = TypedMessageConverter.Create(output.MessageType, output.Action, description.Namespace)
                     });
@@ -86,7 +84,7 @@ namespace RaltaZoServer.Soap
             if (!_operations.TryGetValue(action, out operation) || operation.Handler == null)
             {
                 Console.WriteLine("[soap] {0}: no such operation here", action);
-                WriteFault(reply, null, "The parking service stand-in does not provide the operation '" + action + "'.", Guid.NewGuid(), true);
+                WriteFault(reply, "The parking service stand-in does not provide the operation '" + action + "'.", Guid.NewGuid(), true);
                 return 500;
             }
 
@@ -111,7 +109,11 @@ namespace RaltaZoServer.Soap
                     }
                     // Written while the lock is held: the reply reads rows that a later request may change.
                     using (var message = operation.Reply.ToMessage(response, MessageVersion.Soap11))
+                    {
+                        // SOAP 1.1 over HTTP carries no action in the envelope (BasicHttpBinding's replies have none).
+                        message.Headers.Action = null;
                         _encoder.WriteMessage(message, reply);
+                    }
                 }
                 Console.WriteLine("[soap] {0}/{1} ok ({2:0} ms)", operation.Contract.Name, operation.Name, (DateTime.UtcNow - started).TotalMilliseconds);
                 return 200;
@@ -120,18 +122,19 @@ namespace RaltaZoServer.Soap
             {
                 var error = exception is TargetInvocationException && exception.InnerException != null ? exception.InnerException : exception;
                 var errorId = Guid.NewGuid();
-                Console.WriteLine("[soap] {0}/{1} fault {2}: {3}", operation.Contract.Name, operation.Name, errorId, error);
+                Console.WriteLine("[soap] {0}/{1} fault {2}: {3}", operation.Contract.Name, operation.Name, errorId,
+                                  error is RequestRefusedException ? error.Message : error.ToString());
                 reply.SetLength(0);
-                WriteFault(reply, operation.FaultAction, error.Message, errorId, error is RequestRefusedException);
+                WriteFault(reply, error.Message, errorId, error is RequestRefusedException);
                 return 500;
             }
         }
 
-        private void WriteFault(Stream reply, string faultAction, string reason, Guid errorId, bool senderFault)
+        private void WriteFault(Stream reply, string reason, Guid errorId, bool senderFault)
         {
-            var code = senderFault ? FaultCode.CreateSenderFaultCode(null) : FaultCode.CreateReceiverFaultCode(null);
-            var fault = MessageFault.CreateFault(code, new FaultReason(reason), errorId);
-            using (var message = Message.CreateMessage(MessageVersion.Soap11, fault, faultAction))
+            // SOAP 1.1 writes these predefined codes as Client and Server.
+            var code = new FaultCode(senderFault ? "Sender" : "Receiver");
+            using (var message = Message.CreateMessage(MessageVersion.Soap11, code, reason, errorId, null))
                 _encoder.WriteMessage(message, reply);
         }
 
@@ -141,8 +144,6 @@ namespace RaltaZoServer.Soap
             public string Name;
             public Type RequestType;
             public Type ResponseType;
-            public string ReplyAction;
-            public string FaultAction;
             public TypedMessageConverter Request;
             public TypedMessageConverter Reply;
             public Func<object, object> Handler;

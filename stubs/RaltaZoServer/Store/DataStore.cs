@@ -59,9 +59,10 @@ namespace RaltaZoServer.Store
         /// removes it.
         /// </summary>
         public readonly Table<PrincipalKey, IPrincipal> Principals = new Table<PrincipalKey, IPrincipal>(x => x.Key);
-        public readonly Table<Guid, ITrace> Traces = new Table<Guid, ITrace>(x => x.Key.TraceId);
-        public readonly Table<Guid, IInput> Inputs = new Table<Guid, IInput>(x => x.Key.TraceId);
-        public readonly Table<Guid, IOutput> Outputs = new Table<Guid, IOutput>(x => x.Key.TraceId);
+        /// <summary>Traces of one run share a trace id, so each trace row is its own key.</summary>
+        public readonly Table<object, ITrace> Traces = new Table<object, ITrace>(x => x);
+        public readonly Table<object, IInput> Inputs = new Table<object, IInput>(x => x);
+        public readonly Table<object, IOutput> Outputs = new Table<object, IOutput>(x => x);
 
         /// <summary>Passwords by account id, as the app sends them.</summary>
         public readonly Dictionary<Guid, string> Passwords = new Dictionary<Guid, string>();
@@ -156,7 +157,10 @@ namespace RaltaZoServer.Store
                 };
                 store.Customers.Add(customer);
                 foreach (var p in a.Plates)
-                    store.LicensePlates.Add(new LicensePlate(new LicensePlateKey(p.Id), a.CustomerId, CountryPlateId(p.CountryPlate), p.PlateNumber, created, Seeder, null, null, Guid.NewGuid()));
+                    store.LicensePlates.Add(new LicensePlate(new LicensePlateKey(p.Id), a.CustomerId, CountryPlateId(p.CountryPlate), p.PlateNumber, created, Seeder, null, null, Guid.NewGuid())
+                    {
+                        PlateNumberFormatted = FormatPlate(p.PlateNumber, CountryPlateId(p.CountryPlate))
+                    });
                 foreach (var h in a.History)
                     store.ParkingSessionHistories.Add(store.SeedHistory(h, customer, loadCalculator, now));
             }
@@ -174,7 +178,7 @@ namespace RaltaZoServer.Store
             var end = now.Date.AddDays(-h.DaysAgo) + h.End;
             var price = calculator.GetPrice(start, end, origin);
             return new ParkingSessionHistory(new ParkingSessionHistoryKey(h.Id), ParkingSessionStateKeys.Closed.ParkingSessionStateId, customer.CustomerId,
-                                             CountryPlateKeys.BE.CountryPlateId, h.PlateNumber, null, start, calculator.GetMaxParkTime(start), end,
+                                             CountryPlateKeys.BE.CountryPlateId, h.PlateNumber, FormatPlate(h.PlateNumber, CountryPlateKeys.BE.CountryPlateId), start, calculator.GetMaxParkTime(start), end,
                                              origin.Key.ParkingSessionOriginId, plan.Key.TariffPlanId, zone.ParkingOperatorId, zone.CityId, zone.Key.ParkingZoneId,
                                              meter.Key.ParkingMeterId, price.TotalAmountTaxExcluded, price.TaxPercentageAmount, price.TaxAmount,
                                              price.TotalMarginTaxExcl, price.TaxPercentageMargin, price.TaxMargin, price.TotalTaxIncluded, null, null,
@@ -188,6 +192,17 @@ namespace RaltaZoServer.Store
                             .Where(f => f.FieldType == typeof(TKey))
                             .Select(f => (f.Name, (TKey)f.GetValue(null)))
                             .ToList();
+        }
+
+        /// <summary>
+        /// The plate number as it is shown: a Belgian plate 1ABC123 reads 1-ABC-123; any other
+        /// number is shown as it is stored.
+        /// </summary>
+        public static string FormatPlate(string plateNumber, Guid countryPlateId)
+        {
+            if (plateNumber != null && countryPlateId == CountryPlateKeys.BE.CountryPlateId)
+                return System.Text.RegularExpressions.Regex.Replace(plateNumber, "^([0-9])([A-Z]{3})([0-9]{3})$", "$1-$2-$3");
+            return plateNumber;
         }
 
         public static Guid CountryId(string code)
