@@ -18,8 +18,9 @@ namespace RaltaZoDevice
     /// <summary>
     /// The view model shown last is the current screen. When the app comes to rest after a change,
     /// the screen is printed: its name, its properties with their values (list items numbered) and
-    /// its commands. As an activity's OnResume and OnPause would, a screen's OnMadeVisible runs when
-    /// it comes on top and its OnPause or OnPausing when it leaves the top.
+    /// its commands. As an activity's OnCreate, OnResume and OnPause would, a shown screen's Start
+    /// runs, its OnMadeVisible runs when it comes on top and its OnPause or OnPausing when it
+    /// leaves the top.
     /// </summary>
     internal sealed class ConsolePresenter : IMvxViewPresenter
     {
@@ -55,6 +56,15 @@ namespace RaltaZoDevice
             {
                 RunLifecycle(previous, "OnPause", "OnPausing");
             }
+            // The activity is made (its view model started), then resumed unless it closed itself.
+            viewModel.Start();
+            lock (_screens)
+            {
+                if (!_screens.Contains(viewModel))
+                {
+                    return;
+                }
+            }
             RunLifecycle(viewModel, "OnMadeVisible");
             Redraw();
         }
@@ -80,6 +90,12 @@ namespace RaltaZoDevice
                 RunLifecycle(viewModel, "OnPause", "OnPausing");
                 if (revealed != null)
                 {
+                    // Its slide menu is closed again, so its entries can be tapped once more.
+                    var menu = revealed as CoreClient.ViewModels.ViewModelBase;
+                    if (menu != null)
+                    {
+                        menu.IsMenuSelected = false;
+                    }
                     RunLifecycle(revealed, "OnMadeVisible");
                 }
             }

@@ -71,15 +71,15 @@ namespace Cirrious.MvvmCross.ViewModels
         }
 
         /// <summary>
-        /// Makes the view model through Mvx, calls its Init with the parameter, then Start, then
-        /// hands it to the presenter.
+        /// Makes the view model through Mvx, calls its Init with the parameter, then hands it to
+        /// the presenter, whose view calls Start once it is made (as a view's creation loads its
+        /// view model).
         /// </summary>
         protected void ShowViewModel<TViewModel>(object parameter)
             where TViewModel : MvxViewModel
         {
             var viewModel = Mvx.IocConstruct<TViewModel>();
             CallInit(viewModel, parameter);
-            viewModel.Start();
             Mvx.Resolve<IMvxViewPresenter>().Show(viewModel);
         }
 
