@@ -4,6 +4,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.ServiceModel;
 using System.Threading.Tasks;
 using Flow.RaltaZo.Domain.Security;
@@ -17,6 +18,7 @@ using RaltaZoServer.Logic;
 using RaltaZoServer.Services;
 using RaltaZoServer.Soap;
 using RaltaZoServer.Store;
+using RaltaZoGateway;
 
 namespace RaltaZoServer
 {
@@ -56,6 +58,7 @@ namespace RaltaZoServer
             builder.Logging.SetMinimumLevel(LogLevel.Warning);
             builder.WebHost.ConfigureKestrel(kestrel => kestrel.ListenLocalhost(port, listen => listen.UseHttps(certificate)));
             var app = builder.Build();
+            var gateway = new PayboxGateway();
             app.Run(async context =>
             {
                 if (!HttpMethods.IsPost(context.Request.Method))
@@ -66,6 +69,12 @@ namespace RaltaZoServer
                 }
                 var body = new MemoryStream();
                 await context.Request.Body.CopyToAsync(body);
+                if (context.Request.Path.StartsWithSegments("/paybox"))
+                {
+                    // The card-payment gateway's stand-in, refusing every card (only a test's own gateway accepts).
+                    await context.Response.WriteAsync(gateway.Answer(Encoding.Latin1.GetString(body.ToArray())), Encoding.Latin1);
+                    return;
+                }
                 var reply = new MemoryStream();
                 string contentType;
                 context.Response.StatusCode = dispatcher.Dispatch(context.Request.Headers["SOAPAction"], body.ToArray(), context.Request.ContentType, reply, out contentType);
@@ -79,6 +88,7 @@ namespace RaltaZoServer
             Console.WriteLine("  {0} operations handled; seed {1}", dispatcher.Handled.Count(), seedPath);
             Console.WriteLine("  certificate {0} (trust it on this machine, see README)", publicCertificatePath);
             Console.WriteLine("  point the app at it with RALTAZO_BASEURL=https://localhost:{0}/", port);
+            Console.WriteLine("  card-payment gateway stand-in (refuses every card) at https://localhost:{0}/paybox", port);
             await app.WaitForShutdownAsync();
             return 0;
         }

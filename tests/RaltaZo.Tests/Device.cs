@@ -64,6 +64,7 @@ namespace RaltaZo.Tests
 
         public string BaseUrl = "https://localhost:" + ServerFixture.Port + "/";
         public string Gps = "off";
+        public string PayboxUrl = "https://localhost:" + ServerFixture.Port + "/paybox";
 
         public Dictionary<string, string> Preferences
         {
@@ -84,6 +85,7 @@ namespace RaltaZo.Tests
             };
             start.Environment["RALTAZO_BASEURL"] = BaseUrl;
             start.Environment["RALTAZO_GPS"] = Gps;
+            start.Environment["RALTAZO_PAYBOX_URL"] = PayboxUrl;
             start.Environment["LANG"] = "en_US.UTF-8";
             using (var process = Process.Start(start))
             {
