@@ -73,6 +73,7 @@ namespace RaltaZo.Tests
                     ? File.ReadAllLines(_preferences).Select(l => l.Split(new[] { '=' }, 2)).ToDictionary(p => p[0], p => p[1])
                     : new Dictionary<string, string>();
             }
+            set { File.WriteAllLines(_preferences, value.Select(p => p.Key + "=" + p.Value)); }
         }
 
         /// <summary>Starts the app with the preferences of earlier runs, types the lines, and returns the output.</summary>

@@ -77,8 +77,9 @@ namespace RaltaZoServer.Logic
         public override AuthenticationLogicAuthenticateResponse Authenticate(AuthenticationLogicAuthenticateRequest request)
         {
             var principal = request.UserToken.HasValue ? _s.Principals.Find(new PrincipalKey(request.UserToken.Value)) : null;
+            // A token not signed in (or signed off) is refused with a fault: the app then clears it.
             if (principal == null)
-                return new AuthenticationLogicAuthenticateResponse(null, RequestContext.Error("UserToken", "The user token is not signed in."), Result(AuthenticationResultKeys.Failed));
+                throw new RequestRefusedException("The user token is not signed in.");
             var account = _s.Accounts.All().First(a => a.ID == principal.Account.ID);
             return new AuthenticationLogicAuthenticateResponse(SignIn(account, request.UserToken.Value), new ValidationResult(),
                 Result(account.RequiresPasswordReset ? AuthenticationResultKeys.ChangePassword : AuthenticationResultKeys.Success));
