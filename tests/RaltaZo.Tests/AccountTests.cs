@@ -56,6 +56,30 @@ namespace RaltaZo.Tests
         }
 
         [Fact]
+        public void RegisterWithACardHasTheGatewayRegisterItFirst()
+        {
+            var email = NewEmail();
+            var register = Register(email);
+            var withCard = register.Take(5).Concat(new[]
+            {
+                "set CardTypeSelectedIndex 1", "set CardData.CardNumber 4111111111111111", "set CardData.CardholderName Card One",
+                "set CreditCardExpirationYearSelected 2030", "set CardData.CCV 123", "run RegisterCommand", "ok"
+            });
+            var output = new Device().Run(withCard.ToArray());
+            Assert.Contains("[dialog] ERROR: The card was not authorized.", output);
+            Assert.Equal("RegistrationViewModel", Device.Screen(output));
+
+            using (var gateway = RaltaZoGateway.PayboxGateway.Listen("http://localhost:5445/paybox/"))
+            {
+                gateway.Accepts = true;
+                var device = new Device { PayboxUrl = "http://localhost:5445/paybox/" };
+                output = device.Run(withCard.Concat(LogIn(email, "Secret-123", "ok", "run GoToPaymentMethodCommand")).ToArray());
+                Assert.Contains("[dialog] INFORMATION: Your registration is complete.", output);
+                Assert.Contains("Data.CardNumber = \"XXXXXXXXXXXX1111\"", output);
+            }
+        }
+
+        [Fact]
         public void LogInRefusesEmptyFieldsAWrongPasswordAndAnUnknownEmailAndStoresNoToken()
         {
             var email = NewEmail();
