@@ -10,6 +10,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Input;
+using Cirrious.CrossCore.Converters;
 using Cirrious.MvvmCross.ViewModels;
 using Cirrious.MvvmCross.Views;
 
@@ -25,7 +26,7 @@ namespace RaltaZoDevice
     internal sealed class ConsolePresenter : IMvxViewPresenter
     {
         private const string Help =
-            "commands: set PROP VALUE | pick PROP LIST N | run COMMAND [VALUE | LIST N] | call METHOD | back | show | quit";
+            "commands: set PROP VALUE | pick PROP LIST N | run COMMAND [VALUE | LIST N] | tap CONVERTER LIST N | call METHOD | back | show | quit";
 
         private readonly List<MvxViewModel> _screens = new List<MvxViewModel>();
         private readonly MainThread _mainThread;
@@ -186,6 +187,9 @@ namespace RaltaZoDevice
                 case "run" when words.Length > 1:
                     Run(screen, words[1], rest);
                     return;
+                case "tap" when words.Length > 2:
+                    Tap(screen, words[1], rest);
+                    return;
             }
             _output.WriteLine(Help);
         }
@@ -209,6 +213,22 @@ namespace RaltaZoDevice
                     : Parse(argument, parameterType ?? typeof(string));
             }
             command.Execute(parameter);
+        }
+
+        /// <summary>
+        /// A button of a list item whose command the item's binding gets through a value converter
+        /// of the app (CoreClient.Converters.CONVERTERConverter).
+        /// </summary>
+        private static void Tap(MvxViewModel screen, string converterName, string listAndNumber)
+        {
+            var type = typeof(CoreClient.App).Assembly.GetType("CoreClient.Converters." + converterName + "Converter");
+            var item = Item(screen, listAndNumber);
+            var command = type == null ? null : ((IMvxValueConverter)Activator.CreateInstance(type)).Convert(item, typeof(ICommand), null, CultureInfo.CurrentUICulture) as ICommand;
+            if (command == null)
+            {
+                throw new HostInputException("no converter " + converterName + " that gives a command");
+            }
+            command.Execute(item);
         }
 
         private void Call(MvxViewModel screen, string name)

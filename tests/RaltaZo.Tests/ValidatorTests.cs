@@ -66,6 +66,15 @@ namespace RaltaZo.Tests
             Assert.NotEmpty(Errors(new CreditCardValidator(), card));
 
             Assert.Contains(Strings.ValidationCCName, Errors(new CreditCardValidator(), new CreditCardData { PaymentMethod = card.PaymentMethod, CardNumber = "4111111111111111", ExpirationDate = card.ExpirationDate, CCV = "123" }));
+
+            card.CCV = "1234";
+            Assert.Equal(new[] { Strings.ValidationCCCCV }, Errors(new CreditCardValidator(), card));
+            card.CCV = "123";
+            card.CardNumber = "XXXXXXXXXXXX1111"; // the masked number as loaded must be typed again
+            Assert.Equal(new[] { Strings.ValidationCCNumberReenter }, Errors(new CreditCardValidator(), card));
+            card.CardNumber = "";
+            card.PaymentMethod = null;
+            Assert.Equal(new[] { Strings.ValidationCCNumber, Strings.ValidationPaymentMethodEmpty, Strings.ValidationPaymentMethodHint }, Errors(new CreditCardValidator(), card));
         }
 
         [Fact]

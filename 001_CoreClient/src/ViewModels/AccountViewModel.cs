@@ -127,7 +127,7 @@ namespace CoreClient.ViewModels
                         // whitespace, a fixed fallback message is shown instead.
                         await this.DialogService.ShowDialogAsync(
                             Strings.Error.ToUpper(),
-                            string.IsNullOrWhiteSpace(contents) ? Strings.ChangePasswordError : contents,
+                            string.IsNullOrWhiteSpace(contents) ? Strings.AccountSaveError : contents,
                             DialogType.OK);
                     }
                 }
