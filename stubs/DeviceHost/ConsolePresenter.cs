@@ -43,6 +43,13 @@ namespace RaltaZoDevice
             get { lock (_screens) { return _screens.LastOrDefault(); } }
         }
 
+        /// <summary>The current screen shows its busy overlay (ViewModelBase.IsBusy).</summary>
+        public bool IsBusy()
+        {
+            var screen = Current as CoreClient.ViewModels.ViewModelBase;
+            return screen != null && screen.IsBusy;
+        }
+
         public void Show(MvxViewModel viewModel)
         {
             MvxViewModel previous;

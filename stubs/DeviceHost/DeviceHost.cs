@@ -47,7 +47,7 @@ namespace RaltaZoDevice
             var splash = new SplashScreenViewModel();
             mainThread.Post(async _ => await splash.StartAsync(), null);
 
-            return mainThread.Run(presenter.Execute, presenter.DrawIfChanged);
+            return mainThread.Run(presenter.Execute, presenter.DrawIfChanged, presenter.IsBusy);
         }
     }
 }

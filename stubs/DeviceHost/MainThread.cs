@@ -12,10 +12,12 @@ namespace RaltaZoDevice
     /// One thread runs all posted work (await continuations, timer ticks, dispatcher actions).
     /// Typed lines are read on a thread of their own; a line answers the oldest open question (a
     /// dialog, the GPS), else it is a screen command, taken only when the app is idle: no queued
-    /// work and no async void method (a command, a Start) still running.
+    /// work, no async void method (a command, a Start) still running, and no busy overlay on the
+    /// screen (for at most BusyLimit after the last work, as a user would wait for a spinner).
     /// </summary>
     internal sealed class MainThread : SynchronizationContext, IMvxMainThreadDispatcher
     {
+        private static readonly TimeSpan BusyLimit = TimeSpan.FromSeconds(30);
         private readonly object _lock = new object();
         private readonly Queue<KeyValuePair<SendOrPostCallback, object>> _work = new Queue<KeyValuePair<SendOrPostCallback, object>>();
         private readonly Queue<string> _lines = new Queue<string>();
@@ -111,8 +113,9 @@ namespace RaltaZoDevice
         /// Runs the thread until Stop, or until the input has ended and nothing more can happen.
         /// onIdle is called whenever the app has come to rest, before the next command is taken.
         /// </summary>
-        public int Run(Action<string> onCommand, Action onIdle)
+        public int Run(Action<string> onCommand, Action onIdle, Func<bool> busy)
         {
+            var lastWork = DateTime.UtcNow;
             _thread = Thread.CurrentThread;
             var previous = SynchronizationContext.Current;
             SynchronizationContext.SetSynchronizationContext(this);
@@ -137,6 +140,7 @@ namespace RaltaZoDevice
                             {
                                 work = _work.Dequeue();
                                 rested = false;
+                                lastWork = DateTime.UtcNow;
                                 break;
                             }
                             if (_questions.Count > 0)
@@ -154,7 +158,7 @@ namespace RaltaZoDevice
                                     return 0;
                                 }
                             }
-                            else if (_running == 0)
+                            else if (_running == 0 && (!busy() || DateTime.UtcNow - lastWork > BusyLimit))
                             {
                                 if (!rested)
                                 {
@@ -174,7 +178,7 @@ namespace RaltaZoDevice
                                     return 0;
                                 }
                             }
-                            Monitor.Wait(_lock);
+                            Monitor.Wait(_lock, 1000);
                         }
                     }
 
