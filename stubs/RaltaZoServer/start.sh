@@ -20,6 +20,8 @@ if ! cmp -s "$certificate" "$trusted"; then
     $sudo update-ca-certificates > /dev/null
 fi
 
+# Emptied first: the background start truncates it only later, and the wait below must not read the last run's line.
+: > "$out/server.log"
 RALTAZO_SERVER_PORT="$port" nohup dotnet "$out/bin/RaltaZoServer.dll" > "$out/server.log" 2>&1 &
 echo $! > "$out/server.pid"
 for _ in $(seq 1 60); do

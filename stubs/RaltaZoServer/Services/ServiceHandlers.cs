@@ -155,8 +155,9 @@ namespace RaltaZoServer.Services
                 new ParkingSessionHistoryRepositoryServiceGetByCurrentUserResponse(With<IPaymentsUnitOfWork, ParkingSessionHistoryRepositoryGetByCurrentUserResponse>(u =>
                     u.ParkingSessionHistoryRepository.GetByCurrentUser(new ParkingSessionHistoryRepositoryGetByCurrentUserRequest(r.Amount))).ParkingSessionList.ToList()));
 
-            // The first commit's ParkingSessionLogic: the signed-in customer's session, and the two
-            // jobs that need nothing but the clock.
+            // The first commit's ParkingSessionLogic: the signed-in customer's session, the two jobs
+            // run at the time their caller gives, and the text message path for the customer the
+            // caller found.
             d.Map<ParkingSessionLogicServiceStartRequest, ParkingSessionLogicServiceStartResponse>(r => SignedIn(() =>
             {
                 var response = new ParkingSessionLogic().Start(new ParkingSessionLogicStartRequest(r.ParkingMeterId, r.LicensePlateName, r.CountryPlateId, r.ParkingSessionOriginId, r.Longitude, r.Lattitude));
@@ -172,14 +173,20 @@ namespace RaltaZoServer.Services
             }));
             d.Map<ParkingSessionLogicServiceEndExpiredSessionsRequest, ParkingSessionLogicServiceEndExpiredSessionsResponse>(r =>
             {
-                new ParkingSessionLogic().EndExpiredSessions(new ParkingSessionLogicEndExpiredSessionsRequest(GlobalizationLogic.Now()));
+                new ParkingSessionLogic().EndExpiredSessions(new ParkingSessionLogicEndExpiredSessionsRequest(r.CurrentTime));
                 return new ParkingSessionLogicServiceEndExpiredSessionsResponse();
             });
             d.Map<ParkingSessionLogicServicePayClosedParkingSessionsRequest, ParkingSessionLogicServicePayClosedParkingSessionsResponse>(r =>
             {
-                new ParkingSessionLogic().PayClosedParkingSessions(new ParkingSessionLogicPayClosedParkingSessionsRequest(GlobalizationLogic.Now()));
+                new ParkingSessionLogic().PayClosedParkingSessions(new ParkingSessionLogicPayClosedParkingSessionsRequest(r.CurrentTime));
                 return new ParkingSessionLogicServicePayClosedParkingSessionsResponse();
             });
+            d.Map<ParkingSessionLogicServiceStartByParkingMeterNameAndPlateNumberRequest, ParkingSessionLogicServiceStartByParkingMeterNameAndPlateNumberResponse>(r =>
+                new ParkingSessionLogicServiceStartByParkingMeterNameAndPlateNumberResponse(new ParkingSessionLogic().StartByParkingMeterNameAndPlateNumber(
+                    new ParkingSessionLogicStartByParkingMeterNameAndPlateNumberRequest(r.ParkingMeterName, r.PlateNumber, r.MobileNumber, r.Customer)).ValidationResult));
+            d.Map<ParkingSessionLogicServiceStopByCustomerRequest, ParkingSessionLogicServiceStopByCustomerResponse>(r =>
+                new ParkingSessionLogicServiceStopByCustomerResponse(new ParkingSessionLogic().StopByCustomer(
+                    new ParkingSessionLogicStopByCustomerRequest(r.Customer, r.MobileNumber)).ValidationResult));
         }
 
         /// <summary>Runs the logic only for a request whose user token is signed in.</summary>

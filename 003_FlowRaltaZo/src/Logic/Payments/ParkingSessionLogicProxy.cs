@@ -1,3 +1,5 @@
+using Flow.RaltaZo.Domain.Contacts;
+
 namespace Flow.RaltaZo.Logic.Payments
 {
     public partial class ParkingSessionLogicProxy : ParkingSessionLogicProxyBase
@@ -50,8 +52,7 @@ namespace Flow.RaltaZo.Logic.Payments
 
         protected override ParkingSessionLogicServiceEndExpiredSessionsRequest Convert(ParkingSessionLogicEndExpiredSessionsRequest request)
         {
-            // The service request carries only the user token; CurrentTime is not sent.
-            return new ParkingSessionLogicServiceEndExpiredSessionsRequest();
+            return new ParkingSessionLogicServiceEndExpiredSessionsRequest(request.CurrentTime);
         }
 
         protected override ParkingSessionLogicEndExpiredSessionsResponse Convert(ParkingSessionLogicServiceEndExpiredSessionsResponse response)
@@ -61,8 +62,7 @@ namespace Flow.RaltaZo.Logic.Payments
 
         protected override ParkingSessionLogicServicePayClosedParkingSessionsRequest Convert(ParkingSessionLogicPayClosedParkingSessionsRequest request)
         {
-            // The service request carries only the user token; CurrentTime is not sent.
-            return new ParkingSessionLogicServicePayClosedParkingSessionsRequest();
+            return new ParkingSessionLogicServicePayClosedParkingSessionsRequest(request.CurrentTime);
         }
 
         protected override ParkingSessionLogicPayClosedParkingSessionsResponse Convert(ParkingSessionLogicServicePayClosedParkingSessionsResponse response)
@@ -72,28 +72,22 @@ namespace Flow.RaltaZo.Logic.Payments
 
         protected override ParkingSessionLogicServiceStartByParkingMeterNameAndPlateNumberRequest Convert(ParkingSessionLogicStartByParkingMeterNameAndPlateNumberRequest request)
         {
-            // The service request carries only the user token; the meter name, plate number,
-            // mobile number and customer are not sent.
-            return new ParkingSessionLogicServiceStartByParkingMeterNameAndPlateNumberRequest();
+            return new ParkingSessionLogicServiceStartByParkingMeterNameAndPlateNumberRequest(request.ParkingMeterName, request.PlateNumber, request.MobileNumber, (Customer)request.Customer);
         }
 
         protected override ParkingSessionLogicStartByParkingMeterNameAndPlateNumberResponse Convert(ParkingSessionLogicServiceStartByParkingMeterNameAndPlateNumberResponse response)
         {
-            // The service reply has no body members, so no ValidationResult comes back.
-            return new ParkingSessionLogicStartByParkingMeterNameAndPlateNumberResponse(null);
+            return new ParkingSessionLogicStartByParkingMeterNameAndPlateNumberResponse(response.ValidationResult);
         }
 
         protected override ParkingSessionLogicServiceStopByCustomerRequest Convert(ParkingSessionLogicStopByCustomerRequest request)
         {
-            // The service request carries only the user token; the customer and mobile number
-            // are not sent.
-            return new ParkingSessionLogicServiceStopByCustomerRequest();
+            return new ParkingSessionLogicServiceStopByCustomerRequest((Customer)request.Customer, request.MobileNumber);
         }
 
         protected override ParkingSessionLogicStopByCustomerResponse Convert(ParkingSessionLogicServiceStopByCustomerResponse response)
         {
-            // The service reply has no body members, so no ValidationResult comes back.
-            return new ParkingSessionLogicStopByCustomerResponse(null);
+            return new ParkingSessionLogicStopByCustomerResponse(response.ValidationResult);
         }
     }
 }

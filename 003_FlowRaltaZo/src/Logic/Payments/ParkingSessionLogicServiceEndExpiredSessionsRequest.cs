@@ -4,13 +4,21 @@ using System.ServiceModel;
 namespace Flow.RaltaZo.Logic.Payments
 {
     /// <summary>
-    /// Only the user token is sent, so which sessions are ended rests on the service side.
+    /// Carries the user token and the time at which sessions are judged expired and ended.
     /// </summary>
     [MessageContract]
     public class ParkingSessionLogicServiceEndExpiredSessionsRequest
     {
         [MessageBodyMember(Name = "UserToken", Order = 0)]
         private Guid? _userToken;
+
+        [MessageBodyMember(Name = "CurrentTime", Order = 1)]
+        private DateTime _currentTime;
+
+        public ParkingSessionLogicServiceEndExpiredSessionsRequest(DateTime currentTime)
+        {
+            _currentTime = currentTime;
+        }
 
         public ParkingSessionLogicServiceEndExpiredSessionsRequest()
         {
@@ -19,6 +27,11 @@ namespace Flow.RaltaZo.Logic.Payments
         public Guid? UserToken
         {
             get { return _userToken; }
+        }
+
+        public DateTime CurrentTime
+        {
+            get { return _currentTime; }
         }
 
         public void SetUserToken(Guid userToken)

@@ -4,14 +4,22 @@ using System.ServiceModel;
 namespace Flow.RaltaZo.Logic.Payments
 {
     /// <summary>
-    /// The body is only the user token, so the closed sessions to pay are picked by the service
-    /// from the caller.
+    /// Carries the user token and the run time; the sessions closed in the month before it are
+    /// paid.
     /// </summary>
     [MessageContract]
     public class ParkingSessionLogicServicePayClosedParkingSessionsRequest
     {
         [MessageBodyMember(Name = "UserToken", Order = 0)]
         private Guid? _userToken;
+
+        [MessageBodyMember(Name = "CurrentTime", Order = 1)]
+        private DateTime _currentTime;
+
+        public ParkingSessionLogicServicePayClosedParkingSessionsRequest(DateTime currentTime)
+        {
+            _currentTime = currentTime;
+        }
 
         public ParkingSessionLogicServicePayClosedParkingSessionsRequest()
         {
@@ -20,6 +28,11 @@ namespace Flow.RaltaZo.Logic.Payments
         public Guid? UserToken
         {
             get { return _userToken; }
+        }
+
+        public DateTime CurrentTime
+        {
+            get { return _currentTime; }
         }
 
         public void SetUserToken(Guid userToken)

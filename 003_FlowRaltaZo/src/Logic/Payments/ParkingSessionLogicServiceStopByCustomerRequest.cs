@@ -1,17 +1,30 @@
 using System;
 using System.ServiceModel;
+using Flow.RaltaZo.Domain.Contacts;
 
 namespace Flow.RaltaZo.Logic.Payments
 {
     /// <summary>
-    /// The body is only the user token, so the session to stop is found by the service from the
-    /// caller.
+    /// Carries the customer whose session is stopped and the number the answer is texted to, after
+    /// the user token.
     /// </summary>
     [MessageContract]
     public class ParkingSessionLogicServiceStopByCustomerRequest
     {
         [MessageBodyMember(Name = "UserToken", Order = 0)]
         private Guid? _userToken;
+
+        [MessageBodyMember(Name = "Customer", Order = 1)]
+        private Customer _customer;
+
+        [MessageBodyMember(Name = "MobileNumber", Order = 2)]
+        private string _mobileNumber;
+
+        public ParkingSessionLogicServiceStopByCustomerRequest(Customer customer, string mobileNumber)
+        {
+            _customer = customer;
+            _mobileNumber = mobileNumber;
+        }
 
         public ParkingSessionLogicServiceStopByCustomerRequest()
         {
@@ -20,6 +33,16 @@ namespace Flow.RaltaZo.Logic.Payments
         public Guid? UserToken
         {
             get { return _userToken; }
+        }
+
+        public Customer Customer
+        {
+            get { return _customer; }
+        }
+
+        public string MobileNumber
+        {
+            get { return _mobileNumber; }
         }
 
         public void SetUserToken(Guid userToken)
