@@ -108,6 +108,8 @@ namespace RaltaZo.Tests
                 Assert.Equal(end, ended.SessionEnd);
                 Assert.Equal("EndExpiredSessionJob", ended.CreatedBy);
                 Assert.Equal(ParkingSessionStateKeys.Closed.ParkingSessionStateId, ended.ParkingSessionStateId);
+                // The price is the meter's tariff plan's for the whole known duration.
+                Assert.Equal(new RaltaZo.TariffCalculator.QuarterHourTariffCalculator().GetPrice(ended.SessionStart, end, null).TotalTaxIncluded, ended.TotalTaxIncl);
                 Assert.True(ended.TotalTaxIncl > 0);
 
                 service.PayClosedParkingSessions(new ParkingSessionLogicServicePayClosedParkingSessionsRequest(new DateTime(end.Year, end.Month, 1).AddMonths(1)));
