@@ -8,6 +8,7 @@ using System.Linq;
 using System.Net;
 using System.Text;
 using System.Threading;
+using System.Web;
 using Flow.RaltaZo.Domain.Paybox;
 
 namespace RaltaZoGateway
@@ -27,20 +28,22 @@ namespace RaltaZoGateway
 
         public string Answer(string form)
         {
-            var fields = form.Split('&').Select(p => p.Split(new[] { '=' }, 2))
-                             .ToDictionary(p => Uri.UnescapeDataString(p[0]), p => Uri.UnescapeDataString(p.Length > 1 ? p[1].Replace('+', ' ') : ""));
-            string value;
-            var number = fields.TryGetValue("PORTEUR", out value) ? value : "";
+            var fields = HttpUtility.ParseQueryString(form);
+            var number = fields["PORTEUR"] ?? "";
             DateTime expiry;
             var code = !IsLuhnValid(number) ? PayboxResultCode.InvalidCardNumber
-                     : !DateTime.TryParseExact(fields.TryGetValue("DATEVAL", out value) ? value : "", "MMyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out expiry) ? PayboxResultCode.DateInvalid
+                     : !DateTime.TryParseExact(fields["DATEVAL"], "MMyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out expiry) ? PayboxResultCode.DateInvalid
                      : expiry.AddMonths(1) <= DateTime.Today ? PayboxResultCode.CardExpired
                      : !Accepts ? PayboxResultCode.CardNotAuthorized
                      : PayboxResultCode.Success;
             Console.WriteLine("[gateway] card ending {0}: {1}", number.Length > 4 ? number.Substring(number.Length - 4) : number, code);
-            return code == PayboxResultCode.Success
-                ? string.Format("NUMTRANS={0:0000000000}&REFABONNE={1:N}&CODEREPONSE={2:00000}", Interlocked.Increment(ref _transactions), Guid.NewGuid(), (int)code)
-                : string.Format("NUMTRANS=&REFABONNE=&CODEREPONSE={0:00000}", (int)code);
+            var success = code == PayboxResultCode.Success;
+            return QueryStringAnalyzer.Build(new Dictionary<string, string>
+            {
+                { "NUMTRANS", success ? Interlocked.Increment(ref _transactions).ToString("0000000000") : "" },
+                { "REFABONNE", success ? Guid.NewGuid().ToString("N") : "" },
+                { "CODEREPONSE", ((int)code).ToString("00000") }
+            });
         }
 
         private static bool IsLuhnValid(string number)
