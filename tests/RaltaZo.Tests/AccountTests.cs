@@ -16,21 +16,11 @@ namespace RaltaZo.Tests
             _server = server;
         }
 
+        private const string Plate = "1ABC234";
+
         private static string NewEmail()
         {
             return "account-" + Guid.NewGuid().ToString("N") + "@example.test";
-        }
-
-        /// <summary>From the welcome screen, registers the account; the app goes on to the login screen.</summary>
-        private static string[] Register(string email, params string[] more)
-        {
-            return new[] { "run RegisterCommand", "set Data.Email " + email, "set Data.Password Secret-123", "set Data.PasswordRepeat Secret-123",
-                           "set Data.LicensePlate 1ABC234", "run RegisterCommand" }.Concat(more).ToArray();
-        }
-
-        private static string[] LogIn(string email, string password, params string[] more)
-        {
-            return new[] { "set Request.Email " + email, "set Request.Password " + password, "run LoginCommand" }.Concat(more).ToArray();
         }
 
         private static string[] ChangePassword(string oldPassword, params string[] more)
@@ -47,10 +37,10 @@ namespace RaltaZo.Tests
                                           "run RegisterCommand");
             Assert.Contains("[dialog] ERROR: The passwords do not match.\nPlease enter a valid license plate number.", output);
 
-            output = new Device().Run(Register(email));
+            output = new Device().Run(Device.Register(email, Plate));
             Assert.Contains("[dialog] INFORMATION: Your registration is complete.", output);
             Assert.Equal("LoginViewModel", Device.Screen(output));
-            output = new Device().Run(Register(email));
+            output = new Device().Run(Device.Register(email, Plate));
             Assert.Contains("[dialog] ERROR: An account with this e-mail address already exists.", output);
             Assert.Equal("RegistrationViewModel", Device.Screen(output));
         }
@@ -59,7 +49,7 @@ namespace RaltaZo.Tests
         public void RegisterWithACardHasTheGatewayRegisterItFirst()
         {
             var email = NewEmail();
-            var register = Register(email);
+            var register = Device.Register(email, Plate);
             var withCard = register.Take(5).Concat(new[]
             {
                 "set CardTypeSelectedIndex 1", "set CardData.CardNumber 4111111111111111", "set CardData.CardholderName Card One",
@@ -73,7 +63,7 @@ namespace RaltaZo.Tests
             {
                 gateway.Accepts = true;
                 var device = new Device { PayboxUrl = "http://localhost:5445/paybox/" };
-                output = device.Run(withCard.Concat(LogIn(email, "Secret-123", "ok", "run GoToPaymentMethodCommand")).ToArray());
+                output = device.Run(withCard.Concat(Device.LogIn(email, "Secret-123", "ok", "run GoToPaymentMethodCommand")).ToArray());
                 Assert.Contains("[dialog] INFORMATION: Your registration is complete.", output);
                 Assert.Contains("Data.CardNumber = \"XXXXXXXXXXXX1111\"", output);
             }
@@ -85,11 +75,11 @@ namespace RaltaZo.Tests
             var email = NewEmail();
             var device = new Device();
             var logons = Regex.Matches(_server.Log, "/Logon ").Count;
-            var output = device.Run(Register(email, "run LoginCommand"));
+            var output = device.Run(Device.Register(email, Plate, "run LoginCommand"));
             Assert.Contains("[dialog] ERROR: Please enter your e-mail address.\nPlease enter a password.", output);
             Assert.Equal(logons, Regex.Matches(_server.Log, "/Logon ").Count);
 
-            output = device.Run(new[] { "run LoginCommand" }.Concat(LogIn(email, "Wrong-123", LogIn(NewEmail(), "Secret-123"))).ToArray());
+            output = device.Run(new[] { "run LoginCommand" }.Concat(Device.LogIn(email, "Wrong-123", Device.LogIn(NewEmail(), "Secret-123"))).ToArray());
             Assert.Equal(2, Regex.Matches(output, "WARNING: The e-mail address or the password is not correct.").Count);
             Assert.Equal("LoginViewModel", Device.Screen(output));
             Assert.False(device.Preferences.ContainsKey("UserToken"));
@@ -100,9 +90,9 @@ namespace RaltaZo.Tests
         {
             var email = NewEmail();
             var device = new Device();
-            device.Run(Register(email, LogIn(email, "Secret-123")));
+            device.Run(Device.Register(email, Plate, Device.LogIn(email, "Secret-123")));
             var output = device.Run(new[] { "run GoToChangePasswordCommand" }.Concat(ChangePassword("Wrong-123", ChangePassword("Secret-123", "run LogoffCommand", "run LoginCommand")))
-                                    .Concat(LogIn(email, "Secret-123", LogIn(email, "Secret-456"))).ToArray());
+                                    .Concat(Device.LogIn(email, "Secret-123", Device.LogIn(email, "Secret-456"))).ToArray());
             Assert.Contains("[dialog] ERROR: The current password is not correct.", output);
             Assert.Contains("[dialog] INFORMATION: Your password has been changed.", output);
             Assert.Contains("> run LoginCommand\n[dialog] WARNING: The e-mail address or the password is not correct.", output);
@@ -115,12 +105,12 @@ namespace RaltaZo.Tests
         {
             var email = NewEmail();
             var device = new Device();
-            var output = device.Run(Register(email, "run ResetPasswordCommand", "set Email " + NewEmail(), "run ResetPasswordCommand", "set Email " + email, "run ResetPasswordCommand"));
+            var output = device.Run(Device.Register(email, Plate, "run ResetPasswordCommand", "set Email " + NewEmail(), "run ResetPasswordCommand", "set Email " + email, "run ResetPasswordCommand"));
             Assert.Contains("[dialog] ERROR: There is no account with this e-mail address.", output);
             Assert.Contains("[dialog] INFORMATION: Your password has been reset", output);
 
             var temporary = Regex.Match(_server.Log, "\\[mail\\] to " + Regex.Escape(email) + ":.*\n.*password is (\\w+)").Groups[1].Value;
-            output = device.Run(new[] { "run LoginCommand" }.Concat(LogIn(email, "Secret-123", LogIn(email, temporary, ChangePassword(temporary)))).ToArray());
+            output = device.Run(new[] { "run LoginCommand" }.Concat(Device.LogIn(email, "Secret-123", Device.LogIn(email, temporary, ChangePassword(temporary)))).ToArray());
             Assert.Contains("WARNING: The e-mail address or the password is not correct.", output);
             Assert.Contains("[dialog] WARNING: You must change your password.", output);
             Assert.Contains("[dialog] INFORMATION: Your password has been changed.", output);
@@ -132,7 +122,7 @@ namespace RaltaZo.Tests
         {
             var email = NewEmail();
             var device = new Device();
-            device.Run(Register(email, LogIn(email, "Secret-123")));
+            device.Run(Device.Register(email, Plate, Device.LogIn(email, "Secret-123")));
             var signedIn = device.Preferences;
             var output = device.Run("run LogoffCommand");
             Assert.Equal("WelcomeViewModel", Device.Screen(output));

@@ -77,6 +77,26 @@ namespace RaltaZo.Tests
             set { File.WriteAllLines(_preferences, value.Select(p => p.Key + "=" + p.Value)); }
         }
 
+        /// <summary>The lines that fill in a valid card on the payment screen (not yet saved).</summary>
+        public static readonly string[] Card =
+        {
+            "pick Data.PaymentMethod CardTypeSource 1", "set Data.CardNumber 4111111111111111", "set Data.CardholderName Demo",
+            "set CreditCardExpirationMonthSelected 12", "set CreditCardExpirationYearSelected 2030", "set Data.CCV 123"
+        };
+
+        /// <summary>From the welcome screen, registers the account with password Secret-123; the app goes on to the login screen.</summary>
+        public static string[] Register(string email, string plate, params string[] more)
+        {
+            return new[] { "run RegisterCommand", "set Data.Email " + email, "set Data.Password Secret-123", "set Data.PasswordRepeat Secret-123",
+                           "set Data.LicensePlate " + plate, "run RegisterCommand" }.Concat(more).ToArray();
+        }
+
+        /// <summary>On the login screen, logs in.</summary>
+        public static string[] LogIn(string email, string password, params string[] more)
+        {
+            return new[] { "set Request.Email " + email, "set Request.Password " + password, "run LoginCommand" }.Concat(more).ToArray();
+        }
+
         /// <summary>Starts the app with the preferences of earlier runs, types the lines, and returns the output.</summary>
         public string Run(params string[] lines)
         {
@@ -105,8 +125,8 @@ namespace RaltaZo.Tests
         /// <summary>The names of the screens the output showed, in turn, each once while it stayed.</summary>
         public static string[] Screens(string output)
         {
-            var names = output.Split('\n').Where(l => l.StartsWith("==== ")).Select(l => l.Substring(5, l.IndexOf(' ', 5) - 5));
-            return names.Where((name, i) => i == 0 || name != names.ElementAt(i - 1)).ToArray();
+            var names = output.Split('\n').Where(l => l.StartsWith("==== ")).Select(l => l.Substring(5, l.IndexOf(' ', 5) - 5)).ToList();
+            return names.Where((name, i) => i == 0 || name != names[i - 1]).ToArray();
         }
 
         /// <summary>The name of the screen shown last in the output.</summary>

@@ -21,18 +21,15 @@ namespace RaltaZo.Tests
         /// A new account with plate 1XYZ789, logged in on the GPS screen at Grote Markt; with a card
         /// that the test's own gateway accepts unless card is false.
         /// </summary>
-        private static Device Customer(bool card = true)
+        internal static Device Customer(bool card = true)
         {
             var email = Guid.NewGuid().ToString("N") + "@parking.example";
             using (var gateway = RaltaZoGateway.PayboxGateway.Listen("http://localhost:5459/paybox/"))
             {
                 gateway.Accepts = true;
                 var device = new Device { PayboxUrl = "http://localhost:5459/paybox/", Gps = "50.8467,4.3525" };
-                var lines = new[] { "run RegisterCommand", "set Data.Email " + email, "set Data.Password Secret-123", "set Data.PasswordRepeat Secret-123",
-                                    "set Data.LicensePlate 1XYZ789", "run RegisterCommand", "set Request.Email " + email, "set Request.Password Secret-123", "run LoginCommand" };
-                var payment = new[] { "run GoToPaymentMethodCommand", "pick Data.PaymentMethod CardTypeSource 1", "set Data.CardNumber 4111111111111111",
-                                      "set Data.CardholderName Demo", "set CreditCardExpirationMonthSelected 12", "set CreditCardExpirationYearSelected 2030",
-                                      "set Data.CCV 123", "run SaveCommand" };
+                var lines = Device.Register(email, "1XYZ789", Device.LogIn(email, "Secret-123"));
+                var payment = new[] { "run GoToPaymentMethodCommand" }.Concat(Device.Card).Concat(new[] { "run SaveCommand" });
                 var output = device.Run(card ? lines.Concat(payment).ToArray() : lines);
                 Assert.Equal("StartParkingSessionGPSViewModel", Device.Screen(output));
                 return device;

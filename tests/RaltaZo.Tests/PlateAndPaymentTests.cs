@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.ServiceModel;
 using Flow.RaltaZo.Logic.Security;
 using Xunit;
@@ -13,8 +14,7 @@ namespace RaltaZo.Tests
         {
             var email = Guid.NewGuid().ToString("N") + "@h8.example";
             var device = new Device();
-            device.Run("run RegisterCommand", "set Data.Email " + email, "set Data.Password Secret123", "set Data.PasswordRepeat Secret123",
-                       "set Data.LicensePlate " + plate, "run RegisterCommand", "set Request.Email " + email, "set Request.Password Secret123", "run LoginCommand", "quit");
+            device.Run(Device.Register(email, plate, Device.LogIn(email, "Secret-123", "quit")));
             Assert.True(device.Preferences.ContainsKey("UserToken"));
             return device;
         }
@@ -62,10 +62,9 @@ namespace RaltaZo.Tests
         public void PaymentCardIsRefusedUnlessTheGatewayAcceptsItThenItsTokenIsStored()
         {
             var device = SignedUp("1-PAY-001");
-            string[] card = { "run GoToPaymentMethodCommand", "pick Data.PaymentMethod CardTypeSource 1", "set Data.CardNumber 4111111111111112", "set Data.CardholderName Demo",
-                              "set CreditCardExpirationMonthSelected 12", "set CreditCardExpirationYearSelected 2030", "set Data.CCV 12", "run SaveCommand", "set Data.CCV 123" };
-            var output = device.Run(card[0], card[1], card[2], card[3], card[4], card[5], card[6], card[7], card[8],
-                                    "run SaveCommand", "set Data.CardNumber 4111111111111111", "run SaveCommand", "quit");
+            var card = new[] { "run GoToPaymentMethodCommand" }.Concat(Device.Card);
+            var output = device.Run(card.Concat(new[] { "set Data.CardNumber 4111111111111112", "set Data.CCV 12", "run SaveCommand", "set Data.CCV 123",
+                                                        "run SaveCommand", "set Data.CardNumber 4111111111111111", "run SaveCommand", "quit" }).ToArray());
             Assert.Contains("> run SaveCommand\n[dialog] ERROR: Please enter the 3-digit security code.", output);
             Assert.Contains("> run SaveCommand\n[dialog] ERROR: The card number is not valid.", output);
             Assert.Contains("> run SaveCommand\n[dialog] ERROR: The card was not authorized.", output);
@@ -75,7 +74,7 @@ namespace RaltaZo.Tests
             {
                 gateway.Accepts = true;
                 device.PayboxUrl = "http://localhost:5458/paybox/";
-                output = device.Run(card[0], card[1], "set Data.CardNumber 4111111111111111", card[3], card[4], card[5], card[8], "run SaveCommand", "run GoToPaymentMethodCommand", "quit");
+                output = device.Run(card.Concat(new[] { "run SaveCommand", "run GoToPaymentMethodCommand", "quit" }).ToArray());
             }
             var reopened = output.Substring(output.LastIndexOf("==== PaymentMethodViewModel"));
             Assert.Contains("Data.PaymentMethod = { Id=", reopened);

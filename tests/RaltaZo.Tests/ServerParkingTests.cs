@@ -74,16 +74,7 @@ namespace RaltaZo.Tests
         {
             // A card registered through the app, with the gateway set to accept by this test, lets
             // the customer start a session.
-            var email = Guid.NewGuid().ToString("N") + "@jobs.example";
-            Register(email);
-            var device = new Device { PayboxUrl = "http://localhost:" + (int.Parse(ServerFixture.Port) + 1000) + "/paybox/" };
-            using (var gateway = RaltaZoGateway.PayboxGateway.Listen(device.PayboxUrl))
-            {
-                gateway.Accepts = true;
-                device.Run("run LoginCommand", "set Request.Email " + email, "set Request.Password Secret-123", "run LoginCommand", "ok", "run GoToPaymentMethodCommand",
-                           "pick Data.PaymentMethod CardTypeSource 1", "set Data.CardNumber 4111111111111111", "set Data.CardholderName Demo",
-                           "set CreditCardExpirationMonthSelected 12", "set CreditCardExpirationYearSelected 2030", "set Data.CCV 123", "run SaveCommand", "ok");
-            }
+            var device = ParkingTests.Customer();
             var token = Guid.Parse(device.Preferences["UserToken"]);
             using (var service = new ParkingSessionLogicServiceProxy(Binding, Endpoint("Logic/Payments/ParkingSessionLogicService.svc")))
             using (var histories = new ParkingSessionHistoryRepositoryServiceProxy(Binding, Endpoint("Persistence/Payments/ParkingSessionHistoryRepositoryService.svc")))
