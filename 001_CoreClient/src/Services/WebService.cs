@@ -391,8 +391,8 @@ namespace CoreClient.Services
                 CityName = _.CityName,
                 NameFormatted = _.ZoneName,
                 NameDescriptionFormatted = string.Format("{0} - {1}", _.ParkingMeterName, _.ParkingMeterDescription),
-                TarifPlanDescriptionFormatted = _.TariffPlan.TarifPlanDescription,
-                ZoneMaxEndTime = _.TariffPlan.ZoneMaxEndTime
+                TarifPlanDescriptionFormatted = _.TariffPlan?.TarifPlanDescription,
+                ZoneMaxEndTime = _.TariffPlan?.ZoneMaxEndTime ?? default(DateTime)
             }).ToList());
 
             return response2;
