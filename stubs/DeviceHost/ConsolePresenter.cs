@@ -64,6 +64,12 @@ namespace RaltaZoDevice
             {
                 RunLifecycle(previous, "OnPause", "OnPausing");
             }
+            // The about view shows the app's version, as 005's views show the package's.
+            var about = viewModel as CoreClient.ViewModels.AboutViewModel;
+            if (about != null)
+            {
+                about.Version = typeof(CoreClient.App).Assembly.GetName().Version.ToString();
+            }
             // The activity is made (its view model started), then resumed unless it closed itself.
             viewModel.Start();
             lock (_screens)
