@@ -105,13 +105,13 @@ namespace RaltaZo.Tests
         public void StartIsRefusedWithoutCardForAnUnknownMeterAndWithoutATariffPlanInForce()
         {
             Assert.Contains("[dialog] ERROR: No payment method is registered.", Customer(card: false).Run("run StartSessionCommand", "yes", "quit"));
-            var token = Customer().Preferences["UserToken"];
+            var gent = Customer();
+            var token = gent.Preferences["UserToken"];
             Assert.Equal("The parking meter is not valid.", Start(token, Guid.NewGuid()));
             Assert.Equal("No valid tariff plan applies to this parking meter now.", Start(token, new Guid("7a4e2b91-3c5d-4f6a-8b7c-9d0e1f2a3b4c")));
 
             // By GPS in Gent the nearest meter, Zuid, has no tariff plan in force: it is listed with
             // the others, and starting there is refused by the parking logic.
-            var gent = Customer();
             gent.Gps = "51.047,3.72";
             var output = gent.Run("run StartSessionCommand", "yes", "quit");
             Assert.Contains("MeterList: 3 items", output);
