@@ -45,7 +45,7 @@ namespace CoreClient
         private static readonly EndpointAddress SeverityRepositoryServiceEndpoint = new EndpointAddress(Baseurl + @"/Persistence/Validations/SeverityRepositoryService.svc");
         private static readonly EndpointAddress AuthenticationLogicServiceEndpoint = new EndpointAddress(Baseurl + @"/Logic/Security/AuthenticationLogicService.svc");
         private static readonly EndpointAddress ParkingMeterLogicServiceEndpoint = new EndpointAddress(Baseurl + @"/Logic/Terminals/ParkingMeterLogicService.svc");
-        private static readonly EndpointAddress ParkingSessionRepositoryServiceEndpoint = new EndpointAddress(Baseurl + @"/Persistance/Payments/ParkingSessionRepositoryService.svc");
+        private static readonly EndpointAddress ParkingSessionRepositoryServiceEndpoint = new EndpointAddress(Baseurl + @"/Persistence/Payments/ParkingSessionRepositoryService.svc");
         private static readonly EndpointAddress ParkingSessionHistoryRepositoryServiceEndpoint = new EndpointAddress(Baseurl + @"/Persistence/Payments/ParkingSessionHistoryRepositoryService.svc");
         private static readonly EndpointAddress PaymentMethodRepositoryServiceEndpoint = new EndpointAddress(Baseurl + @"/Persistence/Contacts/PaymentMethodRepositoryService.svc");
         private static readonly EndpointAddress ParkingSessionLogicServiceEndpoint = new EndpointAddress(Baseurl + @"/Logic/Payments/ParkingSessionLogicService.svc");
