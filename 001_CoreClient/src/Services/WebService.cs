@@ -1015,7 +1015,7 @@ namespace CoreClient.Services
                 new KeyValuePair<string, string>("AUTOSEULE", "O"),
 
                 new KeyValuePair<string, string>("NUMQUESTION", currentTime.ToString("00000000000000")),
-                new KeyValuePair<string, string>("DATEQ", currentTime.ToString("dd/MM/yyyy hh:mm:ss")),
+                new KeyValuePair<string, string>("DATEQ", currentTime.ToString("dd/MM/yyyy HH:mm:ss")),
                 new KeyValuePair<string, string>("DATE3DS", currentTime.ToString("dd/MM/yyyy")),
 
                 new KeyValuePair<string, string>("PORTEUR", creditCardNumber),
