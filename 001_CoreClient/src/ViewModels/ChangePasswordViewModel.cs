@@ -56,10 +56,12 @@ namespace CoreClient.ViewModels
                         if (!authResponse.IsSuccess)
                         {
                             await DialogService.ShowDialogAsync(Strings.Warning.ToUpper(), Strings.AuthenticationError, DialogType.OK);
-                            // After a failed sign-in the flow continues to the lines below, which
-                            // still use authResponse.Principal.
+                            // After a failed sign-in the user is sent back to the welcome screen
+                            // and no user data is saved.
                             ShowViewModel<WelcomeViewModel>();
                             Close(this);
+                            IsBusy = false;
+                            return;
                         }
                         await SaveUserDataAsync(authResponse.Principal);
                         await DialogService.ShowDialogAsync(Strings.Info.ToUpper(), Strings.ChangePasswordSucceed, DialogType.OK);
