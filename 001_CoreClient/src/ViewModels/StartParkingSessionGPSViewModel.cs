@@ -108,8 +108,13 @@ namespace CoreClient.ViewModels
 				return;
 			}
 
-            // Assumes a position and a meter list are loaded and SelectedIndex points into
-            // MeterList; an empty list makes this indexing throw.
+            // Assumes a position is loaded; without a meter at SelectedIndex the user is told
+            // no nearby parking was found.
+            if(MeterList == null || SelectedIndex < 0 || SelectedIndex >= MeterList.Count)
+            {
+                await DialogService.ShowDialogAsync(Strings.Error.ToUpper(), Strings.GPSFindNearestParkingError, DialogType.OK);
+                return;
+            }
             App.AddToGlobalData("SessionParkingMeter",  MeterList[SelectedIndex]);
 
 			SessionStartInfo info = new SessionStartInfo()
@@ -165,9 +170,10 @@ namespace CoreClient.ViewModels
                     catch (SlowGPSException sgex)
                     {
                         // A slow fix while the screen is hidden is dropped without a dialog,
-                        // leaving IsBusy set until the screen is shown again.
+                        // and positioning starts again when the screen is shown.
                         if (_isHidden)
                         {
+                            _started = false;
                             return;
                         }
                         gpsFailure = true;
