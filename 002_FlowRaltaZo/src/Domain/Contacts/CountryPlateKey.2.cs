@@ -56,10 +56,12 @@ namespace Flow.RaltaZo.Domain.Contacts
         }
 
         /// <summary>
-        /// Calls Equals on left, so left must be non-null.
+        /// Calls Equals on left when it is non-null; two null keys are equal.
         /// </summary>
         public static bool operator ==(CountryPlateKey left, CountryPlateKey right)
         {
+            if (object.ReferenceEquals(left, null))
+                return object.ReferenceEquals(right, null);
             return left.Equals(right);
         }
 
