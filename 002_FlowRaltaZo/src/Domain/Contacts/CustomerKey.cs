@@ -37,7 +37,7 @@ namespace Flow.RaltaZo.Domain.Contacts
 
         public override bool Equals(object customerKey)
         {
-            CustomerKey other = (CustomerKey)customerKey;
+            CustomerKey other = customerKey as CustomerKey;
             
             // object.Equals avoids the overloaded ==, which would call Equals again.
             if (object.Equals(other, null))
@@ -55,7 +55,7 @@ namespace Flow.RaltaZo.Domain.Contacts
 
         public static bool operator ==(CustomerKey left, CustomerKey right)
         {
-            return left.Equals(right);
+            return object.Equals(left, right);
         }
 
         public static bool operator !=(CustomerKey left, CustomerKey right)
