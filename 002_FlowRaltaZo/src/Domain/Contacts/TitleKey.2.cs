@@ -57,7 +57,7 @@ namespace Flow.RaltaZo.Domain.Contacts
 
         public static bool operator ==(TitleKey left, TitleKey right)
         {
-            return left.Equals(right);
+            return object.Equals(left, right);
         }
 
         public static bool operator !=(TitleKey left, TitleKey right)
