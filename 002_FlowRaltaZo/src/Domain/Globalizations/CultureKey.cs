@@ -55,6 +55,9 @@ namespace Flow.RaltaZo.Domain.Globalizations
 
         public static bool operator ==(CultureKey left, CultureKey right)
         {
+            if (object.ReferenceEquals(left, null))
+                return object.ReferenceEquals(right, null);
+
             return left.Equals(right);
         }
 
