@@ -83,7 +83,7 @@ namespace Flow.RaltaZo.Domain.Payments
         /// that culture.
         /// </summary>
         public static Dictionary<ParkingSessionOriginKey, IParkingSessionOrigin> All() {
-            return Current().Instance.All();
+            using (var current = Current()) return current.Instance.All();
         }
 
         Dictionary<ParkingSessionOriginKey, IParkingSessionOrigin> IParkingSessionOrigins.All() {
