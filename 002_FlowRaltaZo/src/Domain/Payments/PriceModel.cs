@@ -95,8 +95,9 @@ namespace Flow.RaltaZo.Domain.Payments
         public static bool operator ==(PriceModel m1, PriceModel m2)
         {
             // Equality ignores the three margin fields, so prices that differ only in margin
-            // compare equal. Comparing against null throws NullReferenceException, so null checks
-            // need ReferenceEquals.
+            // compare equal. A null operand compares equal only to another null.
+            if (ReferenceEquals(m1, m2)) return true;
+            if (ReferenceEquals(m1, null) || ReferenceEquals(m2, null)) return false;
             return m1.TotalAmountTaxExcluded == m2.TotalAmountTaxExcluded &&
                     m1.TaxPercentageAmount == m2.TaxPercentageAmount &&
                     m1.TaxAmount == m2.TaxAmount && 
@@ -104,7 +105,7 @@ namespace Flow.RaltaZo.Domain.Payments
         }
 
         /// <summary>
-        /// This inherits every rule of ==, including the throw on a null operand.
+        /// This inherits every rule of ==, including its handling of a null operand.
         /// </summary>
         public static bool operator !=(PriceModel m1, PriceModel m2)
         {
