@@ -55,6 +55,7 @@ namespace RaltaZo.Tests
                 Func<string> stop = () => Messages(service.StopByCustomer(new ParkingSessionLogicServiceStopByCustomerRequest(customer, mobile)).ValidationResult);
                 Assert.Equal("No parking session is active.", stop());
                 Assert.Equal("The parking meter is not valid.", start("Nowhere"));
+                Assert.Equal("No valid tariff plan applies to this parking meter now.", start("Zuid"));
                 Assert.Equal("", start("grote markt"));
                 Assert.Equal("A parking session is already active.", start("Schuman"));
                 Assert.Equal("", stop());

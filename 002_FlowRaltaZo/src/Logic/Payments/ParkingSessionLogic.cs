@@ -135,8 +135,7 @@ namespace Flow.RaltaZo.Logic.Payments
                             currentTime,
                             customer.CultureId)).Plan;
 
-                // This is the only start path that checks for a missing tariff plan. If a plan is
-                // missing elsewhere, the TariffPlanId access throws a NullReferenceException.
+                // A start is refused when the zone has no tariff plan at the current time.
                 if (tariffPlan == null)
                 {
                     vr.Add(
@@ -300,6 +299,17 @@ namespace Flow.RaltaZo.Logic.Payments
                             currentTime,
                             Cultures.nlBE.Key.CultureId)).Plan;
 
+                if (tariffPlan == null)
+                {
+                    vr.Add(
+                        new ValidationMessage(
+                            new ValidationMessageKey(Guid.NewGuid()),
+                            string.Empty,
+                            Resources.Resources.ParkingSessionLogic_Start_NoValidTariffPlan,
+                            Severities.Error));
+                    return new ParkingSessionLogicStartByParkingMeterNameAndPlateNumberResponse(vr);
+                }
+
                 byte[] assembly =
                     paymentUow.Instance.TariffPlanRepository.LoadAssemblyByTariffPlanId(
                         new TariffPlanRepositoryLoadAssemblyByTariffPlanIdRequest(tariffPlan.TariffPlanId)).Assembly;
@@ -390,7 +400,8 @@ namespace Flow.RaltaZo.Logic.Payments
                 }
 
                 // The tariff plan is looked up again at stop time, so if the zone's plan has
-                // changed since the start, the new plan prices the whole session.
+                // changed since the start, the new plan prices the whole session. With no plan in
+                // force now, the session's own plan prices it.
                 var tariffPlan =
                     paymentUow.Instance.TariffPlanRepository.LoadByParkingZoneIdAndTime(
                         new TariffPlanRepositoryLoadByParkingZoneIdAndTimeRequest(
@@ -399,7 +410,7 @@ namespace Flow.RaltaZo.Logic.Payments
                             customer.CultureId)).Plan;
                 byte[] assembly =
                     paymentUow.Instance.TariffPlanRepository.LoadAssemblyByTariffPlanId(
-                        new TariffPlanRepositoryLoadAssemblyByTariffPlanIdRequest(tariffPlan.TariffPlanId)).Assembly;
+                        new TariffPlanRepositoryLoadAssemblyByTariffPlanIdRequest(tariffPlan?.TariffPlanId ?? session.TariffPlanId)).Assembly;
                 ITariffPlanCalculatorLogic tariffPlanCalculator = tariffPlanLogicFactory.Instance.LoadFromAssembly(
                     new TariffPlanLogicLoadFromAssemblyRequest(assembly)).TariffPlanCalculatorLogic;
 
@@ -476,7 +487,7 @@ namespace Flow.RaltaZo.Logic.Payments
                             request.Customer.CultureId)).Plan;
                 byte[] assembly =
                     paymentUow.Instance.TariffPlanRepository.LoadAssemblyByTariffPlanId(
-                        new TariffPlanRepositoryLoadAssemblyByTariffPlanIdRequest(tariffPlan.TariffPlanId)).Assembly;
+                        new TariffPlanRepositoryLoadAssemblyByTariffPlanIdRequest(tariffPlan?.TariffPlanId ?? session.TariffPlanId)).Assembly;
                 ITariffPlanCalculatorLogic tariffPlanCalculator = tariffPlanLogicFactory.Instance.LoadFromAssembly(
                     new TariffPlanLogicLoadFromAssemblyRequest(assembly)).TariffPlanCalculatorLogic;
 
@@ -539,7 +550,7 @@ namespace Flow.RaltaZo.Logic.Payments
                 // stored on the session.
                 var parkingMeter = terminalsUow.Instance.ParkingMeterRepository.LoadById(new ParkingMeterRepositoryLoadByIdRequest(session.ParkingMeterId)).Meter;
                 var tariffPlan = paymentUow.Instance.TariffPlanRepository.LoadByParkingZoneIdAndTime(new TariffPlanRepositoryLoadByParkingZoneIdAndTimeRequest(parkingMeter.ParkingZoneId, currentTime, customer.CultureId)).Plan;
-                var assembly = paymentUow.Instance.TariffPlanRepository.LoadAssemblyByTariffPlanId(new TariffPlanRepositoryLoadAssemblyByTariffPlanIdRequest(tariffPlan.TariffPlanId)).Assembly;
+                var assembly = paymentUow.Instance.TariffPlanRepository.LoadAssemblyByTariffPlanId(new TariffPlanRepositoryLoadAssemblyByTariffPlanIdRequest(tariffPlan?.TariffPlanId ?? session.TariffPlanId)).Assembly;
                 ITariffPlanCalculatorLogic tariffPlanCalculator = tariffPlanLogicFactory.Instance.LoadFromAssembly(new TariffPlanLogicLoadFromAssemblyRequest(assembly)).TariffPlanCalculatorLogic;
                 //calculate priceModel
                 PriceModel priceModel = tariffPlanCalculator.GetPrice(
@@ -562,7 +573,7 @@ namespace Flow.RaltaZo.Logic.Payments
                         ZoneName = parkingMeter.ParkingZoneName,
                         CountryName = parkingMeter.CountryName,
                         CityName = parkingMeter.CityName,
-                        TarifPlanDescription = tariffPlan.TariffPlanName,
+                        TarifPlanDescription = tariffPlan?.TariffPlanName,
                         ZoneMaxEndTime = session.MaxSessionTime
                     },
                     Domain.Payments.ParkingSessionStates.Active);
@@ -709,7 +720,7 @@ namespace Flow.RaltaZo.Logic.Payments
                     {
                         // TotalTaxIncl is nullable, and .Value throws InvalidOperationException if
                         // any closed session in the group has no stored price. That aborts the
-                        // whole run before Commit.
+                        // run before this customer's commit.
                         decimal amount = parkingSessions.Sum(s => s.TotalTaxIncl.Value);
                         Guid invoiceReference = Guid.NewGuid();
                         // The amount is passed in the smallest currency unit, so 12.35 becomes
@@ -733,12 +744,10 @@ namespace Flow.RaltaZo.Logic.Payments
                             parkingSessionHistory.ModifiedBy = DEBIT_PARKINGSESSION_JOB;
                             parkingSessionHistory.ModifiedOn = request.CurrentTime;
                         }
+                        // The state changes are saved after each customer has been debited, so an
+                        // exception part way through keeps the changes for the earlier debits.
+                        paymentUnitOfWork.Instance.Commit();
                     }
-
-                    // All state changes are saved in one commit after every customer has been
-                    // debited. If an exception is thrown part way through, none of the changes are
-                    // saved, even though the earlier debits have already been sent.
-                    paymentUnitOfWork.Instance.Commit();
 
                     TracePaybox(traceId, "PayClosedParkingSessions", null, "End", null, null);
                     return new ParkingSessionLogicPayClosedParkingSessionsResponse();
