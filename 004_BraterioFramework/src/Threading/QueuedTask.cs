@@ -63,8 +63,14 @@ namespace Braterio.Framework.Threading
             {
                 // These run even when the task throws. The callback runs before Set, so a woken
                 // waiter sees the callback's effects.
-                _completed(_task);
-                _waitHandle.Set();
+                try
+                {
+                    _completed(_task);
+                }
+                finally
+                {
+                    _waitHandle.Set();
+                }
             }
         }
 
