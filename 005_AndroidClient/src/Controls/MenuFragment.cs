@@ -17,8 +17,12 @@ namespace AndroidClient.Controls
 	/// </summary>
 	public class MenuFragment : MvxFragment
     {
-		private readonly CustomMenuActivityBase _activity;
+		private CustomMenuActivityBase _activity;
 		private bool _menuSelected;
+
+		public MenuFragment()
+		{
+		}
 
 		public MenuFragment(Activity activity)
 		{
@@ -48,6 +52,8 @@ namespace AndroidClient.Controls
 		public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
 		{
 			base.OnCreateView(inflater, container, savedInstanceState);
+			if (_activity == null)
+				_activity = Activity as CustomMenuActivityBase;
 			// Inflated without attaching, because the fragment manager adds the returned view
 			// itself.
 			var ignored = inflater.Inflate(Resource.Layout.menufragment, container, false);
