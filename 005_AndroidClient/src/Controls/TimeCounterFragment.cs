@@ -37,10 +37,9 @@ namespace AndroidClient.Controls
 			base.OnCreateView(inflater, container, savedInstanceState);
 
 
-			var innerView = this.BindingInflate(Resource.Layout.parkingsessiontimecounterfragment, container);
-			// The view that is returned is a second, plain inflation, so the result of
-			// BindingInflate is not the one displayed.
-			return inflater.Inflate(Resource.Layout.parkingsessiontimecounterfragment, container);
+			var innerView = this.BindingInflate(Resource.Layout.parkingsessiontimecounterfragment, container, false);
+			// The bound view is returned without being attached, so the fragment adds it itself.
+			return innerView;
 		}
 
 		public override void OnViewCreated(View view, Bundle savedInstanceState)
