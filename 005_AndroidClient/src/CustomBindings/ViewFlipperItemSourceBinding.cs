@@ -34,8 +34,11 @@ namespace AndroidClient.CustomBindings
             var currentActivity = Mvx.Resolve<IMvxAndroidCurrentTopActivity>();
             var viewFlipper = target as ViewFlipper;
             var parkingmeters = value as IEnumerable<ParkingMeter>;
-            // Existing pages are not removed, so each new value appends to the pages already
-            // there. A null value throws here.
+            // Existing pages are removed so that each new value replaces the pages already
+            // there. A null value leaves the flipper empty.
+            viewFlipper.RemoveAllViews();
+            if (parkingmeters == null)
+                return;
             foreach (var pm in parkingmeters)
             {
                 var ign = currentActivity.Activity.LayoutInflater.Inflate(Resource.Layout.parkingmeterinfolayout, null);
