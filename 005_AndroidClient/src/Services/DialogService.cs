@@ -35,12 +35,20 @@ namespace AndroidClient.Services
             titleTextView.Text = title;
             textTextView.Text = message;
 
-            var dialog = new AlertDialog.Builder(activity).SetView(view).Create();
-            // Showing a dialog must happen on the UI thread, so the call is marshalled there and
+            AlertDialog dialog = null;
+            // Creating and showing a dialog must happen on the UI thread, so the calls are marshalled there and
             // this method may be called from any thread.
-            Utils.RequestMainThread(dialog.Show);
+            Utils.RequestMainThread(() =>
+            {
+                dialog = new AlertDialog.Builder(activity).SetView(view).Create();
+                dialog.Show();
+            });
 
-            return new MvxCommand(dialog.Dismiss);
+            return new MvxCommand(() => Utils.RequestMainThread(() =>
+            {
+                if (dialog != null)
+                    dialog.Dismiss();
+            }));
         }
     }
 }
