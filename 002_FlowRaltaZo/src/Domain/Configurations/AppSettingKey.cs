@@ -26,7 +26,7 @@ namespace Flow.RaltaZo.Domain.Configurations {
 		}
 
 		public override bool Equals(object appSettingKey) {
-			var appSettingKey1 = (AppSettingKey) appSettingKey;
+			var appSettingKey1 = appSettingKey as AppSettingKey;
 			// Object.Equals is used instead of == because the overloaded operator calls back into
 			// Equals.
 			return !Object.Equals(appSettingKey1, null)

@@ -37,7 +37,7 @@ namespace Flow.RaltaZo.Domain.Contacts
 
         public override bool Equals(object countryKey)
         {
-            CountryKey other = (CountryKey)countryKey;
+            CountryKey other = countryKey as CountryKey;
             
             if (object.Equals(other, null))
                 return false;
@@ -52,12 +52,9 @@ namespace Flow.RaltaZo.Domain.Contacts
             return keys.Any(any => any.Equals(me));
         }
 
-        /// <summary>
-        /// left must be non-null because Equals is called on it; a null right yields false.
-        /// </summary>
         public static bool operator ==(CountryKey left, CountryKey right)
         {
-            return left.Equals(right);
+            return object.Equals(left, right);
         }
 
         public static bool operator !=(CountryKey left, CountryKey right)

@@ -37,7 +37,7 @@ namespace Flow.RaltaZo.Domain.Contacts
 
         public override bool Equals(object countryPlateKey)
         {
-            CountryPlateKey other = (CountryPlateKey)countryPlateKey;
+            CountryPlateKey other = countryPlateKey as CountryPlateKey;
             
             if (object.Equals(other, null))
                 return false;

@@ -37,7 +37,7 @@ namespace Flow.RaltaZo.Domain.Contacts
 
         public override bool Equals(object customerStateKey)
         {
-            CustomerStateKey other = (CustomerStateKey)customerStateKey;
+            CustomerStateKey other = customerStateKey as CustomerStateKey;
             
             // object.Equals sidesteps the overloaded ==, which would recurse into Equals.
             if (object.Equals(other, null))
@@ -53,12 +53,9 @@ namespace Flow.RaltaZo.Domain.Contacts
             return keys.Any(any => any.Equals(me));
         }
 
-        /// <summary>
-        /// left must be non-null; null on the right gives false.
-        /// </summary>
         public static bool operator ==(CustomerStateKey left, CustomerStateKey right)
         {
-            return left.Equals(right);
+            return object.Equals(left, right);
         }
 
         public static bool operator !=(CustomerStateKey left, CustomerStateKey right)

@@ -40,7 +40,7 @@ namespace Flow.RaltaZo.Domain.Contacts
         /// </summary>
         public override bool Equals(object licensePlateKey)
         {
-            LicensePlateKey other = (LicensePlateKey)licensePlateKey;
+            LicensePlateKey other = licensePlateKey as LicensePlateKey;
             
             if (object.Equals(other, null))
                 return false;
@@ -57,7 +57,7 @@ namespace Flow.RaltaZo.Domain.Contacts
 
         public static bool operator ==(LicensePlateKey left, LicensePlateKey right)
         {
-            return left.Equals(right);
+            return object.Equals(left, right);
         }
 
         public static bool operator !=(LicensePlateKey left, LicensePlateKey right)

@@ -37,7 +37,7 @@ namespace Flow.RaltaZo.Domain.Contacts
 
         public override bool Equals(object parkingOperatorKey)
         {
-            ParkingOperatorKey other = (ParkingOperatorKey)parkingOperatorKey;
+            ParkingOperatorKey other = parkingOperatorKey as ParkingOperatorKey;
             
             if (object.Equals(other, null))
                 return false;
@@ -55,12 +55,9 @@ namespace Flow.RaltaZo.Domain.Contacts
             return keys.Any(any => any.Equals(me));
         }
 
-        /// <summary>
-        /// Equals is called on left, so left must be non-null.
-        /// </summary>
         public static bool operator ==(ParkingOperatorKey left, ParkingOperatorKey right)
         {
-            return left.Equals(right);
+            return object.Equals(left, right);
         }
 
         public static bool operator !=(ParkingOperatorKey left, ParkingOperatorKey right)

@@ -37,7 +37,7 @@ namespace Flow.RaltaZo.Domain.Contacts
 
         public override bool Equals(object paymentMethodKey)
         {
-            PaymentMethodKey other = (PaymentMethodKey)paymentMethodKey;
+            PaymentMethodKey other = paymentMethodKey as PaymentMethodKey;
             
             if (object.Equals(other, null))
                 return false;

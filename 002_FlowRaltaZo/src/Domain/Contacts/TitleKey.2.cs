@@ -37,7 +37,7 @@ namespace Flow.RaltaZo.Domain.Contacts
 
         public override bool Equals(object titleKey)
         {
-            TitleKey other = (TitleKey)titleKey;
+            TitleKey other = titleKey as TitleKey;
             
             if (object.Equals(other, null))
                 return false;

@@ -37,7 +37,7 @@ namespace Flow.RaltaZo.Domain.Globalizations
 
         public override bool Equals(object cultureKey)
         {
-            CultureKey other = (CultureKey)cultureKey;
+            CultureKey other = cultureKey as CultureKey;
             
             // object.Equals avoids the overloaded ==, which would call back into Equals.
             if (object.Equals(other, null))

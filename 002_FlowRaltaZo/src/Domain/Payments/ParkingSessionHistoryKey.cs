@@ -49,7 +49,7 @@ namespace Flow.RaltaZo.Domain.Payments
 
         public override bool Equals(object parkingSessionHistoryKey)
         {
-            var other = (ParkingSessionHistoryKey)parkingSessionHistoryKey;
+            var other = parkingSessionHistoryKey as ParkingSessionHistoryKey;
             return !object.Equals(other, null) && (this._parkingSessionHistoriesId == other._parkingSessionHistoriesId);
         }
 

@@ -48,7 +48,7 @@ namespace Flow.RaltaZo.Domain.Payments
 
         public override bool Equals(object parkingSessionKey)
         {
-            var other = (ParkingSessionKey)parkingSessionKey;
+            var other = parkingSessionKey as ParkingSessionKey;
             return !object.Equals(other, null) && (this._parkingSessionId == other._parkingSessionId);
         }
 

@@ -51,7 +51,7 @@ namespace Flow.RaltaZo.Domain.Payments
         /// </summary>
         public override bool Equals(object parkingSessionOriginKey)
         {
-            var other = (ParkingSessionOriginKey)parkingSessionOriginKey;
+            var other = parkingSessionOriginKey as ParkingSessionOriginKey;
             return !object.Equals(other, null) && (this._parkingSessionOriginId == other._parkingSessionOriginId);
         }
 

@@ -48,7 +48,7 @@ namespace Flow.RaltaZo.Domain.Payments
         /// </summary>
         public override bool Equals(object parkingSessionStateKey)
         {
-            var other = (ParkingSessionStateKey)parkingSessionStateKey;
+            var other = parkingSessionStateKey as ParkingSessionStateKey;
             return !object.Equals(other, null) && (this._parkingSessionStateId == other._parkingSessionStateId);
         }
 

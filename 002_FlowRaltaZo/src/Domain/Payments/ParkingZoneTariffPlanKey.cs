@@ -50,7 +50,7 @@ namespace Flow.RaltaZo.Domain.Payments
 
         public override bool Equals(object parkingZoneTariffPlanKey)
         {
-            var other = (ParkingZoneTariffPlanKey)parkingZoneTariffPlanKey;
+            var other = parkingZoneTariffPlanKey as ParkingZoneTariffPlanKey;
             return !object.Equals(other, null) && (this._parkingZoneTariffPlanId == other._parkingZoneTariffPlanId);
         }
 

@@ -49,7 +49,7 @@ namespace Flow.RaltaZo.Domain.Payments
 
         public override bool Equals(object tariffPlanKey)
         {
-            var other = (TariffPlanKey)tariffPlanKey;
+            var other = tariffPlanKey as TariffPlanKey;
             return !object.Equals(other, null) && (this._tariffPlanId == other._tariffPlanId);
         }
 

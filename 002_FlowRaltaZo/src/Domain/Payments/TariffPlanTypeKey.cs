@@ -46,7 +46,7 @@ namespace Flow.RaltaZo.Domain.Payments
 
         public override bool Equals(object tariffPlanTypeKey)
         {
-            var other = (TariffPlanTypeKey)tariffPlanTypeKey;
+            var other = tariffPlanTypeKey as TariffPlanTypeKey;
             return !object.Equals(other, null) && (this._tariffPlanTypeId == other._tariffPlanTypeId);
         }
 

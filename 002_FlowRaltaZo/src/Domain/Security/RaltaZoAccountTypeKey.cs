@@ -47,7 +47,7 @@ namespace Flow.RaltaZo.Domain.Security
         }
         public override bool Equals(object raltaZoAccountTypeKey)
         {
-            var key = (RaltaZoAccountTypeKey)raltaZoAccountTypeKey;
+            var key = raltaZoAccountTypeKey as RaltaZoAccountTypeKey;
             // The static Object.Equals null check avoids going through this type's overloaded
             // operators. A null argument returns false.
             return ((!Object.Equals(key, null))
@@ -119,7 +119,7 @@ namespace Flow.RaltaZo.Domain.Security
         }
         public override bool Equals(object raltaZoAccountKey)
         {
-            var key = (RaltaZoAccountKey)raltaZoAccountKey;
+            var key = raltaZoAccountKey as RaltaZoAccountKey;
             return ((!Object.Equals(key, null))
                 && ((Key == key.Key)));
         }
@@ -178,7 +178,7 @@ namespace Flow.RaltaZo.Domain.Security
         }
         public override bool Equals(object claimTypeKey)
         {
-            var key = (ClaimTypeKey)claimTypeKey;
+            var key = claimTypeKey as ClaimTypeKey;
             return ((!Object.Equals(key, null))
                 && ((ClaimTypeId == key.ClaimTypeId)));
         }
@@ -233,7 +233,7 @@ namespace Flow.RaltaZo.Domain.Security
         }
         public override bool Equals(object raltaZoClaimsIdentityKey)
         {
-            var key = (RaltaZoClaimsIdentityKey)raltaZoClaimsIdentityKey;
+            var key = raltaZoClaimsIdentityKey as RaltaZoClaimsIdentityKey;
             return ((!Object.Equals(key, null))
                 && ((RaltaZoClaimsIdentityId == key.RaltaZoClaimsIdentityId)));
         }
@@ -288,7 +288,7 @@ namespace Flow.RaltaZo.Domain.Security
         }
         public override bool Equals(object authenticationResultKey)
         {
-            var key = (AuthenticationResultKey)authenticationResultKey;
+            var key = authenticationResultKey as AuthenticationResultKey;
             return ((!Object.Equals(key, null))
                 && ((AuthenticationResultId == key.AuthenticationResultId)));
         }
@@ -343,7 +343,7 @@ namespace Flow.RaltaZo.Domain.Security
         }
         public override bool Equals(object principalKey)
         {
-            var key = (PrincipalKey)principalKey;
+            var key = principalKey as PrincipalKey;
             return ((!Object.Equals(key, null))
                 && ((PrincipalId == key.PrincipalId)));
         }

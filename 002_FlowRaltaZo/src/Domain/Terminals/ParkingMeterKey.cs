@@ -38,7 +38,7 @@ namespace Flow.RaltaZo.Domain.Terminals
         }
         public override bool Equals(object parkingMeterKey)
         {
-            var key = (ParkingMeterKey)parkingMeterKey;
+            var key = parkingMeterKey as ParkingMeterKey;
             return ((!Object.Equals(key, null))
                 && ((ParkingMeterId == key.ParkingMeterId)));
         }
@@ -101,7 +101,7 @@ namespace Flow.RaltaZo.Domain.Terminals
         }
         public override bool Equals(object cityKey)
         {
-            var key = (CityKey)cityKey;
+            var key = cityKey as CityKey;
             return ((!Object.Equals(key, null))
                 && ((CityId == key.CityId)));
         }
@@ -157,7 +157,7 @@ namespace Flow.RaltaZo.Domain.Terminals
         }
         public override bool Equals(object parkingZoneKey)
         {
-            var key = (ParkingZoneKey)parkingZoneKey;
+            var key = parkingZoneKey as ParkingZoneKey;
             return ((!Object.Equals(key, null))
                 && ((ParkingZoneId == key.ParkingZoneId)));
         }

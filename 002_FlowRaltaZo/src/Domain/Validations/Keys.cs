@@ -29,7 +29,7 @@ namespace Flow.RaltaZo.Domain.Validations
 
         public override bool Equals(object severityKey)
         {
-            var key = (SeverityKey)severityKey;
+            var key = severityKey as SeverityKey;
 
             // The static object.Equals gives the null check without going through the overloaded
             // == operator.
@@ -85,7 +85,7 @@ namespace Flow.RaltaZo.Domain.Validations
 
         public override bool Equals(object validationMessageKey)
         {
-            var key = (ValidationMessageKey)validationMessageKey;
+            var key = validationMessageKey as ValidationMessageKey;
 
             return !Equals(key, null)
                    &&
@@ -136,7 +136,7 @@ namespace Flow.RaltaZo.Domain.Validations
 
         public override bool Equals(object validationResultKey)
         {
-            var key = (ValidationResultKey)validationResultKey;
+            var key = validationResultKey as ValidationResultKey;
 
             return !Equals(key, null)
                    &&
