@@ -371,7 +371,7 @@ namespace Flow.RaltaZo.Domain.Configurations
         /// Returns the full dictionary of the instance that Current() resolves. This is the way to
         /// reach settings that have no typed property.
         /// </summary>
-        public static Dictionary<AppSettingKey, IAppSetting> All() { return Current().Instance.All(); }
+        public static Dictionary<AppSettingKey, IAppSetting> All() { using (var current = Current()) return current.Instance.All(); }
         /// <summary>
         /// Returns the stored reference itself, so any change a caller makes to the dictionary is
         /// seen by later All() calls on this instance.

@@ -3021,7 +3021,7 @@ namespace Flow.RaltaZo.Domain.Contacts
 		/// no named property. The result is the instance's own dictionary object, so anything done
 		/// to it is seen by later callers of All() on the same instance.
 		/// </summary>
-		public static Dictionary<CountryKey, ICountry> All() { return Current().Instance.All(); }
+		public static Dictionary<CountryKey, ICountry> All() { using (var current = Current()) return current.Instance.All(); }
 
 		/// <summary>
 		/// Returns the constructor argument itself, so it contains at least every code that has a

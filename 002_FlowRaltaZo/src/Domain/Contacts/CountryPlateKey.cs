@@ -45,7 +45,7 @@ namespace Flow.RaltaZo.Domain.Contacts
 
         public static Dictionary<CountryPlateKey, Contacts.ICountryPlate> All()
         {
-            return RaltaZo.Domain.Contacts.CountryPlates.Current().Instance.All();
+            using (var current = RaltaZo.Domain.Contacts.CountryPlates.Current()) return current.Instance.All();
         }
 
         Dictionary<CountryPlateKey, ICountryPlate> ICountryPlates.All()

@@ -120,7 +120,7 @@ namespace Flow.RaltaZo.Domain.Contacts
         /// </summary>
         public static Dictionary<CustomerStateKey, Contacts.ICustomerState> All()
         {
-            return Contacts.CustomerStates.Current().Instance.All();
+            using (var current = Contacts.CustomerStates.Current()) return current.Instance.All();
         }
 
         Dictionary<CustomerStateKey, ICustomerState> ICustomerStates.All()

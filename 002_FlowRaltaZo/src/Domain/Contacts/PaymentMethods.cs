@@ -58,8 +58,7 @@ namespace Flow.RaltaZo.Domain.Contacts
 
 		public static Dictionary<PaymentMethodKey, IPaymentMethod> All()
 		{
-			// Unlike the properties, this does not dispose the scope returned by Current().
-			return Current().Instance.All();
+			using (var current = Current()) return current.Instance.All();
 		}
 
 		Dictionary<PaymentMethodKey, IPaymentMethod> IPaymentMethods.All()

@@ -80,7 +80,7 @@ namespace Flow.RaltaZo.Domain.Contacts
         /// </summary>
         public static Dictionary<TitleKey, Contacts.ITitle> All()
         {
-            return Contacts.Titles.Current().Instance.All();
+            using (var current = Contacts.Titles.Current()) return current.Instance.All();
         }
 
         Dictionary<TitleKey, ITitle> ITitles.All()

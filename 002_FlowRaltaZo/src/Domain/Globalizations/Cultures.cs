@@ -49,12 +49,9 @@ namespace Flow.RaltaZo.Domain.Globalizations
             get { return _nlBE; }
         }
 
-        /// <summary>
-        /// Unlike the properties, this does not dispose the result of Current().
-        /// </summary>
         public static Dictionary<CultureKey, ICulture> All()
         {
-            return Current().Instance.All();
+            using (var current = Current()) return current.Instance.All();
         }
 
         Dictionary<CultureKey, ICulture> ICultures.All()

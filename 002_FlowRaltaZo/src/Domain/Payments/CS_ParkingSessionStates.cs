@@ -136,7 +136,7 @@ namespace Flow.RaltaZo.Domain.Payments
         /// culture, but not the cached per-state fields.
         /// </summary>
         public static Dictionary<ParkingSessionStateKey, IParkingSessionState> All() {
-            return Current().Instance.All();
+            using (var current = Current()) return current.Instance.All();
         }
 
         Dictionary<ParkingSessionStateKey, IParkingSessionState> IParkingSessionStates.All() {

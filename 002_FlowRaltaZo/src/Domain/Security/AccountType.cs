@@ -163,8 +163,7 @@ namespace Flow.RaltaZo.Domain.Security
         /// </summary>
         public static Dictionary<RaltaZoAccountTypeKey, IRaltaZoAccountType> All()
         {
-            // Unlike the property getters, this call does not dispose the Current() handle.
-            return Current().Instance.All();
+            using (var current = Current()) return current.Instance.All();
         }
 
         Dictionary<RaltaZoAccountTypeKey, IRaltaZoAccountType> IRaltaZoAccountTypes.All()

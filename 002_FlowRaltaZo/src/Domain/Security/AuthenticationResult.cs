@@ -221,8 +221,7 @@ namespace Flow.RaltaZo.Domain.Security
         /// </summary>
         public static Dictionary<AuthenticationResultKey, IAuthenticationResult> All()
         {
-            // Unlike the property getters, this call does not dispose the Current() handle.
-            return Current().Instance.All();
+            using (var current = Current()) return current.Instance.All();
         }
 
         Dictionary<AuthenticationResultKey, IAuthenticationResult> IAuthenticationResults.All()

@@ -71,8 +71,7 @@ namespace Flow.RaltaZo.Domain.Security
         /// </summary>
         public static Dictionary<ClaimTypeKey, IClaimType> All()
         {
-            // Unlike the Role getter, this call does not dispose the Current() handle.
-            return Current().Instance.All();
+            using (var current = Current()) return current.Instance.All();
         }
 
         Dictionary<ClaimTypeKey, IClaimType> IClaimTypes.All()

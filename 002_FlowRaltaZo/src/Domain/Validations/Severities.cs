@@ -44,7 +44,7 @@ namespace Flow.RaltaZo.Domain.Validations
         /// <summary>
         /// Returns the very dictionary given to the constructor, not a copy.
         /// </summary>
-        public static Dictionary<SeverityKey, ISeverity> All() { return Current().Instance.All(); }
+        public static Dictionary<SeverityKey, ISeverity> All() { using (var current = Current()) return current.Instance.All(); }
         Dictionary<SeverityKey, ISeverity> ISeverities.All() { return _all; }
     }
 }
