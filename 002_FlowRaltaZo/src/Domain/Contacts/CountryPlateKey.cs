@@ -1,56 +1,73 @@
-using Braterio.Framework.Construction;
 using System;
-using System.Collections.Generic;
+using System.Linq;
 
 namespace Flow.RaltaZo.Domain.Contacts
 {
-    public static class CountryPlateKeys
+    /// <summary>
+    /// Value identity for CountryPlateId: the same id means equal and the same hash, whatever the
+    /// instance.
+    /// </summary>
+    public class CountryPlateKey
     {
-        /// <summary>
-        /// A fixed Guid identifies this plate. The set passed to CountryPlates must contain it, or
-        /// construction fails.
-        /// </summary>
-        public static readonly CountryPlateKey BE =
-            new CountryPlateKey(new Guid("d74df7b0-4361-40ca-b6fa-2a1b62c046cb"));
-    }
+        private Guid _countryPlateId;
 
-    public class CountryPlates :
-        Lifestyle<string, ICountryPlates>, ICountryPlates
-    {
-        private readonly Dictionary<CountryPlateKey, ICountryPlate> _all;
-        private readonly ICountryPlate _bE;
+        public CountryPlateKey() { }
 
-        /// <summary>
-        /// Looks up the shortcut once, so a set without the BE key throws KeyNotFoundException here
-        /// rather than on a later read.
-        /// </summary>
-        public CountryPlates(Dictionary<CountryPlateKey, ICountryPlate> all)
+        public CountryPlateKey(Guid countryPlateId) 
         {
-            _all = all;
-            _bE = all[CountryPlateKeys.BE];
+            this._countryPlateId = countryPlateId;
         }
 
-        public static ICountryPlate BE
+        public Guid CountryPlateId
         {
             get
             {
-                // The scope is disposed after BE is read, so each call opens a new Current()
-                // scope.
-                using (var instance = RaltaZo.Domain.Contacts.CountryPlates.Current())
-                    return instance.Instance.BE;
+                return _countryPlateId;
+            }
+            set
+            {
+                _countryPlateId = value;
             }
         }
 
-        ICountryPlate ICountryPlates.BE => _bE;
-
-        public static Dictionary<CountryPlateKey, Contacts.ICountryPlate> All()
+        public override int GetHashCode()
         {
-            using (var current = RaltaZo.Domain.Contacts.CountryPlates.Current()) return current.Instance.All();
+            return _countryPlateId.GetHashCode();
         }
 
-        Dictionary<CountryPlateKey, ICountryPlate> ICountryPlates.All()
+        public override bool Equals(object countryPlateKey)
         {
-            return _all;
+            CountryPlateKey other = countryPlateKey as CountryPlateKey;
+            
+            if (object.Equals(other, null))
+                return false;
+
+            return this.CountryPlateId == other.CountryPlateId;
+        }
+
+        /// <summary>
+        /// Matches by id, so calling In() with no arguments returns false.
+        /// </summary>
+        public bool In(params CountryPlateKey[] keys)
+        {
+            var me = this;
+
+            return keys.Any(any => any.Equals(me));
+        }
+
+        /// <summary>
+        /// Calls Equals on left when it is non-null; two null keys are equal.
+        /// </summary>
+        public static bool operator ==(CountryPlateKey left, CountryPlateKey right)
+        {
+            if (object.ReferenceEquals(left, null))
+                return object.ReferenceEquals(right, null);
+            return left.Equals(right);
+        }
+
+        public static bool operator !=(CountryPlateKey left, CountryPlateKey right)
+        {
+            return !(left == right);
         }
     }
 }

@@ -1,91 +1,68 @@
-using Braterio.Framework.Construction;
 using System;
-using System.Collections.Generic;
+using System.Linq;
 
 namespace Flow.RaltaZo.Domain.Contacts
 {
-    public static class TitleKeys
+    /// <summary>
+    /// Equality and hash depend only on TitleId, so instances with the same id are interchangeable
+    /// as dictionary keys.
+    /// </summary>
+    public class TitleKey
     {
-        /// <summary>
-        /// These Guids are the keys that the dictionary passed to Titles must contain.
-        /// </summary>
-        public static readonly TitleKey Mr =
-            new TitleKey(new Guid("c8336dd2-a196-4bb6-816d-140e023fb171"));
+        private Guid _titleId;
 
-        public static readonly TitleKey Mrs =
-            new TitleKey(new Guid("a1242a9e-4533-40d5-ba24-f8c5cc313ed5"));
+        public TitleKey() { }
 
-        public static readonly TitleKey Ms =
-            new TitleKey(new Guid("b4972d1e-366f-48e0-889e-fc83eb0ff5e9"));
-    }
-
-    public class Titles : 
-        Lifestyle<Flow.RaltaZo.Domain.Globalizations.CultureKey, ITitles>, ITitles
-    {
-        private readonly Dictionary<TitleKey, ITitle> _all;
-        private readonly ITitle _mr;
-        private readonly ITitle _mrs;
-        private readonly ITitle _ms;
-
-        /// <summary>
-        /// The Mr, Mrs and Ms keys are required, and a missing one throws KeyNotFoundException. Any
-        /// other titles in the set are reachable only through All().
-        /// </summary>
-        public Titles(Dictionary<TitleKey, ITitle> all)
+        public TitleKey(Guid titleId) 
         {
-            _all = all;
-            _mr = all[TitleKeys.Mr];
-            _mrs = all[TitleKeys.Mrs];
-            _ms = all[TitleKeys.Ms];
+            this._titleId = titleId;
         }
 
-        public static ITitle Mr
+        public Guid TitleId
         {
             get
             {
-                // Each static read opens and disposes its own Current() scope. Reading all three
-                // titles means three scopes.
-                using (var instance = Contacts.Titles.Current())
-                    return instance.Instance.Mr;
+                return _titleId;
             }
-        }
-
-        public static ITitle Mrs
-        {
-            get
+            set
             {
-                using (var instance = Contacts.Titles.Current())
-                    return instance.Instance.Mrs;
+                _titleId = value;
             }
         }
 
-        public static ITitle Ms
+        public override int GetHashCode()
         {
-            get
-            {
-                using (var instance = Contacts.Titles.Current())
-                    return instance.Instance.Ms;
-            }
+            return _titleId.GetHashCode();
         }
 
-        ITitle ITitles.Mr => _mr;
+        public override bool Equals(object titleKey)
+        {
+            TitleKey other = titleKey as TitleKey;
+            
+            if (object.Equals(other, null))
+                return false;
 
-        ITitle ITitles.Mrs => _mrs;
-
-        ITitle ITitles.Ms => _ms;
+            return this.TitleId == other.TitleId;
+        }
 
         /// <summary>
-        /// The returned dictionary is the instance's own, so changes made through it are shared by
-        /// every later caller.
+        /// True when some key has the same TitleId; an empty list gives false.
         /// </summary>
-        public static Dictionary<TitleKey, Contacts.ITitle> All()
+        public bool In(params TitleKey[] keys)
         {
-            using (var current = Contacts.Titles.Current()) return current.Instance.All();
+            var me = this;
+
+            return keys.Any(any => any.Equals(me));
         }
 
-        Dictionary<TitleKey, ITitle> ITitles.All()
+        public static bool operator ==(TitleKey left, TitleKey right)
         {
-            return _all;
+            return object.Equals(left, right);
+        }
+
+        public static bool operator !=(TitleKey left, TitleKey right)
+        {
+            return !(left == right);
         }
     }
 }

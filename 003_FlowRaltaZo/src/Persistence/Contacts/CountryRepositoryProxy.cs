@@ -1,82 +1,52 @@
+using Flow.RaltaZo.Domain.Contacts;
+
 namespace Flow.RaltaZo.Persistence.Contacts
 {
-    using System;
-    using System.Collections.Generic;
-    using System.ServiceModel;
-
     /// <summary>
-    /// The request carries only the token, so which countries come back is decided entirely by the
-    /// service.
+    /// Maps between the domain country requests and responses and the service message contracts.
     /// </summary>
-    [MessageContract]
-    public class CountryRepositoryServiceLoadWithActiveCitiesRequest
+    public class CountryRepositoryProxy : CountryRepositoryProxyBase
     {
-        [MessageBodyMember(Name = "UserToken", Order = 0)]
-        private Guid? _userToken;
-
-        public Guid? UserToken
-        {
-            get { return _userToken; }
-        }
-
-        public void SetUserToken(Guid userToken)
-        {
-            _userToken = userToken;
-        }
-    }
-
-    /// <summary>
-    /// This has the same single-member shape as the active-cities request.
-    /// </summary>
-    [MessageContract]
-    public class CountryRepositoryServiceLoadAllRequest
-    {
-        [MessageBodyMember(Name = "UserToken", Order = 0)] 
-        private Guid? _userToken;
-
-        public Guid? UserToken
-        {
-            get { return _userToken; }
-        }
-
-        public void SetUserToken(Guid userToken)
-        {
-            _userToken = userToken;
-        }
-    }
-
-    /// <summary>
-    /// Countries is null when it is built through the default constructor and the body holds no
-    /// value.
-    /// </summary>
-    [MessageContract]
-    public class CountryRepositoryServiceLoadWithActiveCitiesResponse
-    {
-        [MessageBodyMember(Name = "Countries", Order = 0)]
-        private readonly IEnumerable<Domain.Contacts.Country> _countries;
-
         #region Constructors
 
-        /// <summary>
-        /// The sequence is stored without being copied or enumerated, so lazy sequences are
-        /// evaluated at serialization time.
-        /// </summary>
-        public CountryRepositoryServiceLoadWithActiveCitiesResponse(IEnumerable<Domain.Contacts.Country> countries)
+        public CountryRepositoryProxy(ICountryRepositoryService repositoryService)
+            : base(repositoryService)
         {
-            _countries = countries;
-        }
 
-        public CountryRepositoryServiceLoadWithActiveCitiesResponse()
-        {
         }
 
         #endregion
-        
-        #region Properties
 
-        public IEnumerable<Domain.Contacts.Country> Countries
+        #region Instance Methods
+
+        /// <summary>
+        /// The domain request has nothing to copy, so an empty service request is built.
+        /// </summary>
+        protected override CountryRepositoryServiceLoadAllRequest Convert(CountryRepositoryLoadAllRequest request)
         {
-            get { return _countries; }
+            return new CountryRepositoryServiceLoadAllRequest();
+        }
+
+        /// <summary>
+        /// Passes the countries collection through as is, including null when the service sent
+        /// none.
+        /// </summary>
+        protected override CountryRepositoryLoadAllResponse Convert(CountryRepositoryServiceLoadAllResponse response)
+        {
+            return new CountryRepositoryLoadAllResponse(response.Countries);
+        }
+
+        protected override CountryRepositoryServiceLoadWithActiveCitiesRequest Convert(CountryRepositoryLoadWithActiveCitiesRequest request)
+        {
+            return new CountryRepositoryServiceLoadWithActiveCitiesRequest();
+        }
+
+        /// <summary>
+        /// Same pass-through for the list of countries that have active cities.
+        /// </summary>
+        protected override CountryRepositoryLoadWithActiveCitiesResponse Convert(CountryRepositoryServiceLoadWithActiveCitiesResponse response)
+        {
+            return new CountryRepositoryLoadWithActiveCitiesResponse(response.Countries);
         }
 
         #endregion
