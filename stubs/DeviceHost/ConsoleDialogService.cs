@@ -1,4 +1,4 @@
-// Stands in for the Android device: 005's DialogService (its alert and spinner dialogs).
+// Stands in for the Android device: AndroidClient's DialogService (its alert and spinner dialogs).
 using System;
 using System.IO;
 using System.Threading.Tasks;

@@ -1,4 +1,4 @@
-// Stands in for the Android device: 005's GPSService (the location providers).
+// Stands in for the Android device: AndroidClient's GPSService (the location providers).
 using System;
 using System.Globalization;
 using System.IO;

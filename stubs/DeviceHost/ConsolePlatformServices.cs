@@ -1,4 +1,4 @@
-// Stands in for the Android device: 005's AndroidServices (ending the app process).
+// Stands in for the Android device: AndroidClient's AndroidServices (ending the app process).
 using System.IO;
 using CoreClient.Interfaces;
 

@@ -64,7 +64,7 @@ namespace RaltaZoDevice
             {
                 RunLifecycle(previous, "OnPause", "OnPausing");
             }
-            // The about view shows the app's version, as 005's views show the package's.
+            // The about view shows the app's version, as AndroidClient's views show the package's.
             var about = viewModel as CoreClient.ViewModels.AboutViewModel;
             if (about != null)
             {

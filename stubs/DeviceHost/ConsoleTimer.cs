@@ -1,4 +1,4 @@
-// Stands in for the Android device: the timer 005's Setup registers (AndroidTimer).
+// Stands in for the Android device: the timer AndroidClient's Setup registers (AndroidTimer).
 using System;
 using System.Threading;
 

@@ -1,4 +1,4 @@
-// Stands in for the Android device: what 005_AndroidClient's Setup (InitializeFirstChance, the
+// Stands in for the Android device: what AndroidClient's Setup (InitializeFirstChance, the
 // Messenger plugin bootstrap, the view presenter) and SplashScreen do for the app at run time.
 using System;
 using System.IO;

@@ -1,4 +1,4 @@
-// Stands in for the Android device: 005's PreferencesService (the app's shared preferences file and
+// Stands in for the Android device: AndroidClient's PreferencesService (the app's shared preferences file and
 // the device locale).
 using System;
 using System.Collections.Generic;
