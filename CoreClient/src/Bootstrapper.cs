@@ -72,122 +72,122 @@ namespace CoreClient
             // the same thread gets a proxy to the same endpoint with the shared binding.
             Lifestyle<string, IAppSettingsRepository>.Initialize(
                 new ThreadSingletonLifestyle<IAppSettingsRepository>(
-                    (FuncForNew<string, IAppSettingsRepository>)((string key) =>
+                    (string key) =>
                     {
                         return new AppSettingsRepositoryProxy(new AppSettingsRepositoryServiceProxy(DefaultBinding, AppSettingsRepositoryServiceEndpoint));
-                    })));
+                    }));
 
             Lifestyle<string, ISeverityRepository>.Initialize(
                 new ThreadSingletonLifestyle<ISeverityRepository>(
-                    (FuncForNew<string, ISeverityRepository>)((string key) =>
+                    (string key) =>
                     {
                         return new SeverityRepositoryProxy(new SeverityRepositoryServiceProxy(DefaultBinding, SeverityRepositoryServiceEndpoint));
-                    })));
+                    }));
 
             Lifestyle<string, IAuthenticationLogic>.Initialize(
                 new ThreadSingletonLifestyle<IAuthenticationLogic>(
-                    (FuncForNew<string, IAuthenticationLogic>)((string key) =>
+                    (string key) =>
                     {
                         return new AuthenticationLogicProxy(new AuthenticationLogicServiceProxy(DefaultBinding, AuthenticationLogicServiceEndpoint));
-                    })));
+                    }));
 
             Lifestyle<string, IParkingMeterLogic>.Initialize(
                 new ThreadSingletonLifestyle<IParkingMeterLogic>(
-                    (FuncForNew<string, IParkingMeterLogic>)((string key) =>
+                    (string key) =>
                     {
                         return new ParkingMeterLogicProxy(new ParkingMeterLogicServiceProxy(DefaultBinding, ParkingMeterLogicServiceEndpoint));
-                    })));
+                    }));
 
             Lifestyle<string, IPaymentMethodRepository>.Initialize(
                 new ThreadSingletonLifestyle<IPaymentMethodRepository>(
-                    (FuncForNew<string, IPaymentMethodRepository>)((string key) =>
+                    (string key) =>
                     {
                         return new PaymentMethodRepositoryProxy(new PaymentMethodRepositoryServiceProxy(DefaultBinding, PaymentMethodRepositoryServiceEndpoint));
-                    })));
+                    }));
 
             Lifestyle<string, IParkingSessionLogic>.Initialize(
                 new ThreadSingletonLifestyle<IParkingSessionLogic>(
-                    (FuncForNew<string, IParkingSessionLogic>)((string key) =>
+                    (string key) =>
                     {
                         return new ParkingSessionLogicProxy(new ParkingSessionLogicServiceProxy(DefaultBinding, ParkingSessionLogicServiceEndpoint));
-                    })));
+                    }));
 
             Lifestyle<string, ICountryRepository>.Initialize(
                 new ThreadSingletonLifestyle<ICountryRepository>(
-                    (FuncForNew<string, ICountryRepository>)((string key) =>
+                    (string key) =>
                     {
                         return new CountryRepositoryProxy(new CountryRepositoryServiceProxy(DefaultBinding, CountryRepositoryServiceEndpoint));
-                    })));
+                    }));
 
             Lifestyle<string, ICityRepository>.Initialize(
                 new ThreadSingletonLifestyle<ICityRepository>(
-                    (FuncForNew<string, ICityRepository>)((string key) =>
+                    (string key) =>
                     {
                         return new CityRepositoryProxy(new CityRepositoryServiceProxy(DefaultBinding, CityRepositoryServiceEndpoint));
-                    })));
+                    }));
 
             Lifestyle<string, IParkingMeterRepository>.Initialize(
                 new ThreadSingletonLifestyle<IParkingMeterRepository>(
-                    (FuncForNew<string, IParkingMeterRepository>)((string key) =>
+                    (string key) =>
                     {
                         return new ParkingMeterRepositoryProxy(new ParkingMeterRepositoryServiceProxy(DefaultBinding, ParkingMeterRepositoryServiceEndpoint));
-                    })));
+                    }));
 
             Lifestyle<string, ICountryPlateRepository>.Initialize(
                 new ThreadSingletonLifestyle<ICountryPlateRepository>(
-                    (FuncForNew<string, ICountryPlateRepository>)((string key) =>
+                    (string key) =>
                     {
                         return new CountryPlateRepositoryProxy(new CountryPlateRepositoryServiceProxy(DefaultBinding, CountryPlateRepositoryServiceEndpoint));
-                    })));
+                    }));
 
             Lifestyle<string, ITitleRepository>.Initialize(
                new ThreadSingletonLifestyle<ITitleRepository>(
-                   (FuncForNew<string, ITitleRepository>)((string key) =>
+                   (string key) =>
                    {
                        return new TitleRepositoryProxy(new TitleRepositoryServiceProxy(DefaultBinding, TitleRepositoryServiceEndpoint));
-                   })));
+                   }));
 
             Lifestyle<string, ICustomerRepository>.Initialize(
                 new ThreadSingletonLifestyle<ICustomerRepository>(
-                    (FuncForNew<string, ICustomerRepository>)((string key) =>
+                    (string key) =>
                     {
                         return new CustomerRepositoryProxy(new CustomerRepositoryServiceProxy(DefaultBinding, CustomerRepositoryServiceEndpoint));
-                    })));
+                    }));
 
             Lifestyle<string, ILicensePlateRepository>.Initialize(
                new ThreadSingletonLifestyle<ILicensePlateRepository>(
-                   (FuncForNew<string, ILicensePlateRepository>)((string key) =>
+                   (string key) =>
                    {
                        return new LicensePlateRepositoryProxy(new LicensePlateRepositoryServiceProxy(DefaultBinding, LicensePlateRepositoryServiceEndpoint));
-                   })));
+                   }));
 
             Lifestyle<string, IParkingSessionRepository>.Initialize(
                 new ThreadSingletonLifestyle<IParkingSessionRepository>(
-                    (FuncForNew<string, IParkingSessionRepository>)((string key) =>
+                    (string key) =>
                     {
                         return new ParkingSessionRepositoryProxy(new ParkingSessionRepositoryServiceProxy(DefaultBinding, ParkingSessionRepositoryServiceEndpoint));
-                    })));
+                    }));
 
             Lifestyle<string, IParkingSessionHistoryRepository>.Initialize(
                 new ThreadSingletonLifestyle<IParkingSessionHistoryRepository>(
-                    (FuncForNew<string, IParkingSessionHistoryRepository>)((string key) =>
+                    (string key) =>
                     {
                         return new ParkingSessionHistoryRepositoryProxy(new ParkingSessionHistoryRepositoryServiceProxy(DefaultBinding, ParkingSessionHistoryRepositoryServiceEndpoint));
-                    })));
+                    }));
 
             Lifestyle<string, IParkingSessionOriginRepository>.Initialize(
                 new ThreadSingletonLifestyle<IParkingSessionOriginRepository>(
-                    (FuncForNew<string, IParkingSessionOriginRepository>)((string key) =>
+                    (string key) =>
                     {
                         return new ParkingSessionOriginRepositoryProxy(new ParkingSessionOriginRepositoryServiceProxy(DefaultBinding, ParkingSessionOriginRepositoryServiceEndpoint));
-                    })));
+                    }));
 
             Lifestyle<string, ICultureRepository>.Initialize(
                 new ThreadSingletonLifestyle<ICultureRepository>(
-                    (FuncForNew<string, ICultureRepository>)((string key) =>
+                    (string key) =>
                     {
                         return new CultureRepositoryProxy(new CultureRepositoryServiceProxy(DefaultBinding, CultureRepositoryServiceEndpoint));
-                    })));
+                    }));
 
             // The key comes from CultureKeys.Find on the culture captured at start-up, so the
             // cached settings belong to that one culture. The settings service is only called when
@@ -195,7 +195,7 @@ namespace CoreClient
             Lifestyle<CultureKey, IAppSettings>.Initialize(
                 new SingletonLifestyle<CultureKey, IAppSettings>(
                     new FuncForKey<CultureKey>(() => CultureKeys.Find(cultureInfo)),
-                    (FuncForNew<CultureKey, IAppSettings>)((CultureKey cultureKey) =>
+                    (CultureKey cultureKey) =>
                     {
                         // The using block disposes the repository handle once the settings are
                         // copied into the dictionary, so the returned AppSettings holds no open
@@ -211,11 +211,11 @@ namespace CoreClient
                                                  .ToDictionary(k => k.Key, s => (IAppSetting)s );
                             return new AppSettings(dictionary); 
                         }
-                    })));
+                    }));
             // This singleton is not culture-keyed, so one severity set is shared whatever culture
             // was passed in.
             Lifestyle<string, ISeverities>.Initialize(new SingletonLifestyle<ISeverities>(
-                (FuncForNew<string, ISeverities>)((item) =>
+                (item) =>
                 {
                     using (var severityRepository = Lifestyle<string, ISeverityRepository>.Current())
                     {
@@ -224,12 +224,12 @@ namespace CoreClient
                         var find = severityRepository.Instance.LoadAllSeverities(new SeverityRepositoryLoadAllSeveritiesRequest()).Severities.ToDictionary(s => s.Key, s => (ISeverity)s);
                         return new Severities(find);
                     }
-                })));
+                }));
 
             // Country plates are loaded once without a culture key, so they are the same for every
             // culture.
             Lifestyle<string, ICountryPlates>.Initialize(new SingletonLifestyle<ICountryPlates>(
-                (FuncForNew<string, ICountryPlates>)((item) =>
+                (item) =>
                 {
                     using (var countryPlateRepository = Lifestyle<string, ICountryPlateRepository>.Current())
                     {
@@ -238,14 +238,14 @@ namespace CoreClient
                         var find = countryPlateRepository.Instance.LoadAll(new CountryPlateRepositoryLoadAllRequest()).CountryPlates.ToDictionary(s => s.Key, s => (ICountryPlate)s);
                         return new CountryPlates(find);
                     }
-                })));
+                }));
 
             // The country list is cached per culture key resolved from the captured culture. The
             // request itself carries no culture, so the key decides only which cache entry is
             // filled.
             Lifestyle<CultureKey, ICountries>.Initialize(new SingletonLifestyle<CultureKey, ICountries>(
                 new FuncForKey<CultureKey>(() => CultureKeys.Find(cultureInfo)),
-                (FuncForNew<CultureKey, ICountries>)((CultureKey cultureKey) =>
+                (CultureKey cultureKey) =>
                 {
                     using (var countryrepository = Lifestyle<string, ICountryRepository>.Current())
                     {
@@ -253,13 +253,13 @@ namespace CoreClient
                         var find = countryrepository.Instance.LoadAll(new CountryRepositoryLoadAllRequest()).Countries.ToDictionary(s => s.Key, s => (ICountry)s);
                         return new Countries(find);
                     }
-                })));
+                }));
 
             // These states are built locally and no service is called, so they are available
             // without a network round trip.
             Lifestyle<CultureKey, IParkingSessionStates>.Initialize(new SingletonLifestyle<CultureKey, IParkingSessionStates>(
               new FuncForKey<CultureKey>(() => CultureKeys.Find(cultureInfo)),
-              (FuncForNew<CultureKey, IParkingSessionStates>)((CultureKey cultureKey) =>
+              (CultureKey cultureKey) =>
               {
                   // Each state is stamped with the culture id from the resolved key and gets a
                   // fresh Guid and the current local time every time this factory runs. These
@@ -274,13 +274,13 @@ namespace CoreClient
                   find.Add(ParkingSessionStateKeys.NoSession, new ParkingSessionState(ParkingSessionStateKeys.NoSession, cultureKey.CultureId, @"Active", DateTime.Now, "TEMP", null, null, Guid.NewGuid()));
                   find.Add(ParkingSessionStateKeys.Payed, new ParkingSessionState(ParkingSessionStateKeys.Payed, cultureKey.CultureId, @"Payed", DateTime.Now, "TEMP", null, null, Guid.NewGuid()));
                   return new ParkingSessionStates(find);
-              })));
+              }));
 
             // Origins are loaded through the origin repository on first use and cached under the
             // captured culture's key.
             Lifestyle<CultureKey, IParkingSessionOrigins>.Initialize(new SingletonLifestyle<CultureKey, IParkingSessionOrigins>(
               new FuncForKey<CultureKey>(() => CultureKeys.Find(cultureInfo)),
-              (FuncForNew<CultureKey, IParkingSessionOrigins>)((CultureKey cultureKey) =>
+              (CultureKey cultureKey) =>
               {
                   using (var parkingSessionOriginRepository = Lifestyle<string, IParkingSessionOriginRepository>.Current())
                   {
@@ -289,13 +289,13 @@ namespace CoreClient
                       var find = parkingSessionOriginRepository.Instance.LoadAll(new ParkingSessionOriginRepositoryLoadAllRequest()).ParkingSessionOrigins.ToDictionary(s => s.Key, s => (IParkingSessionOrigin)s);
                       return new ParkingSessionOrigins(find);
                   }
-              })));
+              }));
 
             // The culture list is itself cached under a culture key. The key only selects the
             // cache entry, and the request is the same for every culture.
             Lifestyle<CultureKey, ICultures>.Initialize(new SingletonLifestyle<CultureKey, ICultures>(
               new FuncForKey<CultureKey>(() => CultureKeys.Find(cultureInfo)),
-              (FuncForNew<CultureKey, ICultures>)((CultureKey cultureKey) =>
+              (CultureKey cultureKey) =>
               {
                   using (var cultureRepository = Lifestyle<string, ICultureRepository>.Current())
                   {
@@ -306,12 +306,12 @@ namespace CoreClient
                           var find = cultureRepository.Instance.LoadAll(new CultureRepositoryLoadAllRequest()).Cultures.Cast<ICulture>().ToDictionary(culture => culture.Key);
                           return new Cultures(find);
                         }
-                        })));
+                        }));
 
             // Titles are fetched on first use and cached under the captured culture's key.
             Lifestyle<CultureKey, ITitles>.Initialize(new SingletonLifestyle<CultureKey, ITitles>(
                 new FuncForKey<CultureKey>(() => CultureKeys.Find(cultureInfo)),
-                (FuncForNew<CultureKey, ITitles>)((CultureKey cultureKey) =>
+                (CultureKey cultureKey) =>
                 {
                     using (var titleRepository = Lifestyle<string, ITitleRepository>.Current())
                     {
@@ -320,28 +320,28 @@ namespace CoreClient
                         var find = titleRepository.Instance.LoadAll(new TitleRepositoryLoadAllRequest()).Titles.ToDictionary(t => t.Key, t => (ITitle)t);
                         return new Titles(find);
                     }
-                })));
+                }));
 
-            // Payment methods are resolved through the payment method repository, despite the
-            // variable name, and are cached per culture key.
+            // Payment methods are resolved through the payment method repository and are cached
+            // per culture key.
             Lifestyle<CultureKey, IPaymentMethods>.Initialize(new SingletonLifestyle<CultureKey, IPaymentMethods>(
                 new FuncForKey<CultureKey>(() => CultureKeys.Find(cultureInfo)),
-                (FuncForNew<CultureKey, IPaymentMethods>)((CultureKey cultureKey) =>
+                (CultureKey cultureKey) =>
                 {
-                    using (var titleRepository = Lifestyle<string, IPaymentMethodRepository>.Current())
+                    using (var paymentMethodRepository = Lifestyle<string, IPaymentMethodRepository>.Current())
                     {
 
                         // A duplicate payment method key from the service makes ToDictionary throw
                         // and the list is not built.
-                        var find = titleRepository.Instance.LoadAll(new PaymentMethodRepositoryLoadAllRequest()).PaymentMethods.ToDictionary(t => t.Key, t => (IPaymentMethod)t);
+                        var find = paymentMethodRepository.Instance.LoadAll(new PaymentMethodRepositoryLoadAllRequest()).PaymentMethods.ToDictionary(t => t.Key, t => (IPaymentMethod)t);
                         return new PaymentMethods(find);
                     }
-                })));
+                }));
 
             // Authentication results are built locally with their key names as text. They are not
             // culture-keyed, so the same texts are used in every language.
             Lifestyle<string, IAuthenticationResults>.Initialize(new SingletonLifestyle<IAuthenticationResults>(
-              (FuncForNew<string, IAuthenticationResults>)((key) =>
+              (key) =>
               {
                   // Dictionary.Add throws on a repeated key, so each result key may be added only
                   // once.
@@ -353,12 +353,12 @@ namespace CoreClient
                   find.Add(AuthenticationResultKeys.Success, new AuthenticationResult(AuthenticationResultKeys.Success, "Success"));
                   find.Add(AuthenticationResultKeys.VerifyAccount, new AuthenticationResult(AuthenticationResultKeys.VerifyAccount, "VerifyAccount"));
                   return new AuthenticationResults(find);
-              })));
+              }));
 
             // The principal is resolved from the token saved in preferences the first time it is
             // requested, not at start-up.
             Lifestyle<string, IPrincipal>.Initialize(new SingletonLifestyle<IPrincipal>(
-                (FuncForNew<string, IPrincipal>)((key) =>
+                (key) =>
                 {
                     // IPreferencesService has to be registered with MvvmCross before the principal
                     // is first requested, because Mvx.Resolve cannot supply an unregistered
@@ -382,7 +382,7 @@ namespace CoreClient
                         }
                     }
                     return null;
-                })));
+                }));
         }
     }
 }
