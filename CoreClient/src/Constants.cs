@@ -47,7 +47,7 @@ namespace CoreClient
             public const int GPSNoPermission = 2;
         }
 
-        public static class FontFamilly
+        public static class FontFamily
         {
             public const string Regular = "Montserrat";
             public const string Bold = "Montserrat-Bold";

@@ -123,14 +123,14 @@ namespace CoreClient.Interfaces
     }
 
     /// <summary>
-    ///     Request object for the 'GetParkingMeteDefaultByCity' method
+    ///     Request object for the 'GetParkingMeterDefaultByCity' method
     /// </summary>
-    public class GetParkingMeteDefaultByCityRequest
+    public class GetParkingMeterDefaultByCityRequest
     {
         /// <summary>
         /// Contructor that takes the cityId to retrieve the default parkingsite for
         /// </summary>
-        public GetParkingMeteDefaultByCityRequest(Guid cityId)
+        public GetParkingMeterDefaultByCityRequest(Guid cityId)
         {
             // The city id is stored as given, and Guid.Empty is accepted.
             CityId = cityId;
@@ -140,11 +140,11 @@ namespace CoreClient.Interfaces
     }
 
     /// <summary>
-    ///     Response object for the 'GetParkingMeteDefaultByCity' method
+    ///     Response object for the 'GetParkingMeterDefaultByCity' method
     /// </summary>
-    public class GetParkingMeteDefaultByCityResponse : ResponseBase
+    public class GetParkingMeterDefaultByCityResponse : ResponseBase
     {
-        public GetParkingMeteDefaultByCityResponse(ParkingMeter parkingMeter, ValidationResult validationresult = null): base (validationresult)
+        public GetParkingMeterDefaultByCityResponse(ParkingMeter parkingMeter, ValidationResult validationresult = null): base (validationresult)
         {
             // The meter may be null. IsSuccess depends only on the validation result.
             ParkingMeter = parkingMeter;

@@ -55,8 +55,8 @@ namespace CoreClient.Interfaces
         Task<GetParkingMeterListByCityResponse> GetParkingMeterListByCityAsync(
             GetParkingMeterListByCityRequest request);
 
-        Task<GetParkingMeteDefaultByCityResponse> GetParkingMeteDefaultByCityAsync(
-            GetParkingMeteDefaultByCityRequest request);
+        Task<GetParkingMeterDefaultByCityResponse> GetParkingMeterDefaultByCityAsync(
+            GetParkingMeterDefaultByCityRequest request);
 
         Task<AddPlateResponse> AddPlateAsync(AddPlateRequest request);
 
@@ -64,11 +64,11 @@ namespace CoreClient.Interfaces
 
         Task<SavePlateResponse> SavePlateAsync(SavePlateRequest request);
 
-        Task<LoadPlateByIdResponse> LoadPlateByIdAsyncAsync(LoadPlateByIdRequest request);
+        Task<LoadPlateByIdResponse> LoadPlateByIdAsync(LoadPlateByIdRequest request);
 
         Task<GetPlatesByUserResponse> GetPlatesByUserAsync();
 
-        Task<LoadDefaulPlateWithCountryByUserTokenResponse> LoadDefaulPlateWithCountryByUserTokenTokenAsync();
+        Task<LoadDefaultPlateWithCountryByUserTokenResponse> LoadDefaultPlateWithCountryByUserTokenAsync();
 
         Task<GetDefaultCountryResponse> GetDefaultCountryAsync();
 

@@ -22,11 +22,11 @@ namespace CoreClient.Interfaces
     }
 
     /// <summary>
-    /// Response object for the 'LoadDefaulPlateWithCountryByUserToken' method
+    /// Response object for the 'LoadDefaultPlateWithCountryByUserToken' method
     /// </summary>
-    public class LoadDefaulPlateWithCountryByUserTokenResponse : ResponseBase
+    public class LoadDefaultPlateWithCountryByUserTokenResponse : ResponseBase
     {
-        public LoadDefaulPlateWithCountryByUserTokenResponse(LicensePlate licensePlate, ValidationResult validationresult = null) : base(validationresult)
+        public LoadDefaultPlateWithCountryByUserTokenResponse(LicensePlate licensePlate, ValidationResult validationresult = null) : base(validationresult)
         {
             LicensePlate = licensePlate;
         }

@@ -31,14 +31,14 @@ namespace CoreClient.Interfaces
         /// <summary>
         /// Response object for the 'AddPlate' method
         /// </summary>
-        public AddPlateResponse(LicensePlate licensePlate, ValidationResultType validationResult, ValidationResult validationresult = null): base (validationresult)
+        public AddPlateResponse(LicensePlate licensePlate, ValidationResultType resultType, ValidationResult validationresult = null): base (validationresult)
         {
             // The plate may be null, and nothing here ties it to the outcome.
             LicensePlate = licensePlate;
-            // Overwrites the value set by the base constructor. The explicit validationResult
+            // Overwrites the value set by the base constructor. The explicit resultType
             // decides IsSuccess even when the ValidationResult object says otherwise, while
             // messages still come from that object.
-            ValidationResult = validationResult;
+            ValidationResult = resultType;
         }
 
         public LicensePlate LicensePlate { get; private set; }
@@ -68,11 +68,11 @@ namespace CoreClient.Interfaces
         /// <summary>
         /// Response object for the 'DeletePlate' method
         /// </summary>
-        public DeletePlateResponse(ValidationResultType validationResult, ValidationResult validationresult = null): base (validationresult)
+        public DeletePlateResponse(ValidationResultType resultType, ValidationResult validationresult = null): base (validationresult)
         {
             // Overwrites the base outcome. IsSuccess follows this argument, not the
             // ValidationResult object, whose messages are still kept.
-            ValidationResult = validationResult;
+            ValidationResult = resultType;
         }
     }
 }

@@ -76,12 +76,10 @@ namespace CoreClient.Services
                 resultType = LogonResultType.UserTokenInvalid;
 
             // transform result
-            var reponse = new LogonResponse(
+            return new LogonResponse(
                 response.Principal,
                 resultType,
                 response.ValidationResult);
-
-            return reponse;
         }
 
         public async  Task LogoffAsync(LogoffRequest request)
@@ -133,11 +131,9 @@ namespace CoreClient.Services
             });
 
             // transform result
-            var reponse = new RegisterResponse(
+            return new RegisterResponse(
                 response.Customer,
                 response.ValidationResult);
-
-            return reponse;
         }
 
         public async System.Threading.Tasks.Task<AuthenticateResponse> AuthenticateAsync(AuthenticateRequest request)
@@ -168,12 +164,10 @@ namespace CoreClient.Services
                 resultType = AuthenticationResultType.UserTokenInvalid;
 
             // transform result
-            var reponse = new AuthenticateResponse(
+            return new AuthenticateResponse(
                 response.Principal,
                 resultType,
                 response.ValidationResult);
-
-            return reponse;
         }
 
         public async System.Threading.Tasks.Task<ChangePasswordResponse> ChangePasswordAsync(ChangePasswordRequest request)
@@ -193,11 +187,9 @@ namespace CoreClient.Services
             });
 
             // transform result
-            var reponse = new ChangePasswordResponse(
+            return new ChangePasswordResponse(
                 response.NewUserToken,
                 response.ValidationResult);
-
-            return reponse;
         }
 
         public async System.Threading.Tasks.Task<VerifyAccountResponse> VerifyAccountAsync(VerifyAccountRequest request)
@@ -216,10 +208,8 @@ namespace CoreClient.Services
             ValidationResult validations = null;
 
             // transform result
-            var reponse = new VerifyAccountResponse(
+            return new VerifyAccountResponse(
                 validations);
-
-            return reponse;
         }
 
         public async System.Threading.Tasks.Task<ResetPasswordResponse> ResetPasswordAsync(ResetPasswordRequest request)
@@ -239,10 +229,8 @@ namespace CoreClient.Services
             ValidationResult validations = response.ValidationResult;
 
             // transform result
-            var reponse = new ResetPasswordResponse(
+            return new ResetPasswordResponse(
                 validations);
-
-            return reponse;
         }
 
         #endregion
@@ -274,11 +262,9 @@ namespace CoreClient.Services
             });
 
             // transform result
-            var reponse = new UpdateAccountResponse(
+            return new UpdateAccountResponse(
                 response.ConcurrencyId,
                 response.ValidationResult);
-
-            return reponse;
         }
 
         public async System.Threading.Tasks.Task<LoadAccountResponse> LoadAccountAsync(LoadAccountRequest request)
@@ -309,9 +295,7 @@ namespace CoreClient.Services
                 ConcurrencyId = response.Customer.ConcurrencyId
             };
 
-            var reponse = new LoadAccountResponse(user);
-
-            return reponse;
+            return new LoadAccountResponse(user);
         }
 
         #endregion
@@ -362,9 +346,7 @@ namespace CoreClient.Services
                 ZoneMaxEndTime = response.Meter.TariffPlan.ZoneMaxEndTime
             };
 
-            var reponse = new ParkingMeterByIdResponse(parkingMeter);
-
-            return reponse;
+            return new ParkingMeterByIdResponse(parkingMeter);
         }
 
         public async System.Threading.Tasks.Task<ParkingMetersByGeopositionResponse> GetParkingMeterByGeolocation(ParkingMetersByGeopositionRequest request)
@@ -383,7 +365,7 @@ namespace CoreClient.Services
 
             // transform result
 
-            var response2 = new ParkingMetersByGeopositionResponse(response.ParkingMeters.Select(_ => new CoreClient.Models.ParkingMeter
+            return new ParkingMetersByGeopositionResponse(response.ParkingMeters.Select(_ => new CoreClient.Models.ParkingMeter
             {
                 Id = _.ParkingMeterId,
                 Name = _.ParkingMeterName,
@@ -394,8 +376,6 @@ namespace CoreClient.Services
                 TarifPlanDescriptionFormatted = _.TariffPlan?.TarifPlanDescription,
                 ZoneMaxEndTime = _.TariffPlan?.ZoneMaxEndTime ?? default(DateTime)
             }).ToList());
-
-            return response2;
         }
 
         public async System.Threading.Tasks.Task<UserHistoryResponse> GetParkingHistoryByCurrentUserAsync()
@@ -435,9 +415,7 @@ namespace CoreClient.Services
 
             // transform result. The period response carries no sessions, so the list is empty.
 
-            var response2 = new GetParkingHistoryParkingByPeriodResponse(new List<CoreClient.Models.ParkingSessionHistory>());
-
-            return response2;
+            return new GetParkingHistoryParkingByPeriodResponse(new List<CoreClient.Models.ParkingSessionHistory>());
         }
 
         #endregion
@@ -457,10 +435,8 @@ namespace CoreClient.Services
 
             // Countries are sorted by name after the conversion, so the order follows the client
             // model's Name.
-            var response2 = new LoadAllCountryResponse(response.Countries.Select(_ => new CoreClient.Models.Country { Id = _.Key.CountryId, Name = _.Name }).OrderBy(_ => _.Name).ToList());
-
             // transform result
-            return response2;
+            return new LoadAllCountryResponse(response.Countries.Select(_ => new CoreClient.Models.Country { Id = _.Key.CountryId, Name = _.Name }).OrderBy(_ => _.Name).ToList());
         }
 
         public async System.Threading.Tasks.Task<LoadAllCountryResponse> GetCountryWithActiveCityListAsync()
@@ -474,23 +450,19 @@ namespace CoreClient.Services
                 }
             });
 
-            var response2 = new LoadAllCountryResponse(response.Countries.Select(_ => new CoreClient.Models.Country { Id = _.Key.CountryId, Name = _.Name }).OrderBy(_ => _.Name).ToList());
-
             // transform result
-            return response2;
+            return new LoadAllCountryResponse(response.Countries.Select(_ => new CoreClient.Models.Country { Id = _.Key.CountryId, Name = _.Name }).OrderBy(_ => _.Name).ToList());
         }
 
         public async Task<GetDefaultCountryResponse> GetDefaultCountryAsync()
         {
             // No repository call is made here. The default country is always BE from the Countries
             // set, and the second argument is null.
-            var retorno = new GetDefaultCountryResponse(new CoreClient.Models.Country()
+            return new GetDefaultCountryResponse(new CoreClient.Models.Country()
             {
                 Id = Countries.BE.Key.CountryId,
                 Name = Countries.BE.Name,
             }, null);
-
-            return retorno;
         }
 
         public async System.Threading.Tasks.Task<GetCityListByCountryResponse> GetCityListByCountryIdAsync(GetCityListByCountryRequest request)
@@ -504,9 +476,7 @@ namespace CoreClient.Services
                 }
             });
 
-            var response2 = new GetCityListByCountryResponse(response.Cities.Select(m => new CoreClient.Models.City { Id = m.CityId, Name = m.CityName }).OrderBy(_ => _.Name).ToList());
-
-            return response2;
+            return new GetCityListByCountryResponse(response.Cities.Select(m => new CoreClient.Models.City { Id = m.CityId, Name = m.CityName }).OrderBy(_ => _.Name).ToList());
         }
 
         public async Task<GetDefaultCityByCountryResponse> GetDefaultCityByCountryIdAsync(GetDefaultCityByCountryRequest request)
@@ -520,9 +490,7 @@ namespace CoreClient.Services
                 }
             });
 
-            var response2 = new GetDefaultCityByCountryResponse(new CoreClient.Models.City { Id = response.DefaultCity.CityId, Name = response.DefaultCity.CityName });
-
-            return response2;
+            return new GetDefaultCityByCountryResponse(new CoreClient.Models.City { Id = response.DefaultCity.CityId, Name = response.DefaultCity.CityName });
         }
 
         public async System.Threading.Tasks.Task<GetParkingMeterListByCityResponse> GetParkingMeterListByCityAsync(GetParkingMeterListByCityRequest request)
@@ -534,14 +502,12 @@ namespace CoreClient.Services
                 {
                     return parkingMeterRepository.Instance
                         .LoadByCity(new ParkingMeterRepositoryLoadByCityRequest(
-                            // Round-trips the id through its text form. Guid.Parse throws if that text is
-                            // not a valid Guid.
-                            Guid.Parse(request.CityId.ToString())));
+                            request.CityId));
                 }
             });
 
             // The repository's meters carry no tariff plan, so the tariff texts stay empty.
-            var response2 = new GetParkingMeterListByCityResponse(response.ParkingMeters.Select(m => new CoreClient.Models.ParkingMeter
+            return new GetParkingMeterListByCityResponse(response.ParkingMeters.Select(m => new CoreClient.Models.ParkingMeter
             {
                 Id = m.ParkingMeterId,
                 Name = m.ParkingMeterName,
@@ -550,10 +516,9 @@ namespace CoreClient.Services
                 NameFormatted = m.ParkingZoneName,
                 NameDescriptionFormatted = string.Format("{0} - {1}", m.ParkingMeterName, m.ParkingMeterDescription)
             }).OrderBy(_ => _.Name).ToList());
-            return response2;
         }
 
-        public async Task<GetParkingMeteDefaultByCityResponse> GetParkingMeteDefaultByCityAsync(GetParkingMeteDefaultByCityRequest request)
+        public async Task<GetParkingMeterDefaultByCityResponse> GetParkingMeterDefaultByCityAsync(GetParkingMeterDefaultByCityRequest request)
         {
             var response = await Task.Run(() =>
             {
@@ -566,7 +531,7 @@ namespace CoreClient.Services
 
             // No default meter for the city gives a response holding null rather than an error.
             if (response.Meter == null)
-                return new GetParkingMeteDefaultByCityResponse(null);
+                return new GetParkingMeterDefaultByCityResponse(null);
 
             // The repository's meter carries no tariff plan, so the tariff texts stay empty.
             var parkingMeter = new CoreClient.Models.ParkingMeter
@@ -579,9 +544,7 @@ namespace CoreClient.Services
                 NameDescriptionFormatted = string.Format("{0} - {1}", response.Meter.ParkingMeterName, response.Meter.ParkingMeterDescription)
             };
 
-            var response2 = new GetParkingMeteDefaultByCityResponse(parkingMeter);
-
-            return response2;
+            return new GetParkingMeterDefaultByCityResponse(parkingMeter);
 
         }
 
@@ -627,15 +590,13 @@ namespace CoreClient.Services
             ValidationResultType result = default(ValidationResultType);
 
             // The response holds the plate read back from the repository.
-            var retorno = new AddPlateResponse(new CoreClient.Models.LicensePlate
+            return new AddPlateResponse(new CoreClient.Models.LicensePlate
             {
                 Id = response.LicensePlate.LicensePlateId,
                 Number = response.LicensePlate.PlateNumber,
                 NumberFormatted = response.LicensePlate.PlateNumberFormatted,
                 CountryId = response.LicensePlate.CountryPlateId
             }, result);
-
-            return retorno;
         }
 
         public async System.Threading.Tasks.Task<DeletePlateResponse> DeletePlateAsync(DeletePlateRequest request)
@@ -654,10 +615,8 @@ namespace CoreClient.Services
             var resultType = ValidationResultType.Success;
 
             // transform result
-            var reponse = new DeletePlateResponse(
+            return new DeletePlateResponse(
                 resultType);
-
-            return reponse;
         }
 
         public async System.Threading.Tasks.Task<SavePlateResponse> SavePlateAsync(SavePlateRequest request)
@@ -678,7 +637,7 @@ namespace CoreClient.Services
             });
 
             // transform result
-            var reponse = new SavePlateResponse(
+            return new SavePlateResponse(
                 new CoreClient.Models.LicensePlate
                 {
                     Id = response.LicensePlate.LicensePlateId,
@@ -686,11 +645,9 @@ namespace CoreClient.Services
                     NumberFormatted = response.LicensePlate.PlateNumberFormatted,
                     CountryId = response.LicensePlate.CountryPlateId
                 });
-
-            return reponse;
         }
 
-        public async System.Threading.Tasks.Task<LoadDefaulPlateWithCountryByUserTokenResponse> LoadDefaulPlateWithCountryByUserTokenTokenAsync()
+        public async System.Threading.Tasks.Task<LoadDefaultPlateWithCountryByUserTokenResponse> LoadDefaultPlateWithCountryByUserTokenAsync()
         {
             // delegate the request to the License Plate Repository
             var response = await Task.Run(() =>
@@ -703,7 +660,7 @@ namespace CoreClient.Services
 
             // transform result. The default plate carries no id and no formatted number, so the
             // number is shown as it is.
-            var reponse = new LoadDefaulPlateWithCountryByUserTokenResponse(
+            return new LoadDefaultPlateWithCountryByUserTokenResponse(
                     response.Plate != null
                         ? new CoreClient.Models.LicensePlate
                         {
@@ -713,12 +670,9 @@ namespace CoreClient.Services
                         }
                         : null
                 );
-            
-
-            return reponse;
         }
 
-        public async System.Threading.Tasks.Task<LoadPlateByIdResponse> LoadPlateByIdAsyncAsync(LoadPlateByIdRequest request)
+        public async System.Threading.Tasks.Task<LoadPlateByIdResponse> LoadPlateByIdAsync(LoadPlateByIdRequest request)
         {
             // delegate the request to the License Plate Repository
             var response = await Task.Run(() =>
@@ -731,7 +685,7 @@ namespace CoreClient.Services
             });
 
             // transform result
-            var reponse = new LoadPlateByIdResponse(
+            return new LoadPlateByIdResponse(
                 response.LicensePlate != null
                     ? new CoreClient.Models.LicensePlate
                     {
@@ -741,8 +695,6 @@ namespace CoreClient.Services
                         CountryId = response.LicensePlate.CountryPlateId
                     }
                     : null);
-
-            return reponse;
         }
 
         #endregion
@@ -767,7 +719,7 @@ namespace CoreClient.Services
             });
 
             // transform result. A refused start carries only the validation result, and no meter.
-            var reponse = new ParkingSessionStartResponse(
+            return new ParkingSessionStartResponse(
                 response.LicensePlate,
                 response.StartTime,
                 response.CurrentTime,
@@ -786,8 +738,6 @@ namespace CoreClient.Services
                     }
                     : null,
                 response.ValidationResult);
-
-            return reponse;
         }
 
         public async System.Threading.Tasks.Task<CheckSessionResponse> CheckSessionAsync(CheckSessionRequest request)
@@ -819,15 +769,13 @@ namespace CoreClient.Services
                 }
                 : null;
             
-            var reponse = new CheckSessionResponse(
+            return new CheckSessionResponse(
                 result,
                 plateNumber,
                 response.StartTime,
                 response.CurrentTime,
                 response.CurrentPrice,
                 meter);
-
-            return reponse;
         }
 
         public async System.Threading.Tasks.Task<ParkingSessionStopResponse> StopSessionAsync()
@@ -842,10 +790,8 @@ namespace CoreClient.Services
             });
 
             // transform result
-            var reponse = new ParkingSessionStopResponse(
+            return new ParkingSessionStopResponse(
                 response.ValidationResult);
-
-            return reponse;
         }
 
         #endregion
@@ -853,7 +799,7 @@ namespace CoreClient.Services
         #region Payment
         public async Task<GetPaymentMethodsResponse> GetPaymentMethodsAsync()
         {
-            var responseFormat = new List<CoreClient.Models.PaymentMethod>();
+            var paymentMethods = new List<CoreClient.Models.PaymentMethod>();
 
             var response = await Task.Run(() =>
             {
@@ -865,9 +811,9 @@ namespace CoreClient.Services
 
 
             // Methods are sorted by name before the conversion.
-            responseFormat.AddRange(response.PaymentMethods.OrderBy(_ => _.Name).Select(_ => new CoreClient.Models.PaymentMethod { Id = _.Key.PaymentMethodId, Name = _.Name }));
+            paymentMethods.AddRange(response.PaymentMethods.OrderBy(_ => _.Name).Select(_ => new CoreClient.Models.PaymentMethod { Id = _.Key.PaymentMethodId, Name = _.Name }));
 
-            return new GetPaymentMethodsResponse(responseFormat);
+            return new GetPaymentMethodsResponse(paymentMethods);
         }
 
         public async System.Threading.Tasks.Task<LoadPaymentInfoResponse> LoadPaymentInfoAsync()
@@ -884,7 +830,7 @@ namespace CoreClient.Services
 
             // Payment methods are loaded on every call so the stored PaymentMethodId can be
             // matched. FirstOrDefault leaves PaymentMethod null when there is no match.
-            var paymentMethod = await GetPaymentMethodsAsync();
+            var paymentMethods = await GetPaymentMethodsAsync();
 
             // The card data is always returned, as the payment screen reads it. Without a stored
             // card its payment method is null.
@@ -894,7 +840,7 @@ namespace CoreClient.Services
                 CardholderName = response.CreditcardHolderName,
                 CardNumber = response.CreditCardMask,
                 CCV = response.CreditCardCcv,
-                PaymentMethod = paymentMethod.PaymentMethods.FirstOrDefault(_ => _.Id == response.PaymentMethodId)
+                PaymentMethod = paymentMethods.PaymentMethods.FirstOrDefault(_ => _.Id == response.PaymentMethodId)
             };
 
 
@@ -946,7 +892,7 @@ namespace CoreClient.Services
             // The one UTC timestamp is passed to the gateway call and also returned in the
             // response. Both therefore carry the same instant.
             var responseData = await RegisterCard(request.CustomerId, request.CardType.Id, pspReferenceId, cardNumberClean, request.ExpirationDate.ToString("MMyy"), request.CCV, currentTime);
-            var validationText = new ValidationResult();
+            var validationResult = new ValidationResult();
 
             // A null result leads to the general error response below, with null code, time and
             // reference. A non-null result with a failure code still carries currentTime but has
@@ -959,35 +905,31 @@ namespace CoreClient.Services
                     // error message and falls through to the error response, whose reference is
                     // null.
                     case PayboxResultCode.Success:
-                        return new RegisterPaymentResponse(responseData.PspCode, currentTime, responseData.PayboxTransaction, validationText, pspReferenceId);
+                        return new RegisterPaymentResponse(responseData.PspCode, currentTime, responseData.PayboxTransaction, validationResult, pspReferenceId);
 
                     case PayboxResultCode.DateInvalid:
-                        validationText.Add(new ValidationMessage(new ValidationMessageKey(), "PayboxError", Strings.PaymentMethodErrorDateInvalid, new Severity(SeverityKeys.Error, "dd")));
+                        validationResult.Add(new ValidationMessage(new ValidationMessageKey(), "PayboxError", Strings.PaymentMethodErrorDateInvalid, new Severity(SeverityKeys.Error, "dd")));
                         break;
                     case PayboxResultCode.CardNotAuthorized:
-                        validationText.Add(new ValidationMessage(new ValidationMessageKey(), "PayboxError", Strings.PaymentMethodErrorNotAuthorized, new Severity(SeverityKeys.Error, "dd")));
+                        validationResult.Add(new ValidationMessage(new ValidationMessageKey(), "PayboxError", Strings.PaymentMethodErrorNotAuthorized, new Severity(SeverityKeys.Error, "dd")));
                         break;
                     case PayboxResultCode.InvalidCardNumber:
-                        validationText.Add(new ValidationMessage(new ValidationMessageKey(), "PayboxError", Strings.PaymentMethodErrorInvalidNumber, new Severity(SeverityKeys.Error, "dd")));
+                        validationResult.Add(new ValidationMessage(new ValidationMessageKey(), "PayboxError", Strings.PaymentMethodErrorInvalidNumber, new Severity(SeverityKeys.Error, "dd")));
                         break;
                     case PayboxResultCode.CardExpired:
-                        validationText.Add(new ValidationMessage(new ValidationMessageKey(), "PayboxError", Strings.PaymentMethodErrorCardExpired, new Severity(SeverityKeys.Error, "dd")));
+                        validationResult.Add(new ValidationMessage(new ValidationMessageKey(), "PayboxError", Strings.PaymentMethodErrorCardExpired, new Severity(SeverityKeys.Error, "dd")));
                         break;
                     default:
-                        validationText.Add(new ValidationMessage(new ValidationMessageKey(), "PayboxError", Strings.PaymentMethodErrorGeneral, new Severity(SeverityKeys.Error, "dd")));
+                        validationResult.Add(new ValidationMessage(new ValidationMessageKey(), "PayboxError", Strings.PaymentMethodErrorGeneral, new Severity(SeverityKeys.Error, "dd")));
                         break;
                 }
 
-                var respErrorFunc = new RegisterPaymentResponse(string.Empty, currentTime, string.Empty, validationText, null);
-
-                return respErrorFunc;
+                return new RegisterPaymentResponse(string.Empty, currentTime, string.Empty, validationResult, null);
             }
 
-            validationText.Add(new ValidationMessage(new ValidationMessageKey(), "PayboxError", Strings.PaymentMethodErrorGeneral, new Severity(SeverityKeys.Error, "dd")));
+            validationResult.Add(new ValidationMessage(new ValidationMessageKey(), "PayboxError", Strings.PaymentMethodErrorGeneral, new Severity(SeverityKeys.Error, "dd")));
 
-            var respError = new RegisterPaymentResponse(null, null, null, validationText, null);
-
-            return respError;
+            return new RegisterPaymentResponse(null, null, null, validationResult, null);
         }
 
 

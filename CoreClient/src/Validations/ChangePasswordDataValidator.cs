@@ -23,7 +23,7 @@ namespace CoreClient.Validations
 				.WithMessage(Strings.ValidationPasswordNoMatch);
 
 			this.RuleFor(req => req.NewPassword)
-				.Must(this.PasswordStrenght)
+				.Must(this.PasswordStrength)
 				.WithMessage(Strings.ValidationPasswordStrenghtError);
 		}
 		#endregion
@@ -32,7 +32,7 @@ namespace CoreClient.Validations
 		/// <summary>
 		/// Null or empty fails before the regex runs.
 		/// </summary>
-		private bool PasswordStrenght(string s)
+		private bool PasswordStrength(string s)
 		{
 			if (string.IsNullOrEmpty(s))
 			{
@@ -41,8 +41,7 @@ namespace CoreClient.Validations
 			// Needs at least one digit, one uppercase ASCII letter and 8 or more characters;
 			// "Abcdefg1" passes, "abcdefg1" fails.
 			Regex regex = new Regex(@"^((?=(.*\d){1,})(?=(.*[A-Z]){1,})).{8,}$");
-			Match matcher = regex.Match(s);
-			return matcher.Success;
+			return regex.Match(s).Success;
 		}
 		#endregion
 	}

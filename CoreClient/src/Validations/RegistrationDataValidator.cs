@@ -19,7 +19,7 @@ namespace CoreClient.Validations
 				.WithMessage(Strings.ValidationPasswordNoMatch);
 
 			this.RuleFor(req => req.Password)
-				.Must(this.PasswordStrenght)
+				.Must(this.PasswordStrength)
 				.WithMessage(Strings.ValidationPasswordStrenghtError);
 
             this.RuleFor(req => req.LicensePlate).NotEmpty().WithMessage(Strings.ValidationLicenseplate);
@@ -29,15 +29,14 @@ namespace CoreClient.Validations
 		/// Same rule as ChangePasswordDataValidator: one digit, one uppercase letter, at least 8
 		/// characters.
 		/// </summary>
-		private bool PasswordStrenght(string s)
+		private bool PasswordStrength(string s)
 		{
 			if (string.IsNullOrEmpty(s))
 			{
 				return false;
 			}
 			Regex regex = new Regex(@"^((?=(.*\d){1,})(?=(.*[A-Z]){1,})).{8,}$");
-			Match matcher = regex.Match(s);
-			return matcher.Success;
+			return regex.Match(s).Success;
 		}
 	}
 }

@@ -90,7 +90,7 @@ namespace CoreClient.ViewModels
             // On Android in Manager mode the plate list is opened again before this view closes.
             if (PlatformSpecificServices.OS == OSType.Android && _mode == LicencePlateViewMode.Manager)
             {
-                ShowViewModel<SelectLicensePlateViewModel>(new LicenPlateViewModeDTO(_mode));
+                ShowViewModel<SelectLicensePlateViewModel>(new LicencePlateViewModeDTO(_mode));
             }
 
             Close(this);
@@ -106,7 +106,7 @@ namespace CoreClient.ViewModels
             Close(this);
         }
 
-        public void Init(LicenPlateViewModeDTO modeDTO)
+        public void Init(LicencePlateViewModeDTO modeDTO)
         {
             // A missing DTO means Normal mode.
             _mode = (modeDTO == null) ? LicencePlateViewMode.Normal : modeDTO.Mode;

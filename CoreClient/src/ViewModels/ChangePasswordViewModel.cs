@@ -83,10 +83,9 @@ namespace CoreClient.ViewModels
                 }
                 else
                 {
-                    string message = Environment.NewLine;
                     // Joins the distinct validation messages one per line, so the same text
                     // repeated by several fields is shown once.
-                    string msg = String.Join(message, Errors.Select(i => i.Value).Distinct());
+                    string msg = String.Join(Environment.NewLine, Errors.Select(i => i.Value).Distinct());
                     await DialogService.ShowDialogAsync(Strings.Error.ToUpper(), msg, DialogType.OK);
                 }
             }

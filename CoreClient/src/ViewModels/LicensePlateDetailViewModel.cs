@@ -96,7 +96,7 @@ namespace CoreClient.ViewModels
             // Outside Manager mode the plate list is reopened before this screen closes.
             if (!this.IsManagerMode)
             {
-                this.ShowViewModel<SelectLicensePlateViewModel>(new LicenPlateViewModeDTO(this._mode));
+                this.ShowViewModel<SelectLicensePlateViewModel>(new LicencePlateViewModeDTO(this._mode));
             }
 
             this.Close(this);
@@ -146,7 +146,7 @@ namespace CoreClient.ViewModels
                 // Unlike delete, a successful save does not reopen the plate list.
                 if (!this.IsManagerMode)
                 {
-                    this.ShowViewModel<SelectLicensePlateViewModel>(new LicenPlateViewModeDTO(this._mode));
+                    this.ShowViewModel<SelectLicensePlateViewModel>(new LicencePlateViewModeDTO(this._mode));
                 }
             }
 
@@ -160,7 +160,7 @@ namespace CoreClient.ViewModels
             this.IsBusy = false;
         }
 
-        public void Init(LicenPlateViewModeDTO modeDTO)
+        public void Init(LicencePlateViewModeDTO modeDTO)
         {
             // A missing DTO falls back to the enum's default value.
             this._mode = modeDTO == null ? default(LicencePlateViewMode) : modeDTO.Mode;

@@ -36,7 +36,7 @@ namespace CoreClient.ViewModels
 			CardExpirationMonthSource = new List<string> { Strings.CreditCartEmptyMonthPlaceHolder }.Union(Enumerable.Range(1, 12).Select(d => d.ToString("D2"))).ToList();
 			// Twenty-two years starting with the current one, e.g. 2024 gives 2024..2045 after the
 			// placeholder.
-			CardExpirationYearSource = new List<string> { Strings.CreditCartEmptyYearPlaceHolder }.Union(Enumerable.Range(DateTime.Now.Year, 22).Select(d => d.ToString())).ToList();
+			CardExpirationYearSource = new List<string> { Strings.CreditCartEmptyYearPlaceHolder }.Union(Enumerable.Range(DateTime.Now.Year, Constants.Preferences.YearsEntriesForCreditCardValidityDate).Select(d => d.ToString())).ToList();
 			_dataValidator = new CreditCardValidator();
 		}
 

@@ -30,7 +30,7 @@ namespace CoreClient.ViewModels
                 CardExpirationMonthSource = Enumerable.Range(1, 12).Select(d => d.ToString("D2")).ToList();
                 // The list holds 22 years starting at the current one. For year Y that is Y
                 // through Y+21.
-                CardExpirationYearSource = Enumerable.Range(DateTime.Now.Year, 22).ToList();
+                CardExpirationYearSource = Enumerable.Range(DateTime.Now.Year, Constants.Preferences.YearsEntriesForCreditCardValidityDate).ToList();
             }
             catch (Exception)
             {
@@ -113,13 +113,13 @@ namespace CoreClient.ViewModels
                 {
                     // One id links the provider registration and the account request. It is
                     // created even without a card, because RegisterRequest always carries it.
-                    var paymentId = Guid.NewGuid();
+                    var customerId = Guid.NewGuid();
                     if (IsCardTypeSelected)
                     {
                         // Each attempt gets a fresh reference, so a retry after a failure
                         // registers the card again under a new reference.
                         CardData.PspReferenceId = Guid.NewGuid(); // Note: A new guid is generated each time when registering
-                        var response = await WebService.RegisterPaymentAsync(new RegisterPaymentRequest(paymentId, CardData.PaymentMethod, CardData.CardNumber, CardData.ExpirationDate, CardData.PspReferenceId, CardData.CCV, false), false);
+                        var response = await WebService.RegisterPaymentAsync(new RegisterPaymentRequest(customerId, CardData.PaymentMethod, CardData.CardNumber, CardData.ExpirationDate, CardData.PspReferenceId, CardData.CCV, false), false);
                         if (!response.IsSuccess)
                         {
                             await
@@ -139,7 +139,7 @@ namespace CoreClient.ViewModels
                     var cultureId = Lifestyle<CultureKey, ICultures>.Current().Key.CultureId;
                     // CardData goes along only when a card was chosen. Otherwise the account is
                     // created with a null card.
-                    var result = await WebService.RegisterAsync(new RegisterRequest(paymentId, Data.Email, Data.Password, cultureId, Data.LicensePlate, Flow.RaltaZo.Domain.Contacts.CountryPlates.BE.Key.CountryPlateId, IsCardTypeSelected ? CardData : null));
+                    var result = await WebService.RegisterAsync(new RegisterRequest(customerId, Data.Email, Data.Password, cultureId, Data.LicensePlate, Flow.RaltaZo.Domain.Contacts.CountryPlates.BE.Key.CountryPlateId, IsCardTypeSelected ? CardData : null));
                     if (result.IsSuccess)
                     {
                         await DialogService.ShowDialogAsync(Strings.Info.ToUpper(), Strings.RegistrationCompleted, DialogType.OK);
@@ -158,10 +158,9 @@ namespace CoreClient.ViewModels
                 }
                 else
                 {
-                    string message = Environment.NewLine;
                     // Distinct messages are shown one per line, so a message reported by several
                     // fields appears once.
-                    message = string.Join(message, Errors.Select(i => i.Value).Distinct());
+                    string message = string.Join(Environment.NewLine, Errors.Select(i => i.Value).Distinct());
                     await DialogService.ShowDialogAsync(Strings.Error.ToUpper(), message, DialogType.OK);
                     IsBusy = false;
                 }

@@ -74,7 +74,7 @@ namespace CoreClient.ViewModels
 
 		private void AddPlate()
 		{
-			ShowViewModel<AddLicensePlateViewModel>(new LicenPlateViewModeDTO(_mode));
+			ShowViewModel<AddLicensePlateViewModel>(new LicencePlateViewModeDTO(_mode));
 			Close(this);
 		}
 
@@ -91,11 +91,11 @@ namespace CoreClient.ViewModels
 			}
 		}
 
-		public void Init(LicenPlateViewModeDTO modeDTO)
+		public void Init(LicencePlateViewModeDTO modeDTO)
 		{
 			// A null DTO falls back to the enum value 0, so Init still succeeds when no mode is
 			// passed.
-			_mode = (LicencePlateViewMode)(modeDTO == null ? 0 : (int)modeDTO.Mode);
+			_mode = modeDTO == null ? 0 : modeDTO.Mode;
 			ActivityTitle = IsManagerMode ? Strings.ManagePlateTitle : Strings.SelectLicensePlateTitle;
 		}
 
@@ -109,7 +109,7 @@ namespace CoreClient.ViewModels
 			// Plates announced by message always go through the detail screen under
 			// "PlateToManage", whatever the mode.
 			App.AddToGlobalData("PlateToManage", licensePlateMessage.LicensePlate);
-			ShowViewModel<LicensePlateDetailViewModel>(new LicenPlateViewModeDTO(_mode));
+			ShowViewModel<LicensePlateDetailViewModel>(new LicencePlateViewModeDTO(_mode));
 			Close(this);
 		}
 
@@ -118,7 +118,7 @@ namespace CoreClient.ViewModels
 			if (IsManagerMode)
 			{
 				App.AddToGlobalData("PlateToManage", SelectedPlate);
-				ShowViewModel<LicensePlateDetailViewModel>(new LicenPlateViewModeDTO(_mode));
+				ShowViewModel<LicensePlateDetailViewModel>(new LicencePlateViewModeDTO(_mode));
 			}
 			else
 			{
@@ -184,13 +184,13 @@ namespace CoreClient.ViewModels
 	/// Carries the view mode between screens. The parameterless constructor defaults to Session for
 	/// navigation that builds it without arguments.
 	/// </summary>
-	public class LicenPlateViewModeDTO
+	public class LicencePlateViewModeDTO
 	{
-		public LicenPlateViewModeDTO(LicencePlateViewMode mode)
+		public LicencePlateViewModeDTO(LicencePlateViewMode mode)
 		{
 			Mode = mode;
 		}
-		public LicenPlateViewModeDTO()
+		public LicencePlateViewModeDTO()
 		{
 			Mode = LicencePlateViewMode.Session;
 		}

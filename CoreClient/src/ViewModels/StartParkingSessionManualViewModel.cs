@@ -244,27 +244,27 @@ namespace CoreClient.ViewModels
         {
             if (this.LicensePlate != null)
             {
-                CoreClient.Interfaces.DialogResultType durResultType = await this.DialogService.ShowDialogAsync(Strings.Info.ToUpper(), Strings.ParkingSessionAskStart, CoreClient.Interfaces.DialogType.YesNo);
+                CoreClient.Interfaces.DialogResultType dialogResult = await this.DialogService.ShowDialogAsync(Strings.Info.ToUpper(), Strings.ParkingSessionAskStart, CoreClient.Interfaces.DialogType.YesNo);
                 
                 // Only an explicit No cancels; any other dialog result, including one that is
                 // neither Yes nor No, goes on to start the session.
-                if (durResultType != CoreClient.Interfaces.DialogResultType.No)
+                if (dialogResult != CoreClient.Interfaces.DialogResultType.No)
                 {
                     // The chosen meter is also stored under "SessionParkingMeter" so the session
                     // screen can read it from global data, apart from the navigation parameter.
                     App.AddToGlobalData("SessionParkingMeter", this.SelectedParking);
 
-                    SessionStartInfo ssiSessionInfo = new SessionStartInfo();
-                    ssiSessionInfo.LicensePlate = this.LicensePlate.Number;
+                    SessionStartInfo sessionStartInfo = new SessionStartInfo();
+                    sessionStartInfo.LicensePlate = this.LicensePlate.Number;
                     // CountryId is nullable and read with .Value, so a plate with no country id
                     // throws here after the driver has already confirmed.
-                    ssiSessionInfo.CountryPlateId = this.LicensePlate.CountryId.Value;
-                    ssiSessionInfo.ParkingMeter = this.SelectedParking;
+                    sessionStartInfo.CountryPlateId = this.LicensePlate.CountryId.Value;
+                    sessionStartInfo.ParkingMeter = this.SelectedParking;
                     // Carries the origin that OnMadeVisible writes to preferences each time the
                     // screen shows, so sessions started here are tagged as manual.
-                    ssiSessionInfo.OriginType = this.PreferencesService.ParkingDiscoveryMethod;
+                    sessionStartInfo.OriginType = this.PreferencesService.ParkingDiscoveryMethod;
 
-                    this.ShowViewModel<ParkingSessionViewModel>(ssiSessionInfo);
+                    this.ShowViewModel<ParkingSessionViewModel>(sessionStartInfo);
                 }
             }
             else
@@ -344,18 +344,18 @@ namespace CoreClient.ViewModels
 
                 this.BusyMessage = Strings.ManualGetDefaultCountry;
 
-                GetDefaultCountryResponse gdcrResponse = await this.WebService.GetDefaultCountryAsync();
+                GetDefaultCountryResponse response = await this.WebService.GetDefaultCountryAsync();
 
                 // Only a non-null country is stored, so a stored earlier choice is never
                 // overwritten with null.
-                if (gdcrResponse.Country != null)
+                if (response.Country != null)
                 {
-                    App.AddToGlobalData("ManualSelectedCountry", gdcrResponse.Country);
+                    App.AddToGlobalData("ManualSelectedCountry", response.Country);
                 }
 
                 this.IsBusy = false;
 
-                return gdcrResponse.Country;
+                return response.Country;
             }
             catch (Exception ex)
             {
@@ -375,22 +375,22 @@ namespace CoreClient.ViewModels
             {
                 this.IsBusy = true;
 
-                City ctyCity = null;
+                City city = null;
 
                 this.BusyMessage = Strings.ManualGetDefaultCity;
 
-                GetDefaultCityByCountryResponse gdcrResponse = await this.WebService.GetDefaultCityByCountryIdAsync(
+                GetDefaultCityByCountryResponse response = await this.WebService.GetDefaultCityByCountryIdAsync(
                     new GetDefaultCityByCountryRequest(this.SelectedCountry.Id));
 
-                if (gdcrResponse != null)
+                if (response != null)
                 {
-                    App.AddToGlobalData("ManualSelectedCity", gdcrResponse.City);
-                    ctyCity = gdcrResponse.City;
+                    App.AddToGlobalData("ManualSelectedCity", response.City);
+                    city = response.City;
                 }
 
                 this.IsBusy = false;
 
-                return ctyCity;
+                return city;
             }
             catch (Exception ex)
             {
@@ -410,22 +410,22 @@ namespace CoreClient.ViewModels
             {
                 this.IsBusy = true;
 
-                ParkingMeter pmtParking = null;
+                ParkingMeter parkingMeter = null;
 
                 this.BusyMessage = Strings.ManualGetDefaultParking;
 
-                GetParkingMeteDefaultByCityResponse gpmdbcrResponse = await this.WebService.GetParkingMeteDefaultByCityAsync(
-                    new GetParkingMeteDefaultByCityRequest(this.SelectedCity.Id));
+                GetParkingMeterDefaultByCityResponse response = await this.WebService.GetParkingMeterDefaultByCityAsync(
+                    new GetParkingMeterDefaultByCityRequest(this.SelectedCity.Id));
 
-                if (gpmdbcrResponse.ParkingMeter != null)
+                if (response.ParkingMeter != null)
                 {
-                    App.AddToGlobalData("ManualSelectedParking", gpmdbcrResponse.ParkingMeter);
-                    pmtParking = gpmdbcrResponse.ParkingMeter;
+                    App.AddToGlobalData("ManualSelectedParking", response.ParkingMeter);
+                    parkingMeter = response.ParkingMeter;
                 }
 
                 this.IsBusy = false;
 
-                return pmtParking;
+                return parkingMeter;
             }
             catch (Exception ex)
             {

@@ -172,7 +172,7 @@ namespace CoreClient.ViewModels
             await PreferencesService.SavePreferencesAsync();
         }
 
-        protected async Task SavParkingDiscoveryMethodAsync(Guid method)
+        protected async Task SaveParkingDiscoveryMethodAsync(Guid method)
         {
             PreferencesService.ParkingDiscoveryMethod = method;
             await PreferencesService.SavePreferencesAsync();
@@ -236,7 +236,7 @@ namespace CoreClient.ViewModels
             await SaveUserTokenAsync((Guid)principal.Account.UserToken);
 
             // Loaded last, after the token is saved.
-            var response = await WebService.LoadDefaulPlateWithCountryByUserTokenTokenAsync();
+            var response = await WebService.LoadDefaultPlateWithCountryByUserTokenAsync();
             App.AddToGlobalData("CurrentPlate", response.LicensePlate);
         }
 
@@ -299,7 +299,7 @@ namespace CoreClient.ViewModels
                         return;
                     }
 
-                    ShowViewModel<SelectLicensePlateViewModel>(new LicenPlateViewModeDTO(LicencePlateViewMode.Manager));
+                    ShowViewModel<SelectLicensePlateViewModel>(new LicencePlateViewModeDTO(LicencePlateViewMode.Manager));
                     IsMenuSelected = true;
                 });
 
