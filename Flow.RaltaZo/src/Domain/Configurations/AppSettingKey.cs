@@ -26,11 +26,11 @@ namespace Flow.RaltaZo.Domain.Configurations {
 		}
 
 		public override bool Equals(object appSettingKey) {
-			var appSettingKey1 = appSettingKey as AppSettingKey;
+			var other = appSettingKey as AppSettingKey;
 			// Object.Equals is used instead of == because the overloaded operator calls back into
 			// Equals.
-			return !Object.Equals(appSettingKey1, null)
-				   && _appSettingId == appSettingKey1._appSettingId;
+			return !Object.Equals(other, null)
+				   && _appSettingId == other._appSettingId;
 		}
 
 		public bool In(params AppSettingKey[] keys) {

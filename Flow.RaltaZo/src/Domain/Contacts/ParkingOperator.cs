@@ -360,12 +360,12 @@ namespace Flow.RaltaZo.Domain.Contacts
             }
             set
             {
-                DateTime? nullable = this._modifiedOn;
-                DateTime? nullable2 = value;
+                DateTime? oldValue = this._modifiedOn;
+                DateTime? newValue = value;
                 // Spelled-out lifted equality. null to null is no change, and null to a value or
                 // back is a change. Two values compare by DateTime ==, which looks only at ticks,
                 // so 10:00 Utc over 10:00 Local raises nothing.
-                if (nullable.HasValue == nullable2.HasValue && (!nullable.HasValue || nullable.GetValueOrDefault() == nullable2.GetValueOrDefault()))
+                if (oldValue.HasValue == newValue.HasValue && (!oldValue.HasValue || oldValue.GetValueOrDefault() == newValue.GetValueOrDefault()))
                 {
                     return;
                 }

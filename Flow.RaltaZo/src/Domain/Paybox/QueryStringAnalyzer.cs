@@ -11,8 +11,7 @@ namespace Flow.RaltaZo.Domain.Paybox
             var ordersFromPaybox = new Dictionary<string, string>();
             // Splitting "a=1&b=2" yields {a:1, b:2}; an empty input gives one empty segment, and
             // any segment without "=" throws IndexOutOfRangeException.
-            string[] splittedQueryString = queryString.Split('&');
-            foreach (var s in splittedQueryString)
+            foreach (var s in queryString.Split('&'))
             {
                 string key = s.Split('=')[0];
                 // Only the text between the first and second "=" is kept, so "k=a=b" stores "a".
@@ -35,15 +34,15 @@ namespace Flow.RaltaZo.Domain.Paybox
                 // Keys and values are written as given, without URL encoding.
                 queryStringAsStringBuilder.Append(string.Format("{0}={1}&", keyValuePair.Key, keyValuePair.Value));
             }
-            var parsedQueryString = queryStringAsStringBuilder.ToString();
+            var queryString = queryStringAsStringBuilder.ToString();
             // Strips the trailing "&", so {a:1, b:2} becomes "a=1&b=2"; an empty dictionary gives
             // "".
-            if (parsedQueryString.Length > 0 && parsedQueryString.Substring(parsedQueryString.Length -1, 1) == "&")
+            if (queryString.Length > 0 && queryString.Substring(queryString.Length -1, 1) == "&")
             {
-                parsedQueryString = parsedQueryString.Substring(0, parsedQueryString.Length-1);
+                queryString = queryString.Substring(0, queryString.Length-1);
             }
 
-            return parsedQueryString;
+            return queryString;
         }
     }
 }

@@ -269,12 +269,12 @@ namespace Flow.RaltaZo.Domain.Payments
             }
             set
             {
-                DateTime? nullable = this._modifiedOn;
-                DateTime? nullable2 = value;
+                DateTime? oldValue = this._modifiedOn;
+                DateTime? newValue = value;
                 // null to null is no change, and null to a value or back is a change. Two values
                 // compare by DateTime ==, which looks only at ticks, so 08:00 Utc and 08:00 Local
                 // count as equal.
-                if (nullable.HasValue == nullable2.HasValue && (!nullable.HasValue || nullable.GetValueOrDefault() == nullable2.GetValueOrDefault()))
+                if (oldValue.HasValue == newValue.HasValue && (!oldValue.HasValue || oldValue.GetValueOrDefault() == newValue.GetValueOrDefault()))
                 {
                     return;
                 }

@@ -17,17 +17,17 @@ namespace Flow.RaltaZo.Logic.Mail
 		/// though the fields are not readonly.
 		/// </summary>
 		private Guid _activationId;
-		private string _receipient;
+		private string _recipient;
 		private Guid _cultureId;
 
 		/// <summary>
 		/// No argument is checked here. A null recipient or an empty Guid passes through to the
 		/// implementation unchanged.
 		/// </summary>
-		public SendMailLogicConfirmRegistrationRequest(Guid activationId, string receipient, Guid cultureId)
+		public SendMailLogicConfirmRegistrationRequest(Guid activationId, string recipient, Guid cultureId)
 		{
 			_activationId = activationId;
-			_receipient = receipient;
+			_recipient = recipient;
 			_cultureId = cultureId;
 		}
 
@@ -36,9 +36,9 @@ namespace Flow.RaltaZo.Logic.Mail
 			get { return _activationId; }
 		}
 
-		public string Receipient
+		public string Recipient
 		{
-			get { return _receipient; }
+			get { return _recipient; }
 		}
 
 		public Guid CultureId
@@ -86,7 +86,7 @@ namespace Flow.RaltaZo.Logic.Mail
 	public class SendMailLogicForgotPasswordRequest
 	{
 		private Guid _userId;
-		private string _receipient;
+		private string _recipient;
 		private Guid _cultureId;
 		private string _temporaryPassword;
 
@@ -94,10 +94,10 @@ namespace Flow.RaltaZo.Logic.Mail
 		/// Carries the temporary password as plain text to the implementation. Nothing here checks,
 		/// trims or clears it.
 		/// </summary>
-		public SendMailLogicForgotPasswordRequest(Guid userId, string receipient, Guid cultureId, string temporaryPassword)
+		public SendMailLogicForgotPasswordRequest(Guid userId, string recipient, Guid cultureId, string temporaryPassword)
 		{
 			_userId = userId;
-			_receipient = receipient;
+			_recipient = recipient;
 			_cultureId = cultureId;
 			_temporaryPassword = temporaryPassword;
 		}
@@ -107,9 +107,9 @@ namespace Flow.RaltaZo.Logic.Mail
 			get { return _userId; }
 		}
 
-		public string Receipient
+		public string Recipient
 		{
-			get { return _receipient; }
+			get { return _recipient; }
 		}
 
 		public Guid CultureId

@@ -422,15 +422,13 @@ namespace Flow.RaltaZo.Logic.Payments
                                          .Value);
 
                 // The same currentTime is used as both the session end and the modified-on time.
-                var parkingSessionRepositoryMoveToHistoryWithEndAndPriceAndDeleteRequest =
+                paymentUow.Instance.ParkingSessionRepository.MoveToHistoryWithEndAndPriceAndDelete(
                     new ParkingSessionRepositoryMoveToHistoryWithEndAndPriceAndDeleteRequest(
                         session.ParkingSessionId,
                         currentTime,
                         priceModel,
                         currentTime,
-                        customer.FullName);
-                paymentUow.Instance.ParkingSessionRepository.MoveToHistoryWithEndAndPriceAndDelete(
-                    parkingSessionRepositoryMoveToHistoryWithEndAndPriceAndDeleteRequest);
+                        customer.FullName));
                 return new ParkingSessionLogicStopResponse(vr);
             }
         }
@@ -498,15 +496,13 @@ namespace Flow.RaltaZo.Logic.Payments
                                          .Single(o => o.Key.ParkingSessionOriginId == session.ParkingSessionOriginId)
                                          .Value);
 
-                var parkingSessionRepositoryMoveToHistoryWithEndAndPriceAndDeleteRequest =
+                paymentUow.Instance.ParkingSessionRepository.MoveToHistoryWithEndAndPriceAndDelete(
                     new ParkingSessionRepositoryMoveToHistoryWithEndAndPriceAndDeleteRequest(
                         session.ParkingSessionId,
                         currentTime,
                         priceModel,
                         currentTime,
-                        request.Customer.FullName);
-                paymentUow.Instance.ParkingSessionRepository.MoveToHistoryWithEndAndPriceAndDelete(
-                    parkingSessionRepositoryMoveToHistoryWithEndAndPriceAndDeleteRequest);
+                        request.Customer.FullName));
 
                 // The text shows the amount excluding tax plus the tax amount, formatted with the
                 // thread's current culture.
@@ -592,11 +588,11 @@ namespace Flow.RaltaZo.Logic.Payments
                 var parkingSessions =
                     paymentUnitOfWork.Instance.ParkingSessionRepository.GetExpiredParkingSessionsWithTarifPlanId(
                         new ParkingSessionRepositoryGetExpiredParkingSessionsWithTarifPlanIdRequest(request.CurrentTime)).ParkingSessions;
-                var tariffPlans =
+                var tariffPlanCalculators =
                         new Dictionary<Guid, ITariffPlanCalculatorLogic>();
                 foreach (var session in parkingSessions)
                 {
-                    EndSession(session, tariffPlans, paymentUnitOfWork.Instance.TariffPlanRepository, tariffPlanLogicFactory.Instance, request.CurrentTime, paymentUnitOfWork.Instance.ParkingSessionRepository);
+                    EndSession(session, tariffPlanCalculators, paymentUnitOfWork.Instance.TariffPlanRepository, tariffPlanLogicFactory.Instance, request.CurrentTime, paymentUnitOfWork.Instance.ParkingSessionRepository);
                 }
                 return new ParkingSessionLogicEndExpiredSessionsResponse();
             }
@@ -609,7 +605,7 @@ namespace Flow.RaltaZo.Logic.Payments
         /// </summary>
         private void EndSession(
             ParkingSessionRepositoryGetExpiredParkingSessionsWithTarifPlanIdResponse.ParkingSession session,
-            Dictionary<Guid, ITariffPlanCalculatorLogic> tariffPlans,
+            Dictionary<Guid, ITariffPlanCalculatorLogic> tariffPlanCalculators,
             ITariffPlanRepository tariffPlanRepository,
             ITariffPlanLogic tariffPlanLogic,
             DateTime currentTime,
@@ -618,7 +614,7 @@ namespace Flow.RaltaZo.Logic.Payments
             ITariffPlanCalculatorLogic tariffPlanCalculator;
             // Sessions in the same run that share a tariff plan reuse the calculator loaded the
             // first time, instead of loading and reading the assembly again.
-            if (!tariffPlans.ContainsKey(session.TariffPlanId))
+            if (!tariffPlanCalculators.ContainsKey(session.TariffPlanId))
             {
                 byte[] tariffPlanAssembly =
                     tariffPlanRepository.LoadAssemblyByTariffPlanId(
@@ -627,11 +623,11 @@ namespace Flow.RaltaZo.Logic.Payments
                 tariffPlanCalculator =
                     tariffPlanLogic.LoadFromAssembly(new TariffPlanLogicLoadFromAssemblyRequest(tariffPlanAssembly))
                                    .TariffPlanCalculatorLogic;
-                tariffPlans.Add(session.TariffPlanId, tariffPlanCalculator);
+                tariffPlanCalculators.Add(session.TariffPlanId, tariffPlanCalculator);
             }
             else
             {
-                tariffPlanCalculator = tariffPlans[session.TariffPlanId];
+                tariffPlanCalculator = tariffPlanCalculators[session.TariffPlanId];
             }
             // The price covers the time from the session start up to the job's currentTime, not up
             // to the session's maximum end time.
@@ -647,15 +643,13 @@ namespace Flow.RaltaZo.Logic.Payments
 
             // END_EXPIRED_SESSIONS_JOB is used as the modifier name, so a closure made by this job
             // can be told apart from one made by a customer.
-            var parkingSessionRepositoryMoveToHistoryWithEndAndPriceAndDeleteRequest =
+            parkingSessionRepository.MoveToHistoryWithEndAndPriceAndDelete(
                 new ParkingSessionRepositoryMoveToHistoryWithEndAndPriceAndDeleteRequest(
                     session.ParkingSessionId,
                     currentTime,
                     price,
                     currentTime,
-                    END_EXPIRED_SESSIONS_JOB);
-            parkingSessionRepository.MoveToHistoryWithEndAndPriceAndDelete(
-                parkingSessionRepositoryMoveToHistoryWithEndAndPriceAndDeleteRequest);
+                    END_EXPIRED_SESSIONS_JOB));
 
             // Only sessions started by text message get a closing text. Sessions started from the
             // app are closed without any notice.
@@ -702,7 +696,7 @@ namespace Flow.RaltaZo.Logic.Payments
 
                     // The sessions are grouped per customer, so each customer gets a single debit
                     // and a single invoice reference for the whole month, not one per session.
-                    var parkingSessionsCustomer = parkingSessionsHistory.GroupBy(s => s.CustomerId).ToList();
+                    var parkingSessionsByCustomer = parkingSessionsHistory.GroupBy(s => s.CustomerId).ToList();
 
                     //Create traces
                     var input =
@@ -711,12 +705,12 @@ namespace Flow.RaltaZo.Logic.Payments
                     var output =
                         new Output(
                             new OutputKey(traceId),
-                            string.Format("{0} customer sessions found", parkingSessionsCustomer.Count),
+                            string.Format("{0} customer sessions found", parkingSessionsByCustomer.Count),
                             DateTime.UtcNow);
                     TracePaybox(traceId, "PayClosedParkingSessions", null, "Start payment procedure", input, output);
 
                     //Payment on closed parking sessions
-                    foreach (var parkingSessions in parkingSessionsCustomer)
+                    foreach (var parkingSessions in parkingSessionsByCustomer)
                     {
                         // TotalTaxIncl is nullable, and .Value throws InvalidOperationException if
                         // any closed session in the group has no stored price. That aborts the

@@ -74,7 +74,7 @@ namespace Flow.RaltaZo.Logic.Security
         /// </summary>
         public AuthenticationLogicRegisterRequest(
             Guid customerId, string email, string password, Guid cultureId,
-            Guid? countryPlateId, string plateNumber, Guid? paymentMethodId, string cardHolderName, string creditcardMask, string creditcardCcv, DateTime? creditcardExpiryDate, DateTime? pspAuthorizationDate, string pspAuthorizationTransactionId, string pspToken, Guid? pspRefenceId)
+            Guid? countryPlateId, string plateNumber, Guid? paymentMethodId, string cardHolderName, string creditcardMask, string creditcardCcv, DateTime? creditcardExpiryDate, DateTime? pspAuthorizationDate, string pspAuthorizationTransactionId, string pspToken, Guid? pspReferenceId)
         {
             _customerId = customerId;
             _email = email;
@@ -93,7 +93,7 @@ namespace Flow.RaltaZo.Logic.Security
             _pspAuthorizationDate = pspAuthorizationDate;
             _pspAuthorizationTransactionId = pspAuthorizationTransactionId;
             _pspToken = pspToken;
-            _pspRefenceId = pspRefenceId;
+            _pspReferenceId = pspReferenceId;
         }
 
         private readonly Guid _customerId;
@@ -177,7 +177,7 @@ namespace Flow.RaltaZo.Logic.Security
         {
             get
             {
-                // PspRefenceId is not part of this check, so it may be null even when this is
+                // PspReferenceId is not part of this check, so it may be null even when this is
                 // true.
                 return this.PaymentMethodId.HasValue && !string.IsNullOrEmpty(this.CardHolderName) && !string.IsNullOrEmpty(this.CreditcardMask) && !string.IsNullOrEmpty(this.CreditcardCcv) && this.CreditcardExpiryDate.HasValue
                     && this.PspAuthorizationDate.HasValue && !string.IsNullOrEmpty(this.PspAuthorizationTransactionId) && !string.IsNullOrEmpty(this.PspToken);
@@ -264,13 +264,13 @@ namespace Flow.RaltaZo.Logic.Security
             }
         }
 
-        private readonly Guid? _pspRefenceId;
+        private readonly Guid? _pspReferenceId;
 
-        public Guid? PspRefenceId
+        public Guid? PspReferenceId
         {
             get
             {
-                return _pspRefenceId;
+                return _pspReferenceId;
             }
         }
     }

@@ -115,12 +115,12 @@ namespace Flow.RaltaZo.Logic.Terminals
         /// </summary>
         public override ParkingMeterLogicFindDefaultWithTariffPlanByCityResponse FindDefaultWithTariffPlanByCity(ParkingMeterLogicFindDefaultWithTariffPlanByCityRequest request)
         {
-            using (ILifestyled<string, IGlobalizationLogic> globalizationUnitOfWork = Lifestyle<string, IGlobalizationLogic>.Current())
+            using (ILifestyled<string, IGlobalizationLogic> globalizationLogic = Lifestyle<string, IGlobalizationLogic>.Current())
             using (ILifestyled<string, ITariffPlanLogic> tariffPlanLogic = Lifestyle<string, ITariffPlanLogic>.Current())
             using (ILifestyled<string, IPaymentsUnitOfWork> paymentsUnitOfWork = Lifestyle<string, IPaymentsUnitOfWork>.Current())
             using (ILifestyled<string, ITerminalsUnitOfWork> parkingMetersUnitOfWork = Lifestyle<string, ITerminalsUnitOfWork>.Current())
             {
-                DateTime currentTime = globalizationUnitOfWork.Instance.ToRomanceStandardTime(new GlobalizationLogicToRomanceStandardTimeRequest(DateTime.UtcNow)).RomanceStandardTime;
+                DateTime currentTime = globalizationLogic.Instance.ToRomanceStandardTime(new GlobalizationLogicToRomanceStandardTimeRequest(DateTime.UtcNow)).RomanceStandardTime;
                 ParkingMeterRepositoryLoadDefaultByCityResponse.ParkingMeter parkingMeter = parkingMetersUnitOfWork.Instance.ParkingMeterRepository.LoadDefaultByCity(new ParkingMeterRepositoryLoadDefaultByCityRequest(request.CityId)).Meter;
                 // Overload chosen by the repository row type; it differs from the nearest-meter
                 // helper in having no cache and no distance.

@@ -3,13 +3,13 @@ using System;
 namespace Flow.RaltaZo.Persistence.Terminals
 {
   /// <summary>
-  /// The backing field is named with a double underscore. It is read only through Meter.
+  /// The backing field is read only through Meter.
   /// </summary>
   public class ParkingMeterRepositoryLoadDefaultByCityResponse
   {
-    private ParkingMeter __meter;
-    public ParkingMeterRepositoryLoadDefaultByCityResponse(ParkingMeter parkingMeter) { __meter = parkingMeter; }
-    public ParkingMeter Meter { get { return __meter; } }
+    private ParkingMeter _meter;
+    public ParkingMeterRepositoryLoadDefaultByCityResponse(ParkingMeter parkingMeter) { _meter = parkingMeter; }
+    public ParkingMeter Meter { get { return _meter; } }
 
     /// <summary>
     /// This is a separate nested type with the same members as the LoadById meter, so values must

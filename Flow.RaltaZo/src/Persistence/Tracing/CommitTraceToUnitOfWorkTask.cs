@@ -38,7 +38,7 @@ namespace Flow.RaltaZo.Persistence.Tracing
     {
       // The first attempt commits the original trace. Retries commit a rebuilt copy held in this
       // variable.
-      var dependentTrace = _trace;
+      var traceToCommit = _trace;
 
       for(var index = 0;index < 4; index++)
       {
@@ -46,9 +46,9 @@ namespace Flow.RaltaZo.Persistence.Tracing
         {
           // Each attempt takes a fresh unit of work from Lifestyle. A failed one is disposed and
           // not reused.
-          using(var lifestyle = Lifestyle<String, ITracingUnitOfWork>.Current()) {
-            lifestyle.Instance.Add(dependentTrace);
-            lifestyle.Instance.Commit();
+          using(var tracingUnitOfWork = Lifestyle<String, ITracingUnitOfWork>.Current()) {
+            tracingUnitOfWork.Instance.Add(traceToCommit);
+            tracingUnitOfWork.Instance.Commit();
           }
 
           // Leaves the loop after the first successful commit, so a trace is committed at most
@@ -63,7 +63,7 @@ namespace Flow.RaltaZo.Persistence.Tracing
 
           // The rebuilt trace keeps every value except that the timestamp becomes the retry time.
           // New Input and Output objects keep it apart from the failed unit of work.
-          dependentTrace = new Trace(
+          traceToCommit = new Trace(
             _trace.Key,
             _trace.Subject,
             _trace.AccountId,
