@@ -41,8 +41,7 @@ namespace Flow.RaltaZo.Logic.Payments
             }
 
             var wcfResponse = _logicService.LoadFromAssembly(wcfRequest);
-            var response = Convert(wcfResponse);
-            return response;
+            return Convert(wcfResponse);
         }
 
         public Task<TariffPlanLogicLoadFromAssemblyResponse> LoadFromAssemblyAsync(TariffPlanLogicLoadFromAssemblyRequest request)

@@ -28,7 +28,7 @@ namespace Flow.RaltaZo.Logic.Security
         {
             // Fifteen positional arguments, several of them strings; the order must match the
             // service constructor or values land in the wrong fields.
-            return new AuthenticationLogicServiceRegisterRequest(request.CustomerId, request.Email, request.Password, request.CultureId, request.CountryPlateId, request.PlateNumber, request.PaymentMethodId, request.CardHolderName, request.CreditcardMask, request.CreditcardCcv, request.CreditcardExpiryDate, request.PspAuthorizationDate, request.PspAuthorizationTransactionId, request.PspToken, request.PspRefenceId);
+            return new AuthenticationLogicServiceRegisterRequest(request.CustomerId, request.Email, request.Password, request.CultureId, request.CountryPlateId, request.PlateNumber, request.PaymentMethodId, request.CardHolderName, request.CreditcardMask, request.CreditcardCcv, request.CreditcardExpiryDate, request.PspAuthorizationDate, request.PspAuthorizationTransactionId, request.PspToken, request.PspReferenceId);
         }
 
         protected override AuthenticationLogicRegisterResponse Convert(AuthenticationLogicServiceRegisterResponse response)

@@ -2,7 +2,7 @@ using System.ServiceModel;
 using System.Threading.Tasks;
 using Braterio.Framework.Define;
 using Flow.RaltaZo.Domain.Security;
-using Principal = Braterio.Framework.Construction.Lifestyle<string, Flow.RaltaZo.Domain.Security.IPrincipal>;
+using PrincipalLifestyle = Braterio.Framework.Construction.Lifestyle<string, Flow.RaltaZo.Domain.Security.IPrincipal>;
 
 namespace Flow.RaltaZo.Logic.Security
 {
@@ -93,7 +93,7 @@ namespace Flow.RaltaZo.Logic.Security
             // The principal is scoped to this block and disposed before the remote call starts.
             // Read everything needed from it inside the block, and never keep it in a lambda or
             // field.
-            using (var user = Principal.Current())
+            using (var user = PrincipalLifestyle.Current())
             {
                 // With no signed-in user, Instance is null. When Instance is set, Account and
                 // UserToken are assumed non-null, and a missing one throws NullReferenceException
@@ -106,9 +106,9 @@ namespace Flow.RaltaZo.Logic.Security
             
             // Blocks the calling thread until the service replies or the binding times out.
             // Communication and fault exceptions from WCF reach the caller unchanged.
-            var reuslt = _logicService.Logon(r);
+            var result = _logicService.Logon(r);
             
-            return Convert(reuslt);
+            return Convert(result);
         }
         
         /// <summary>
@@ -119,7 +119,7 @@ namespace Flow.RaltaZo.Logic.Security
         {
             var r = Convert(request);
 
-            using (var user = Principal.Current())
+            using (var user = PrincipalLifestyle.Current())
             {
                 if (user.Instance != null)
                 {
@@ -139,7 +139,7 @@ namespace Flow.RaltaZo.Logic.Security
         {
             var r = Convert(request);
 
-            using (var user = Principal.Current())
+            using (var user = PrincipalLifestyle.Current())
             {
                 if (user.Instance != null)
                 {
@@ -147,15 +147,15 @@ namespace Flow.RaltaZo.Logic.Security
                 }
             }
             
-            var reuslt = _logicService.Register(r);
-            return Convert(reuslt);
+            var result = _logicService.Register(r);
+            return Convert(result);
         }
         
         public Task<AuthenticationLogicRegisterResponse> RegisterAsync(AuthenticationLogicRegisterRequest request)
         {
             var r = Convert(request);
 
-            using (var user = Principal.Current())
+            using (var user = PrincipalLifestyle.Current())
             {
                 if (user.Instance != null)
                 {
@@ -171,7 +171,7 @@ namespace Flow.RaltaZo.Logic.Security
         {
             var r = Convert(request);
 
-            using (var user = Principal.Current())
+            using (var user = PrincipalLifestyle.Current())
             {
                 if (user.Instance != null)
                 {
@@ -179,15 +179,15 @@ namespace Flow.RaltaZo.Logic.Security
                 }
             }
 
-            var reuslt = _logicService.Logoff(r);
-            return Convert(reuslt);
+            var result = _logicService.Logoff(r);
+            return Convert(result);
         }
         
         public Task<AuthenticationLogicLogoffResponse> LogoffAsync(AuthenticationLogicLogoffRequest request)
         {
             var r = Convert(request);
 
-            using (var user = Principal.Current())
+            using (var user = PrincipalLifestyle.Current())
             {
                 if (user.Instance != null)
                 {
@@ -203,7 +203,7 @@ namespace Flow.RaltaZo.Logic.Security
         {
             var r = Convert(request);
 
-            using (var user = Principal.Current())
+            using (var user = PrincipalLifestyle.Current())
             {
                 if (user.Instance != null)
                 {
@@ -211,15 +211,15 @@ namespace Flow.RaltaZo.Logic.Security
                 }
             }
 
-            var reuslt = _logicService.ChangePassword(r);
-            return Convert(reuslt);
+            var result = _logicService.ChangePassword(r);
+            return Convert(result);
         }
         
         public Task<AuthenticationLogicChangePasswordResponse> ChangePasswordAsync(AuthenticationLogicChangePasswordRequest request)
         {
             var r = Convert(request);
 
-            using (var user = Principal.Current())
+            using (var user = PrincipalLifestyle.Current())
             {
                 if (user.Instance != null)
                 {
@@ -237,8 +237,8 @@ namespace Flow.RaltaZo.Logic.Security
         public AuthenticationLogicAuthenticateResponse Authenticate(AuthenticationLogicAuthenticateRequest request)
         {
             var r = Convert(request);
-            var reuslt = _logicService.Authenticate(r);
-            return Convert(reuslt);
+            var result = _logicService.Authenticate(r);
+            return Convert(result);
         }
         
         /// <summary>
@@ -261,7 +261,7 @@ namespace Flow.RaltaZo.Logic.Security
         {
             var r = Convert(request);
 
-            using (var user = Principal.Current())
+            using (var user = PrincipalLifestyle.Current())
             {
                 if (user.Instance != null)
                 {
@@ -269,15 +269,15 @@ namespace Flow.RaltaZo.Logic.Security
                 }
             }
 
-            var reuslt = _logicService.CheckClaim(r);
-            return Convert(reuslt);
+            var result = _logicService.CheckClaim(r);
+            return Convert(result);
         }
         
         public Task<AuthenticationLogicCheckClaimResponse> CheckClaimAsync(AuthenticationLogicCheckClaimRequest request)
         {
             var r = Convert(request);
 
-            using (var user = Principal.Current())
+            using (var user = PrincipalLifestyle.Current())
             {
                 if (user.Instance != null)
                 {
@@ -293,7 +293,7 @@ namespace Flow.RaltaZo.Logic.Security
         {
             var r = Convert(request);
 
-            using (var user = Principal.Current())
+            using (var user = PrincipalLifestyle.Current())
             {
                 if (user.Instance != null)
                 {
@@ -309,7 +309,7 @@ namespace Flow.RaltaZo.Logic.Security
         {
             var r = Convert(request);
 
-            using (var user = Principal.Current())
+            using (var user = PrincipalLifestyle.Current())
             {
                 if (user.Instance != null)
                 {
@@ -325,7 +325,7 @@ namespace Flow.RaltaZo.Logic.Security
         {
             var r = Convert(request);
 
-            using (var user = Principal.Current())
+            using (var user = PrincipalLifestyle.Current())
             {
                 if (user.Instance != null)
                 {
@@ -341,7 +341,7 @@ namespace Flow.RaltaZo.Logic.Security
         {
             var r = Convert(request);
 
-            using (var user = Principal.Current())
+            using (var user = PrincipalLifestyle.Current())
             {
                 if (user.Instance != null)
                 {
@@ -357,7 +357,7 @@ namespace Flow.RaltaZo.Logic.Security
         {
             var r = Convert(request);
 
-            using (var user = Principal.Current())
+            using (var user = PrincipalLifestyle.Current())
             {
                 if (user.Instance != null)
                 {
@@ -373,7 +373,7 @@ namespace Flow.RaltaZo.Logic.Security
         {
             var r = Convert(request);
 
-            using (var user = Principal.Current())
+            using (var user = PrincipalLifestyle.Current())
             {
                 if (user.Instance != null)
                 {
@@ -389,7 +389,7 @@ namespace Flow.RaltaZo.Logic.Security
         {
             var r = Convert(request);
 
-            using (var user = Principal.Current())
+            using (var user = PrincipalLifestyle.Current())
             {
                 if (user.Instance != null)
                 {
@@ -405,7 +405,7 @@ namespace Flow.RaltaZo.Logic.Security
         {
             var r = Convert(request);
 
-            using (var user = Principal.Current())
+            using (var user = PrincipalLifestyle.Current())
             {
                 if (user.Instance != null)
                 {
@@ -421,7 +421,7 @@ namespace Flow.RaltaZo.Logic.Security
         {
             var r = Convert(request);
 
-            using (var user = Principal.Current())
+            using (var user = PrincipalLifestyle.Current())
             {
                 if (user.Instance != null)
                 {
@@ -437,7 +437,7 @@ namespace Flow.RaltaZo.Logic.Security
         {
             var r = Convert(request);
 
-            using (var user = Principal.Current())
+            using (var user = PrincipalLifestyle.Current())
             {
                 if (user.Instance != null)
                 {
@@ -452,7 +452,7 @@ namespace Flow.RaltaZo.Logic.Security
         {
             var r = Convert(request);
 
-            using (var user = Principal.Current())
+            using (var user = PrincipalLifestyle.Current())
             {
                 if (user.Instance != null)
                 {
@@ -468,7 +468,7 @@ namespace Flow.RaltaZo.Logic.Security
         {
             var r = Convert(request);
 
-            using (var user = Principal.Current())
+            using (var user = PrincipalLifestyle.Current())
             {
                 if (user.Instance != null)
                 {
@@ -484,7 +484,7 @@ namespace Flow.RaltaZo.Logic.Security
         {
             var r = Convert(request);
 
-            using (var user = Principal.Current())
+            using (var user = PrincipalLifestyle.Current())
             {
                 if (user.Instance != null)
                 {
@@ -500,7 +500,7 @@ namespace Flow.RaltaZo.Logic.Security
         {
             var r = Convert(request);
 
-            using (var user = Principal.Current())
+            using (var user = PrincipalLifestyle.Current())
             {
                 if (user.Instance != null)
                 {
@@ -516,7 +516,7 @@ namespace Flow.RaltaZo.Logic.Security
         {
             var r = Convert(request);
 
-            using (var user = Principal.Current())
+            using (var user = PrincipalLifestyle.Current())
             {
                 if (user.Instance != null)
                 {
@@ -532,7 +532,7 @@ namespace Flow.RaltaZo.Logic.Security
         {
             var r = Convert(request);
 
-            using (var user = Principal.Current())
+            using (var user = PrincipalLifestyle.Current())
             {
                 if (user.Instance != null)
                 {

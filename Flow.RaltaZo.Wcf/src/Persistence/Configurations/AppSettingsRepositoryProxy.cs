@@ -68,7 +68,7 @@ namespace Flow.RaltaZo.Persistence.Configurations
 
         public AppSettingsRepositoryLoadAllAppSettingsResponse LoadAllAppSettings(AppSettingsRepositoryLoadAllAppSettingsRequest request)
         {
-            var inner = Convert(request);
+            var serviceRequest = Convert(request);
 
             // The token is a Guid copied into the request, so disposing the lifestyle scope
             // straight afterwards does not affect it.
@@ -76,21 +76,21 @@ namespace Flow.RaltaZo.Persistence.Configurations
             {
                 // Runs only when a principal is current. Account.UserToken must then hold a value,
                 // since .Value on an empty Guid? throws InvalidOperationException.
-                if (lifestyleSupport.Instance != null) inner.SetUserToken(lifestyleSupport.Instance.Account.UserToken.Value);
+                if (lifestyleSupport.Instance != null) serviceRequest.SetUserToken(lifestyleSupport.Instance.Account.UserToken.Value);
             }
 
-            var innerResponse = _repositoryService.LoadAllAppSettings(inner);
+            var serviceResponse = _repositoryService.LoadAllAppSettings(serviceRequest);
 
-            return Convert(innerResponse);
+            return Convert(serviceResponse);
         }
 
         public Task<AppSettingsRepositoryLoadAllAppSettingsResponse> LoadAllAppSettingsAsync(AppSettingsRepositoryLoadAllAppSettingsRequest request)
         {
-            var inner = Convert(request);
+            var serviceRequest = Convert(request);
 
             using (var lifestyleSupport = Lifestyle<string, IPrincipal>.Current())
             {
-                if (lifestyleSupport.Instance != null) inner.SetUserToken(lifestyleSupport.Instance.Account.UserToken.Value);
+                if (lifestyleSupport.Instance != null) serviceRequest.SetUserToken(lifestyleSupport.Instance.Account.UserToken.Value);
             }
 
 
@@ -99,7 +99,7 @@ namespace Flow.RaltaZo.Persistence.Configurations
             return Task<AppSettingsRepositoryLoadAllAppSettingsResponse>.Factory.FromAsync(
                 _repositoryService.BeginLoadAllAppSettings,
                 result => Convert(_repositoryService.EndLoadAllAppSettings(result)),
-                inner,
+                serviceRequest,
                 null
             );
         }
@@ -108,18 +108,18 @@ namespace Flow.RaltaZo.Persistence.Configurations
         {
             // The service instance must also be an ICommunicationObject, such as
             // AppSettingsRepositoryServiceProxy; otherwise this cast throws InvalidCastException.
-            ICommunicationObject outer = (ICommunicationObject)_repositoryService;
+            ICommunicationObject communicationObject = (ICommunicationObject)_repositoryService;
 
 
             // Close on a faulted channel throws, so a faulted channel is aborted instead to
             // release it.
-            if (outer.State == CommunicationState.Faulted)
+            if (communicationObject.State == CommunicationState.Faulted)
             {
-                outer.Abort();
+                communicationObject.Abort();
             }
             else
             {
-                outer.Close();
+                communicationObject.Close();
             }
         }
     }
@@ -196,16 +196,16 @@ namespace Flow.RaltaZo.Persistence.Configurations
 
         public void Dispose()
         {
-            ICommunicationObject outer = this;
+            ICommunicationObject communicationObject = this;
 
 
-            if (outer.State == CommunicationState.Faulted)
+            if (communicationObject.State == CommunicationState.Faulted)
             {
-                outer.Abort();
+                communicationObject.Abort();
             }
             else
             {
-                outer.Close();
+                communicationObject.Close();
             }
         }
     }

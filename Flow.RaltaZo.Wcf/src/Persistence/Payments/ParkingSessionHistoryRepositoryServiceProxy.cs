@@ -56,14 +56,14 @@ namespace Flow.RaltaZo.Persistence.Payments
         public void Dispose()
         {
             // Close throws on a faulted client, so a faulted one is aborted instead.
-            ICommunicationObject outer = this;
-            if (outer.State == CommunicationState.Faulted)
+            ICommunicationObject communicationObject = this;
+            if (communicationObject.State == CommunicationState.Faulted)
             {
-                outer.Abort();
+                communicationObject.Abort();
             }
             else
             {
-                outer.Close();
+                communicationObject.Close();
             }
         }
 

@@ -28,8 +28,7 @@ namespace Flow.RaltaZo.Persistence.Payments {
                 if (lifestyled.Instance != null) { actualRequest.SetUserToken(lifestyled.Instance.Account.UserToken.Value); }
             }
             var serviceResponse = _repositoryService.LoadByParkingZoneIdAndTime(actualRequest);
-            var response = Convert(serviceResponse);
-            return response;
+            return Convert(serviceResponse);
         }
 
         public Task<TariffPlanRepositoryLoadByParkingZoneIdAndTimeResponse> LoadByParkingZoneIdAndTimeAsync(TariffPlanRepositoryLoadByParkingZoneIdAndTimeRequest request) {
@@ -53,8 +52,7 @@ namespace Flow.RaltaZo.Persistence.Payments {
                 if (lifestyled.Instance != null) { actualRequest.SetUserToken(lifestyled.Instance.Account.UserToken.Value); }
             }
             var serviceResponse = _repositoryService.LoadAssemblyByTariffPlanId(actualRequest);
-            var response = Convert(serviceResponse);
-            return response;
+            return Convert(serviceResponse);
         }
 
         public Task<TariffPlanRepositoryLoadAssemblyByTariffPlanIdResponse> LoadAssemblyByTariffPlanIdAsync(TariffPlanRepositoryLoadAssemblyByTariffPlanIdRequest request) {

@@ -74,7 +74,7 @@ namespace Flow.RaltaZo.Persistence.Payments {
         {
             object[] args = new object[1];
             args[0] = request;
-            return (IAsyncResult)base.BeginInvoke("LoadByParkingZoneIdAndTime", args, callback, asyncState);
+            return base.BeginInvoke("LoadByParkingZoneIdAndTime", args, callback, asyncState);
         }
 
         public TariffPlanRepositoryServiceLoadByParkingZoneIdAndTimeResponse EndLoadByParkingZoneIdAndTime(IAsyncResult result)
@@ -99,7 +99,7 @@ namespace Flow.RaltaZo.Persistence.Payments {
         {
             object[] args = new object[1];
             args[0] = request;
-            return (IAsyncResult)base.BeginInvoke("LoadAssemblyByTariffPlanId", args, callback, asyncState);
+            return base.BeginInvoke("LoadAssemblyByTariffPlanId", args, callback, asyncState);
         }
 
         public TariffPlanRepositoryServiceLoadAssemblyByTariffPlanIdResponse EndLoadAssemblyByTariffPlanId(IAsyncResult result)

@@ -218,10 +218,10 @@ namespace Flow.RaltaZo.Persistence.Terminals
         /// parameter name.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Name="Meter", Order=0)]
-        private Flow.RaltaZo.Persistence.Terminals.ParkingMeterRepositoryLoadDefaultByCityResponse.ParkingMeter __meter;
+        private Flow.RaltaZo.Persistence.Terminals.ParkingMeterRepositoryLoadDefaultByCityResponse.ParkingMeter _meter;
         
         public ParkingMeterRepositoryServiceLoadDefaultByCityResponse(Flow.RaltaZo.Persistence.Terminals.ParkingMeterRepositoryLoadDefaultByCityResponse.ParkingMeter parkingMeter) {
-            this.__meter = parkingMeter;
+            this._meter = parkingMeter;
         }
 
         public ParkingMeterRepositoryServiceLoadDefaultByCityResponse() {
@@ -229,7 +229,7 @@ namespace Flow.RaltaZo.Persistence.Terminals
 
         public Flow.RaltaZo.Persistence.Terminals.ParkingMeterRepositoryLoadDefaultByCityResponse.ParkingMeter Meter {
             get {
-                return this.__meter;
+                return this._meter;
             }
         }
     }

@@ -119,13 +119,11 @@ namespace Flow.RaltaZo.Persistence.Validations
                 // With no principal the call still goes out, with no token.
                 if (principal.Instance != null)
                 {
-                    ((SeverityRepositoryServiceLoadAllSeveritiesRequest)severityRepositoryServiceLoadAllSeveritiesRequest).SetUserToken(principal.Instance.Account.UserToken.Value);
+                    severityRepositoryServiceLoadAllSeveritiesRequest.SetUserToken(principal.Instance.Account.UserToken.Value);
                 }
             }
-            var severityRepositoryServiceLoadAllSeveritiesResponse = _repositoryService.LoadAllSeverities((SeverityRepositoryServiceLoadAllSeveritiesRequest)
-                severityRepositoryServiceLoadAllSeveritiesRequest);
-            var response = Convert((SeverityRepositoryServiceLoadAllSeveritiesResponse)severityRepositoryServiceLoadAllSeveritiesResponse);
-            return response;
+            var severityRepositoryServiceLoadAllSeveritiesResponse = _repositoryService.LoadAllSeverities(severityRepositoryServiceLoadAllSeveritiesRequest);
+            return Convert(severityRepositoryServiceLoadAllSeveritiesResponse);
         }
         public Task<SeverityRepositoryLoadAllSeveritiesResponse> LoadAllSeveritiesAsync(SeverityRepositoryLoadAllSeveritiesRequest request)
         {
@@ -134,7 +132,7 @@ namespace Flow.RaltaZo.Persistence.Validations
             {
                 if (principal.Instance != null)
                 {
-                    ((SeverityRepositoryServiceLoadAllSeveritiesRequest)severityRepositoryServiceLoadAllSeveritiesRequest).SetUserToken(principal.Instance.Account.UserToken.Value);
+                    severityRepositoryServiceLoadAllSeveritiesRequest.SetUserToken(principal.Instance.Account.UserToken.Value);
                 }
             }
             // The token is attached synchronously, before the call starts. Convert runs inside the
@@ -145,7 +143,7 @@ namespace Flow.RaltaZo.Persistence.Validations
                 new Func<IAsyncResult, SeverityRepositoryLoadAllSeveritiesResponse>(
                     result => Convert(_repositoryService.EndLoadAllSeverities(result))
                     ),
-                (SeverityRepositoryServiceLoadAllSeveritiesRequest)severityRepositoryServiceLoadAllSeveritiesRequest,
+                severityRepositoryServiceLoadAllSeveritiesRequest,
                 null
                 );
         }
