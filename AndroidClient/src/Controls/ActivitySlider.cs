@@ -62,8 +62,7 @@ namespace AndroidClient.Controls
 			var width = Utils.DpToPixel(_activity, dpWidth);
 			SlideTo(-width, 0);
 			var rect = new Rect();
-			var displayframe = _activity.Window;
-			displayframe.DecorView.GetWindowVisibleDisplayFrame(rect);
+			_activity.Window.DecorView.GetWindowVisibleDisplayFrame(rect);
 
 			// The top margin keeps the menu below the status bar, because the visible frame starts
 			// there.

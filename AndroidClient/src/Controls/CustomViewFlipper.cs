@@ -84,7 +84,7 @@ namespace AndroidClient.Controls
             float cx = (float)width / 2 - ((ChildCount - 1) * 2 * (circle_diameter + circle_radius)) / 2;
             // circle_diameter is passed to DrawCircle as the radius, so this offset makes each dot
             // touch the bottom edge.
-            float cy = (float)this.Height - circle_diameter;
+            float cy = this.Height - circle_diameter;
 
             canvas.Save();
             for (int i = 0; i < ChildCount; ++i)

@@ -52,9 +52,9 @@ namespace AndroidClient.Controls
 			// Recycled rows are reused and only their text and icon are reset.
 			var view = convertView ?? _context.LayoutInflater.Inflate(Resource.Layout.menuitem, null);
 			var textview = view.FindViewById<TextView>(Resource.Id.textview);
-            textview.Text = (_items[position] as MenuItemClass).MenuText;
+            textview.Text = _items[position].MenuText;
 			var imageview = view.FindViewById<ImageView>(Resource.Id.imageview);
-            imageview.SetImageResource((_items[position] as MenuItemClass).Image);
+            imageview.SetImageResource(_items[position].Image);
 			return view;
 		}
 

@@ -56,11 +56,11 @@ namespace AndroidClient.Controls
 				_activity = Activity as CustomMenuActivityBase;
 			// Inflated without attaching, because the fragment manager adds the returned view
 			// itself.
-			var ignored = inflater.Inflate(Resource.Layout.menufragment, container, false);
-			var listview = ignored.FindViewById<ListView>(Resource.Id.listview);
+			var view = inflater.Inflate(Resource.Layout.menufragment, container, false);
+			var listview = view.FindViewById<ListView>(Resource.Id.listview);
 			listview.Adapter = new MenuAdapter(_activity);
 			listview.ItemClick += listview_ItemClick;
-			return ignored;
+			return view;
 		}
 
 		void listview_ItemClick(object sender, AdapterView.ItemClickEventArgs e)

@@ -104,7 +104,7 @@ namespace AndroidClient.Controls
 			var timePassed = this.CurrentTime - this.StartTime;
 			// Equals elapsed time divided by allowed time. For example, 30 minutes used of 2 hours
 			// gives 0.25, shown as 25.
-			var percentage = 1f - (float)(maxTime.Ticks - timePassed.Ticks) / (float)maxTime.Ticks;
+			var percentage = 1f - (float)(maxTime.Ticks - timePassed.Ticks) / maxTime.Ticks;
 
 			// Views may only be touched on the UI thread, and this callback runs on a timer
 			// thread.

@@ -54,7 +54,7 @@ namespace AndroidClient.Controls
 
 
 			// Maps 0 to 100 onto 0 to 360 degrees. For example, 25 gives 90 degrees.
-			var sweepAngle = ((float)Percentage / 100f) * 360;
+			var sweepAngle = (Percentage / 100f) * 360;
 			var centerX = this.Width / 2;
 			var centerY = this.Height / 2;
 			canvas.Save();

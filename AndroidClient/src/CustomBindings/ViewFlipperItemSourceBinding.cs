@@ -41,12 +41,12 @@ namespace AndroidClient.CustomBindings
                 return;
             foreach (var pm in parkingmeters)
             {
-                var ign = currentActivity.Activity.LayoutInflater.Inflate(Resource.Layout.parkingmeterinfolayout, null);
-                var parkingmeterdescriptiontextview = ign.FindViewById<TextView>(Resource.Id.parkingmeterinfolayout_parkingmeterdescriptiontextview);
-                var cityname = ign.FindViewById<TextView>(Resource.Id.parkingmeterinfolayout_citynametextview);
-                var maxendtime = ign.FindViewById<TextView>(Resource.Id.parkingmeterinfolayout_maxendtime);
-                var parkingmetername = ign.FindViewById<TextView>(Resource.Id.parkingmeterinfolayout_parkingmetername);
-                var parkingmetertarifplan = ign.FindViewById<TextView>(Resource.Id.parkingmeterinfolayout_parkingmetertarifplan);
+                var meterInfoView = currentActivity.Activity.LayoutInflater.Inflate(Resource.Layout.parkingmeterinfolayout, null);
+                var parkingmeterdescriptiontextview = meterInfoView.FindViewById<TextView>(Resource.Id.parkingmeterinfolayout_parkingmeterdescriptiontextview);
+                var cityname = meterInfoView.FindViewById<TextView>(Resource.Id.parkingmeterinfolayout_citynametextview);
+                var maxendtime = meterInfoView.FindViewById<TextView>(Resource.Id.parkingmeterinfolayout_maxendtime);
+                var parkingmetername = meterInfoView.FindViewById<TextView>(Resource.Id.parkingmeterinfolayout_parkingmetername);
+                var parkingmetertarifplan = meterInfoView.FindViewById<TextView>(Resource.Id.parkingmeterinfolayout_parkingmetertarifplan);
 
                 parkingmeterdescriptiontextview.Text = pm.Description;
                 cityname.Text = pm.CityName;
@@ -55,7 +55,7 @@ namespace AndroidClient.CustomBindings
                 parkingmetername.Text = pm.TarifPlanDescriptionFormatted;
                 parkingmetertarifplan.Text = pm.NameFormatted;
                 maxendtime.Text = string.Format(CoreClient.Resources.Strings.ParkingMeterMaxPeriodFormat, pm.ZoneMaxEndTime.ToString("t"));
-                viewFlipper.AddView(ign);
+                viewFlipper.AddView(meterInfoView);
             }
         }
     }

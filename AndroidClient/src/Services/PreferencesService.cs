@@ -39,7 +39,7 @@ namespace AndroidClient.Services
             this.Language = (Guid.TryParse(this._preferences.GetString("AppLanguage", string.Empty), out Guid language) ? language : Java.Util.Locale.Default.Language.Equals("fr")
                 ? Cultures.frBE.Key.CultureId
                 : Cultures.nlBE.Key.CultureId);
-            this.ParkingDiscoveryMethod = (Guid.TryParse(this._preferences.GetString("ParkingDiscoveryMethod", string.Empty), out Guid parkingDiscoverMethod) ? parkingDiscoverMethod : ParkingSessionOrigins.MobileApp_GPS.Key.ParkingSessionOriginId);
+            this.ParkingDiscoveryMethod = (Guid.TryParse(this._preferences.GetString("ParkingDiscoveryMethod", string.Empty), out Guid parkingDiscoveryMethod) ? parkingDiscoveryMethod : ParkingSessionOrigins.MobileApp_GPS.Key.ParkingSessionOriginId);
 
             // Writes the chosen defaults back right away, so the next launch reads the same
             // values.

@@ -28,8 +28,8 @@ namespace AndroidClient.Views
     [Activity(Label = "RegistrationView", ScreenOrientation = Android.Content.PM.ScreenOrientation.Portrait, NoHistory = true, WindowSoftInputMode = SoftInput.StateVisible)]
     public class RegistrationView : CustomActivityBase
     {
-        private TextView _textView1;
-        private TextView _textView2;
+        private TextView _conditionalTermsTextView;
+        private TextView _mobileTermsTextView;
 
         public RegistrationView()
         {
@@ -48,13 +48,13 @@ namespace AndroidClient.Views
             // Inflated with bindings so the two terms labels can get click handlers before the
             // view is attached.
             var view = this.BindingInflate(Resource.Layout.RegistrationView, null);
-            _textView1 = view.FindViewById<TextView>(Resource.Id.tv_terms1);
-            _textView2 = view.FindViewById<TextView>(Resource.Id.tv_terms2);
+            _conditionalTermsTextView = view.FindViewById<TextView>(Resource.Id.tv_terms1);
+            _mobileTermsTextView = view.FindViewById<TextView>(Resource.Id.tv_terms2);
 
             // Each label opens its own terms address, read from AppSettings when tapped, not when
             // the screen is created.
-            _textView1.Click += (sender, args) => LaunchBrowser(AppSettings.ConditionalTermsURL.Value);
-            _textView2.Click += (sender, args) => LaunchBrowser(AppSettings.MobileTermsURL.Value);
+            _conditionalTermsTextView.Click += (sender, args) => LaunchBrowser(AppSettings.ConditionalTermsURL.Value);
+            _mobileTermsTextView.Click += (sender, args) => LaunchBrowser(AppSettings.MobileTermsURL.Value);
 
             SetContentView(view);
             this.ActionBar.SetDisplayHomeAsUpEnabled(true);
