@@ -220,8 +220,8 @@ namespace RaltaZoDevice
             if (argument.Length > 0)
             {
                 var words = argument.Split(' ');
-                var list = words.Length == 2 ? screen.GetType().GetProperty(words[0]) : null;
-                parameter = list != null && typeof(IEnumerable).IsAssignableFrom(list.PropertyType) && list.PropertyType != typeof(string)
+                var listProperty = words.Length == 2 ? screen.GetType().GetProperty(words[0]) : null;
+                parameter = listProperty != null && typeof(IEnumerable).IsAssignableFrom(listProperty.PropertyType) && listProperty.PropertyType != typeof(string)
                     ? Item(screen, argument)
                     : Parse(argument, parameterType ?? typeof(string));
             }
@@ -292,12 +292,12 @@ namespace RaltaZoDevice
                 throw new HostInputException("expected LIST N");
             }
             var list = Property(screen, words[0]).GetValue(screen) as IEnumerable;
-            var item = list == null ? null : list.Cast<object>().Skip(number).Take(1).ToList();
-            if (item == null || item.Count == 0)
+            var items = list == null ? null : list.Cast<object>().Skip(number).Take(1).ToList();
+            if (items == null || items.Count == 0)
             {
                 throw new HostInputException(words[0] + " has no item " + number);
             }
-            return item[0];
+            return items[0];
         }
 
         private static PropertyInfo Property(object target, string name)

@@ -20,7 +20,6 @@ namespace RaltaZo.TariffCalculator
         private const decimal QuarterPrice = 0.50m;
         private const decimal VatPercentage = 21m;
         private const decimal TextMessageMargin = 0.10m;
-        private static readonly Guid TextMessageOriginId = new Guid("86969C5B-F9A8-4804-989B-A9F9D987937C");
 
         public bool IsActive(DateTime currentDateTime)
         {
@@ -37,7 +36,7 @@ namespace RaltaZo.TariffCalculator
         {
             var paidMinutes = PaidMinutes(sessionStartDateTime, sessionEndDateTime);
             var quarters = (int)Math.Ceiling(paidMinutes / 15.0);
-            var margin = quarters > 0 && parkingSessionOrigin != null && parkingSessionOrigin.Key.ParkingSessionOriginId == TextMessageOriginId
+            var margin = quarters > 0 && parkingSessionOrigin != null && parkingSessionOrigin.Key.ParkingSessionOriginId == ParkingSessionOriginKeys.TextMessage.ParkingSessionOriginId
                 ? TextMessageMargin
                 : 0m;
             return Price(quarters * QuarterPrice, margin);

@@ -15,7 +15,7 @@ namespace RaltaZo.Tests
     [Collection("Server")]
     public class ParkingTests
     {
-        private const string GroteMarkt = "f857537d-c091-4fd4-8d14-c49a890e0ffb";
+        internal const string GroteMarkt = "f857537d-c091-4fd4-8d14-c49a890e0ffb";
 
         /// <summary>
         /// A new account with plate 1XYZ789, logged in on the GPS screen at Grote Markt; with a card

@@ -12,7 +12,7 @@ namespace RaltaZo.Tests
     {
         private static Device SignedUp(string plate)
         {
-            var email = Guid.NewGuid().ToString("N") + "@h8.example";
+            var email = Guid.NewGuid().ToString("N") + "@plates.example";
             var device = new Device();
             device.Run(Device.Register(email, plate, Device.LogIn(email, "Secret-123", "quit")));
             Assert.True(device.Preferences.ContainsKey("UserToken"));

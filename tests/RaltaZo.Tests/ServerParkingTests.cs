@@ -80,7 +80,7 @@ namespace RaltaZo.Tests
             using (var service = new ParkingSessionLogicServiceProxy(Binding, Endpoint("Logic/Payments/ParkingSessionLogicService.svc")))
             using (var histories = new ParkingSessionHistoryRepositoryServiceProxy(Binding, Endpoint("Persistence/Payments/ParkingSessionHistoryRepositoryService.svc")))
             {
-                var start = new ParkingSessionLogicServiceStartRequest(new Guid("f857537d-c091-4fd4-8d14-c49a890e0ffb"), "1JOB001", CountryPlateKeys.BE.CountryPlateId,
+                var start = new ParkingSessionLogicServiceStartRequest(new Guid(ParkingTests.GroteMarkt), "1JOB001", CountryPlateKeys.BE.CountryPlateId,
                                                                        ParkingSessionOriginKeys.MobileApp_Manual.ParkingSessionOriginId, 0m, 0m);
                 start.SetUserToken(token);
                 var maxEnd = service.Start(start).Meter.ZoneMaxEndTime;

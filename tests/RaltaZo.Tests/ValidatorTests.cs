@@ -13,8 +13,7 @@ namespace RaltaZo.Tests
     {
         private static string[] Errors(IValidator validator, object data)
         {
-            var result = validator.Validate(data);
-            return result.Errors.Select(e => e.ErrorMessage).ToArray();
+            return validator.Validate(data).Errors.Select(e => e.ErrorMessage).ToArray();
         }
 
         [Fact]

@@ -21,26 +21,26 @@ namespace RaltaZoServer.Logic
     /// </summary>
     public sealed class AuthenticationLogic : AuthenticationLogicBase
     {
-        private readonly DataStore _s;
+        private readonly DataStore _store;
 
         public AuthenticationLogic(DataStore store)
         {
-            _s = store;
+            _store = store;
         }
 
         private IRaltaZoAccount AccountByEmail(string email)
         {
-            return _s.Accounts.All().FirstOrDefault(a => string.Equals(a.Email, (email ?? string.Empty).Trim(), StringComparison.OrdinalIgnoreCase));
+            return _store.Accounts.All().FirstOrDefault(a => string.Equals(a.Email, (email ?? string.Empty).Trim(), StringComparison.OrdinalIgnoreCase));
         }
 
         private Customer CustomerOf(IRaltaZoAccount account)
         {
-            return _s.Customers.All().Cast<Customer>().First(c => c.UserAccountId == account.ID);
+            return _store.Customers.All().Cast<Customer>().First(c => c.UserAccountId == account.ID);
         }
 
         private AuthenticationResult Result(AuthenticationResultKey key)
         {
-            return (AuthenticationResult)_s.AuthenticationResults.Find(key);
+            return (AuthenticationResult)_store.AuthenticationResults.Find(key);
         }
 
         /// <summary>The principal of a user token: the account as stored now, carrying that token.</summary>
@@ -51,20 +51,20 @@ namespace RaltaZoServer.Logic
                                               account.MobilePhoneNumber, account.MobilePhoneVerified);
             var identity = new RaltaZoClaimsIdentity(new RaltaZoClaimsIdentityKey(userToken), "RaltaZo", true, account.Email, customer, signedIn);
             var principal = new Principal(new PrincipalKey(userToken), identity, customer, signedIn);
-            _s.Principals.Attach(principal);
+            _store.Principals.Attach(principal);
             return principal;
         }
 
         private void Store(IRaltaZoAccount account, bool requiresPasswordReset)
         {
-            _s.Accounts.Attach(new RaltaZoAccount(account.Key, account.Name, account.Email, account.ID, requiresPasswordReset, null,
+            _store.Accounts.Attach(new RaltaZoAccount(account.Key, account.Name, account.Email, account.ID, requiresPasswordReset, null,
                                                   account.MobilePhoneNumber, account.MobilePhoneVerified));
         }
 
         public override AuthenticationLogicLogonResponse Logon(AuthenticationLogicLogonRequest request)
         {
             var account = AccountByEmail(request.Email);
-            if (account == null || _s.Passwords[account.ID] != request.Password)
+            if (account == null || _store.Passwords[account.ID] != request.Password)
                 return new AuthenticationLogicLogonResponse(null, RequestContext.Error("Password", "The e-mail address or the password is not correct."),
                                                             Result(AuthenticationResultKeys.IncorrectPass));
 
@@ -76,11 +76,11 @@ namespace RaltaZoServer.Logic
 
         public override AuthenticationLogicAuthenticateResponse Authenticate(AuthenticationLogicAuthenticateRequest request)
         {
-            var principal = request.UserToken.HasValue ? _s.Principals.Find(new PrincipalKey(request.UserToken.Value)) : null;
+            var principal = request.UserToken.HasValue ? _store.Principals.Find(new PrincipalKey(request.UserToken.Value)) : null;
             // A token not signed in (or signed off) is refused with a fault: the app then clears it.
             if (principal == null)
                 throw new RequestRefusedException("The user token is not signed in.");
-            var account = _s.Accounts.All().First(a => a.ID == principal.Account.ID);
+            var account = _store.Accounts.All().First(a => a.ID == principal.Account.ID);
             return new AuthenticationLogicAuthenticateResponse(SignIn(account, request.UserToken.Value), new ValidationResult(),
                 Result(account.RequiresPasswordReset ? AuthenticationResultKeys.ChangePassword : AuthenticationResultKeys.Success));
         }
@@ -91,7 +91,7 @@ namespace RaltaZoServer.Logic
             var principal = RequestContext.Principal;
             if (principal != null)
             {
-                _s.Principals.Remove(principal);
+                _store.Principals.Remove(principal);
                 Console.WriteLine("[auth] {0} logged off", principal.Account.Email);
             }
             return new AuthenticationLogicLogoffResponse();
@@ -107,18 +107,18 @@ namespace RaltaZoServer.Logic
             if (AccountByEmail(email) != null)
                 return new AuthenticationLogicRegisterResponse(null, RequestContext.Error("Email", "An account with this e-mail address already exists."));
             var customerId = request.CustomerId == Guid.Empty ? Guid.NewGuid() : request.CustomerId;
-            if (_s.Customers.Find(new CustomerKey(customerId)) != null)
+            if (_store.Customers.Find(new CustomerKey(customerId)) != null)
                 return new AuthenticationLogicRegisterResponse(null, RequestContext.Error("CustomerId", "This customer is already registered."));
             var cultureId = request.CultureId == Guid.Empty ? CultureKeys.nlBE.CultureId : request.CultureId;
-            if (_s.Cultures.Find(new CultureKey(cultureId)) == null)
+            if (_store.Cultures.Find(new CultureKey(cultureId)) == null)
                 return new AuthenticationLogicRegisterResponse(null, RequestContext.Error("CultureId", "Unknown culture."));
-            if (request.HasLicensePlate && (!request.CountryPlateId.HasValue || _s.CountryPlates.Find(new CountryPlateKey(request.CountryPlateId.Value)) == null))
+            if (request.HasLicensePlate && (!request.CountryPlateId.HasValue || _store.CountryPlates.Find(new CountryPlateKey(request.CountryPlateId.Value)) == null))
                 return new AuthenticationLogicRegisterResponse(null, RequestContext.Error("CountryPlateId", "Unknown country plate."));
-            if (request.PaymentMethodId.HasValue && _s.PaymentMethods.Find(new PaymentMethodKey(request.PaymentMethodId.Value)) == null)
+            if (request.PaymentMethodId.HasValue && _store.PaymentMethods.Find(new PaymentMethodKey(request.PaymentMethodId.Value)) == null)
                 return new AuthenticationLogicRegisterResponse(null, RequestContext.Error("PaymentMethodId", "Unknown payment method."));
 
             var now = GlobalizationLogic.Now();
-            var account = new RaltaZoAccount(new RaltaZoAccountKey(_s.NextAccountKey()), email, email, Guid.NewGuid(), false, null, null, false);
+            var account = new RaltaZoAccount(new RaltaZoAccountKey(_store.NextAccountKey()), email, email, Guid.NewGuid(), false, null, null, false);
             var customer = new Customer(customerId, cultureId, CustomerStateKeys.Registered.CustomerStateId, account.ID, now, email, Guid.NewGuid())
             {
                 PaymentMethodId = request.PaymentMethodId,
@@ -129,15 +129,15 @@ namespace RaltaZoServer.Logic
                 PspAuthorizationDate = request.PspAuthorizationDate,
                 PspAuthorizationId = request.PspAuthorizationTransactionId,
                 PspToken = string.IsNullOrEmpty(request.PspToken) ? null : request.PspToken,
-                PspReferenceId = request.PspRefenceId
+                PspReferenceId = request.PspReferenceId
             };
-            _s.Accounts.Add(account);
-            _s.Passwords.Add(account.ID, request.Password);
-            _s.Customers.Add(customer);
+            _store.Accounts.Add(account);
+            _store.Passwords.Add(account.ID, request.Password);
+            _store.Customers.Add(customer);
             if (request.HasLicensePlate)
             {
                 var plateNumber = request.PlateNumber.Trim().ToUpperInvariant();
-                _s.LicensePlates.Add(new LicensePlate(new LicensePlateKey(Guid.NewGuid()), customerId, request.CountryPlateId.Value, plateNumber, now, email, null, null, Guid.NewGuid())
+                _store.LicensePlates.Add(new LicensePlate(new LicensePlateKey(Guid.NewGuid()), customerId, request.CountryPlateId.Value, plateNumber, now, email, null, null, Guid.NewGuid())
                 {
                     PlateNumberFormatted = DataStore.FormatPlate(plateNumber, request.CountryPlateId.Value)
                 });
@@ -155,20 +155,20 @@ namespace RaltaZoServer.Logic
             var principal = RequestContext.Principal;
             if (principal == null)
                 throw new RequestRefusedException("The request carries no signed-in user token.");
-            var account = _s.Accounts.All().First(a => a.ID == principal.Account.ID);
+            var account = _store.Accounts.All().First(a => a.ID == principal.Account.ID);
             var token = principal.Account.UserToken.Value;
-            if (_s.Passwords[account.ID] != request.OldPassword)
+            if (_store.Passwords[account.ID] != request.OldPassword)
                 return new AuthenticationLogicChangePasswordResponse(RequestContext.Error("OldPassword", "The current password is not correct."), token);
             if (string.IsNullOrEmpty(request.NewPassword))
                 return new AuthenticationLogicChangePasswordResponse(RequestContext.Error("NewPassword", "A new password is required."), token);
             if (request.NewPasswordRepeated != null && request.NewPasswordRepeated != request.NewPassword)
                 return new AuthenticationLogicChangePasswordResponse(RequestContext.Error("NewPasswordRepeated", "The new passwords differ."), token);
 
-            _s.Passwords[account.ID] = request.NewPassword;
+            _store.Passwords[account.ID] = request.NewPassword;
             Store(account, false);
-            foreach (var other in _s.Principals.All().Where(p => p.Account.ID == account.ID && p.Key.PrincipalId != token).ToList())
-                _s.Principals.Remove(other);
-            SignIn(_s.Accounts.All().First(a => a.ID == account.ID), token);
+            foreach (var other in _store.Principals.All().Where(p => p.Account.ID == account.ID && p.Key.PrincipalId != token).ToList())
+                _store.Principals.Remove(other);
+            SignIn(_store.Accounts.All().First(a => a.ID == account.ID), token);
             Console.WriteLine("[auth] {0} changed password", account.Email);
             return new AuthenticationLogicChangePasswordResponse(new ValidationResult(), token);
         }
@@ -184,7 +184,7 @@ namespace RaltaZoServer.Logic
                 return new AuthenticationLogicForgotPasswordResponse(RequestContext.Error("Email", "There is no account with this e-mail address."));
             const string alphabet = "abcdefghjkmnpqrstuvwxyzABCDEFGHJKLMNPQRSTUVWXYZ23456789";
             var temporaryPassword = new string(Enumerable.Range(0, 10).Select(_ => alphabet[RandomNumberGenerator.GetInt32(alphabet.Length)]).ToArray());
-            _s.Passwords[account.ID] = temporaryPassword;
+            _store.Passwords[account.ID] = temporaryPassword;
             Store(account, true);
             using (var mail = Lifestyle<string, ISendMailLogic>.Current())
                 mail.Instance.ForgotPassword(new SendMailLogicForgotPasswordRequest(account.ID, account.Email, CustomerOf(account).CultureId, temporaryPassword));

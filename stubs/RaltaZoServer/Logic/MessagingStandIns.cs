@@ -120,7 +120,7 @@ namespace RaltaZoServer.Logic
 
         public override SendMailLogicConfirmRegistrationResponse ConfirmRegistration(SendMailLogicConfirmRegistrationRequest request)
         {
-            Send(request.Receipient, Setting(AppSettingKeys.ConfirmRegistrationSubject),
+            Send(request.Recipient, Setting(AppSettingKeys.ConfirmRegistrationSubject),
                  Setting(AppSettingKeys.ConfirmRegistrationBody).Replace("[ACTIVATIONID]", request.ActivationId.ToString()));
             return new SendMailLogicConfirmRegistrationResponse();
         }
@@ -133,7 +133,7 @@ namespace RaltaZoServer.Logic
 
         public override SendMailLogicForgotPasswordResponse ForgotPassword(SendMailLogicForgotPasswordRequest request)
         {
-            Send(request.Receipient, Setting(AppSettingKeys.ForgotPasswordSubject),
+            Send(request.Recipient, Setting(AppSettingKeys.ForgotPasswordSubject),
                  Setting(AppSettingKeys.ForgotPasswordBody).Replace("[PASSWORD]", request.TemporaryPassword));
             return new SendMailLogicForgotPasswordResponse();
         }

@@ -16,11 +16,11 @@ namespace RaltaZoServer.Persistence
 {
     public sealed class ContactsUnitOfWork : IContactsUnitOfWork
     {
-        private readonly DataStore _s;
+        private readonly DataStore _store;
 
         public ContactsUnitOfWork(DataStore store)
         {
-            _s = store;
+            _store = store;
             CustomerRepository = new CustomerRepository(store);
             PaymentMethodRepository = new PaymentMethodRepository(store);
             CountryRepository = new CountryRepository(store);
@@ -30,18 +30,18 @@ namespace RaltaZoServer.Persistence
             CountryPlateRepository = new CountryPlateRepository(store);
         }
 
-        public object Context => _s;
+        public object Context => _store;
         public void Commit() { }
         public void Dispose() { }
 
-        public IQueryable<ICustomer> Customers => _s.Customers.Query;
-        public IQueryable<IPaymentMethod> PaymentMethods => _s.PaymentMethods.Query;
-        public IQueryable<ICountry> Countries => _s.Countries.Query;
-        public IQueryable<ILicensePlate> LicensePlates => _s.LicensePlates.Query;
-        public IQueryable<ICountryPlate> CountryPlates => _s.CountryPlates.Query;
-        public IQueryable<ICustomerState> CustomerStates => _s.CustomerStates.Query;
-        public IQueryable<ITitle> Titles => _s.Titles.Query;
-        public IQueryable<IParkingOperator> ParkingOperators => _s.ParkingOperators.Query;
+        public IQueryable<ICustomer> Customers => _store.Customers.Query;
+        public IQueryable<IPaymentMethod> PaymentMethods => _store.PaymentMethods.Query;
+        public IQueryable<ICountry> Countries => _store.Countries.Query;
+        public IQueryable<ILicensePlate> LicensePlates => _store.LicensePlates.Query;
+        public IQueryable<ICountryPlate> CountryPlates => _store.CountryPlates.Query;
+        public IQueryable<ICustomerState> CustomerStates => _store.CustomerStates.Query;
+        public IQueryable<ITitle> Titles => _store.Titles.Query;
+        public IQueryable<IParkingOperator> ParkingOperators => _store.ParkingOperators.Query;
 
         public ICustomerRepository CustomerRepository { get; }
         public IPaymentMethodRepository PaymentMethodRepository { get; }
@@ -51,134 +51,134 @@ namespace RaltaZoServer.Persistence
         public IParkingOperatorRepository ParkingOperatorRepository { get; }
         public ICountryPlateRepository CountryPlateRepository { get; }
 
-        public IEnumerable<ICustomer> AllCustomers() => _s.Customers.All();
-        public ICustomer Find(CustomerKey key) => _s.Customers.Find(key);
-        public ICustomer Add(ICustomer row) => _s.Customers.Add(row);
-        public ICustomer Attach(ICustomer row) => _s.Customers.Attach(row);
-        public ICustomer Remove(ICustomer row) => _s.Customers.Remove(row);
+        public IEnumerable<ICustomer> AllCustomers() => _store.Customers.All();
+        public ICustomer Find(CustomerKey key) => _store.Customers.Find(key);
+        public ICustomer Add(ICustomer row) => _store.Customers.Add(row);
+        public ICustomer Attach(ICustomer row) => _store.Customers.Attach(row);
+        public ICustomer Remove(ICustomer row) => _store.Customers.Remove(row);
 
-        public IEnumerable<IPaymentMethod> AllPaymentMethods(CultureKey cultureKey) => _s.PaymentMethods.All();
-        public IPaymentMethod Find(PaymentMethodKey key) => _s.PaymentMethods.Find(key);
-        public IPaymentMethod Add(IPaymentMethod row) => _s.PaymentMethods.Add(row);
-        public IPaymentMethod Attach(IPaymentMethod row) => _s.PaymentMethods.Attach(row);
-        public IPaymentMethod Remove(IPaymentMethod row) => _s.PaymentMethods.Remove(row);
+        public IEnumerable<IPaymentMethod> AllPaymentMethods(CultureKey cultureKey) => _store.PaymentMethods.All();
+        public IPaymentMethod Find(PaymentMethodKey key) => _store.PaymentMethods.Find(key);
+        public IPaymentMethod Add(IPaymentMethod row) => _store.PaymentMethods.Add(row);
+        public IPaymentMethod Attach(IPaymentMethod row) => _store.PaymentMethods.Attach(row);
+        public IPaymentMethod Remove(IPaymentMethod row) => _store.PaymentMethods.Remove(row);
 
-        public IEnumerable<ICountry> AllCountries(CultureKey cultureKey) => _s.Countries.All();
-        public ICountry Find(CountryKey key) => _s.Countries.Find(key);
-        public ICountry Add(ICountry row) => _s.Countries.Add(row);
-        public ICountry Attach(ICountry row) => _s.Countries.Attach(row);
-        public ICountry Remove(ICountry row) => _s.Countries.Remove(row);
+        public IEnumerable<ICountry> AllCountries(CultureKey cultureKey) => _store.Countries.All();
+        public ICountry Find(CountryKey key) => _store.Countries.Find(key);
+        public ICountry Add(ICountry row) => _store.Countries.Add(row);
+        public ICountry Attach(ICountry row) => _store.Countries.Attach(row);
+        public ICountry Remove(ICountry row) => _store.Countries.Remove(row);
 
-        public IEnumerable<ILicensePlate> AllLicensePlates() => _s.LicensePlates.All();
-        public ILicensePlate Find(LicensePlateKey key) => _s.LicensePlates.Find(key);
-        public ILicensePlate Add(ILicensePlate row) => _s.LicensePlates.Add(row);
-        public ILicensePlate Attach(ILicensePlate row) => _s.LicensePlates.Attach(row);
-        public ILicensePlate Remove(ILicensePlate row) => _s.LicensePlates.Remove(row);
+        public IEnumerable<ILicensePlate> AllLicensePlates() => _store.LicensePlates.All();
+        public ILicensePlate Find(LicensePlateKey key) => _store.LicensePlates.Find(key);
+        public ILicensePlate Add(ILicensePlate row) => _store.LicensePlates.Add(row);
+        public ILicensePlate Attach(ILicensePlate row) => _store.LicensePlates.Attach(row);
+        public ILicensePlate Remove(ILicensePlate row) => _store.LicensePlates.Remove(row);
 
-        public IEnumerable<ICountryPlate> AllCountryPlates() => _s.CountryPlates.All();
-        public ICountryPlate Find(CountryPlateKey key) => _s.CountryPlates.Find(key);
-        public ICountryPlate Add(ICountryPlate row) => _s.CountryPlates.Add(row);
-        public ICountryPlate Attach(ICountryPlate row) => _s.CountryPlates.Attach(row);
-        public ICountryPlate Remove(ICountryPlate row) => _s.CountryPlates.Remove(row);
+        public IEnumerable<ICountryPlate> AllCountryPlates() => _store.CountryPlates.All();
+        public ICountryPlate Find(CountryPlateKey key) => _store.CountryPlates.Find(key);
+        public ICountryPlate Add(ICountryPlate row) => _store.CountryPlates.Add(row);
+        public ICountryPlate Attach(ICountryPlate row) => _store.CountryPlates.Attach(row);
+        public ICountryPlate Remove(ICountryPlate row) => _store.CountryPlates.Remove(row);
 
-        public IEnumerable<ICustomerState> AllCustomerStates(CultureKey cultureKey) => _s.CustomerStates.All();
-        public ICustomerState Find(CustomerStateKey key) => _s.CustomerStates.Find(key);
-        public ICustomerState Add(ICustomerState row) => _s.CustomerStates.Add(row);
-        public ICustomerState Attach(ICustomerState row) => _s.CustomerStates.Attach(row);
-        public ICustomerState Remove(ICustomerState row) => _s.CustomerStates.Remove(row);
+        public IEnumerable<ICustomerState> AllCustomerStates(CultureKey cultureKey) => _store.CustomerStates.All();
+        public ICustomerState Find(CustomerStateKey key) => _store.CustomerStates.Find(key);
+        public ICustomerState Add(ICustomerState row) => _store.CustomerStates.Add(row);
+        public ICustomerState Attach(ICustomerState row) => _store.CustomerStates.Attach(row);
+        public ICustomerState Remove(ICustomerState row) => _store.CustomerStates.Remove(row);
 
-        public IEnumerable<ITitle> AllTitles(CultureKey cultureKey) => _s.Titles.All();
-        public ITitle Find(TitleKey key) => _s.Titles.Find(key);
-        public ITitle Add(ITitle row) => _s.Titles.Add(row);
-        public ITitle Attach(ITitle row) => _s.Titles.Attach(row);
-        public ITitle Remove(ITitle row) => _s.Titles.Remove(row);
+        public IEnumerable<ITitle> AllTitles(CultureKey cultureKey) => _store.Titles.All();
+        public ITitle Find(TitleKey key) => _store.Titles.Find(key);
+        public ITitle Add(ITitle row) => _store.Titles.Add(row);
+        public ITitle Attach(ITitle row) => _store.Titles.Attach(row);
+        public ITitle Remove(ITitle row) => _store.Titles.Remove(row);
 
-        public IEnumerable<IParkingOperator> AllParkingOperators() => _s.ParkingOperators.All();
-        public IParkingOperator Find(ParkingOperatorKey key) => _s.ParkingOperators.Find(key);
-        public IParkingOperator Add(IParkingOperator row) => _s.ParkingOperators.Add(row);
-        public IParkingOperator Attach(IParkingOperator row) => _s.ParkingOperators.Attach(row);
-        public IParkingOperator Remove(IParkingOperator row) => _s.ParkingOperators.Remove(row);
+        public IEnumerable<IParkingOperator> AllParkingOperators() => _store.ParkingOperators.All();
+        public IParkingOperator Find(ParkingOperatorKey key) => _store.ParkingOperators.Find(key);
+        public IParkingOperator Add(IParkingOperator row) => _store.ParkingOperators.Add(row);
+        public IParkingOperator Attach(IParkingOperator row) => _store.ParkingOperators.Attach(row);
+        public IParkingOperator Remove(IParkingOperator row) => _store.ParkingOperators.Remove(row);
     }
 
     public sealed class CountryRepository : CountryRepositoryBase
     {
-        private readonly DataStore _s;
+        private readonly DataStore _store;
 
         public CountryRepository(DataStore store)
         {
-            _s = store;
+            _store = store;
         }
 
         public override CountryRepositoryLoadAllResponse LoadAll(CountryRepositoryLoadAllRequest request)
         {
-            return new CountryRepositoryLoadAllResponse(_s.Countries.All().Cast<Country>().OrderBy(c => c.Name).ToList());
+            return new CountryRepositoryLoadAllResponse(_store.Countries.All().Cast<Country>().OrderBy(c => c.Name).ToList());
         }
 
         /// <summary>The countries that have at least one active city.</summary>
         public override CountryRepositoryLoadWithActiveCitiesResponse LoadWithActiveCities(CountryRepositoryLoadWithActiveCitiesRequest request)
         {
-            var countryIds = _s.Cities.All().Where(c => c.Active).Select(c => c.CountryId).ToList();
-            return new CountryRepositoryLoadWithActiveCitiesResponse(_s.Countries.All().Cast<Country>().Where(c => countryIds.Contains(c.CountryId)).OrderBy(c => c.Name).ToList());
+            var countryIds = _store.Cities.All().Where(c => c.Active).Select(c => c.CountryId).ToList();
+            return new CountryRepositoryLoadWithActiveCitiesResponse(_store.Countries.All().Cast<Country>().Where(c => countryIds.Contains(c.CountryId)).OrderBy(c => c.Name).ToList());
         }
     }
 
     public sealed class CountryPlateRepository : CountryPlateRepositoryBase
     {
-        private readonly DataStore _s;
+        private readonly DataStore _store;
 
         public CountryPlateRepository(DataStore store)
         {
-            _s = store;
+            _store = store;
         }
 
         public override CountryPlateRepositoryLoadAllResponse LoadAll(CountryPlateRepositoryLoadAllRequest request)
         {
-            return new CountryPlateRepositoryLoadAllResponse(_s.CountryPlates.All().Cast<CountryPlate>().ToList());
+            return new CountryPlateRepositoryLoadAllResponse(_store.CountryPlates.All().Cast<CountryPlate>().ToList());
         }
     }
 
     public sealed class PaymentMethodRepository : PaymentMethodRepositoryBase
     {
-        private readonly DataStore _s;
+        private readonly DataStore _store;
 
         public PaymentMethodRepository(DataStore store)
         {
-            _s = store;
+            _store = store;
         }
 
         public override PaymentMethodRepositoryLoadAllResponse LoadAll(PaymentMethodRepositoryLoadAllRequest request)
         {
-            return new PaymentMethodRepositoryLoadAllResponse(_s.PaymentMethods.All().Cast<PaymentMethod>().ToList());
+            return new PaymentMethodRepositoryLoadAllResponse(_store.PaymentMethods.All().Cast<PaymentMethod>().ToList());
         }
     }
 
     public sealed class TitleRepository : TitleRepositoryBase
     {
-        private readonly DataStore _s;
+        private readonly DataStore _store;
 
         public TitleRepository(DataStore store)
         {
-            _s = store;
+            _store = store;
         }
 
         public override TitleRepositoryLoadAllResponse LoadAll(TitleRepositoryLoadAllRequest request)
         {
-            return new TitleRepositoryLoadAllResponse(_s.Titles.All().Cast<Title>().ToList());
+            return new TitleRepositoryLoadAllResponse(_store.Titles.All().Cast<Title>().ToList());
         }
     }
 
     public sealed class ParkingOperatorRepository : ParkingOperatorRepositoryBase
     {
-        private readonly DataStore _s;
+        private readonly DataStore _store;
 
         public ParkingOperatorRepository(DataStore store)
         {
-            _s = store;
+            _store = store;
         }
 
         public override ParkingOperatorRepositoryLoadByIdResponse LoadById(ParkingOperatorRepositoryLoadByIdRequest request)
         {
-            return new ParkingOperatorRepositoryLoadByIdResponse((ParkingOperator)_s.ParkingOperators.Find(new ParkingOperatorKey(request.ParkingOperatorId)));
+            return new ParkingOperatorRepositoryLoadByIdResponse((ParkingOperator)_store.ParkingOperators.Find(new ParkingOperatorKey(request.ParkingOperatorId)));
         }
     }
 
@@ -188,11 +188,11 @@ namespace RaltaZoServer.Persistence
     /// </summary>
     public sealed class CustomerRepository : CustomerRepositoryBase
     {
-        private readonly DataStore _s;
+        private readonly DataStore _store;
 
         public CustomerRepository(DataStore store)
         {
-            _s = store;
+            _store = store;
         }
 
         public override CustomerRepositoryLoadByUserAccountIdResponse LoadByUserAccountId(CustomerRepositoryLoadByUserAccountIdRequest request)
@@ -215,8 +215,8 @@ namespace RaltaZoServer.Persistence
 
         public override CustomerRepositoryLoadByMobileNumberResponse LoadByMobileNumber(CustomerRepositoryLoadByMobileNumberRequest request)
         {
-            var account = _s.Accounts.All().FirstOrDefault(a => a.MobilePhoneNumber == request.MobileNumber);
-            var customer = account == null ? null : _s.Customers.All().Cast<Customer>().FirstOrDefault(c => c.UserAccountId == account.ID);
+            var account = _store.Accounts.All().FirstOrDefault(a => a.MobilePhoneNumber == request.MobileNumber);
+            var customer = account == null ? null : _store.Customers.All().Cast<Customer>().FirstOrDefault(c => c.UserAccountId == account.ID);
             return new CustomerRepositoryLoadByMobileNumberResponse(customer);
         }
 
@@ -225,11 +225,11 @@ namespace RaltaZoServer.Persistence
             ValidationResult result;
             var concurrencyId = Update(request.ConcurrencyId, out result, c =>
             {
-                if (request.TitleId.HasValue && _s.Titles.Find(new TitleKey(request.TitleId.Value)) == null)
+                if (request.TitleId.HasValue && _store.Titles.Find(new TitleKey(request.TitleId.Value)) == null)
                     return RequestContext.Error("TitleId", "Unknown title.");
-                if (request.CountryId.HasValue && _s.Countries.Find(new CountryKey(request.CountryId.Value)) == null)
+                if (request.CountryId.HasValue && _store.Countries.Find(new CountryKey(request.CountryId.Value)) == null)
                     return RequestContext.Error("CountryId", "Unknown country.");
-                if (_s.Cultures.Find(new CultureKey(request.CultureId)) == null)
+                if (_store.Cultures.Find(new CultureKey(request.CultureId)) == null)
                     return RequestContext.Error("CultureId", "Unknown culture.");
                 c.TitleId = request.TitleId;
                 c.FirstName = request.FirstName;
@@ -250,7 +250,7 @@ namespace RaltaZoServer.Persistence
             ValidationResult result;
             var concurrencyId = Update(request.ConcurrencyId, out result, c =>
             {
-                if (_s.Cultures.Find(new CultureKey(request.CultureId)) == null)
+                if (_store.Cultures.Find(new CultureKey(request.CultureId)) == null)
                     return RequestContext.Error("CultureId", "Unknown culture.");
                 c.CultureId = request.CultureId;
                 return null;
@@ -291,7 +291,7 @@ namespace RaltaZoServer.Persistence
             ValidationResult result;
             var concurrencyId = Update(request.ConcurrencyId, out result, c =>
             {
-                if (_s.CustomerStates.Find(new CustomerStateKey(request.CustomerStateId)) == null)
+                if (_store.CustomerStates.Find(new CustomerStateKey(request.CustomerStateId)) == null)
                     return RequestContext.Error("CustomerStateId", "Unknown customer state.");
                 c.CustomerStateId = request.CustomerStateId;
                 return null;
@@ -313,7 +313,7 @@ namespace RaltaZoServer.Persistence
         {
             var c = RequestContext.Customer;
             var year = request.ExpirationYear < 100 ? 2000 + request.ExpirationYear : request.ExpirationYear;
-            if (_s.PaymentMethods.Find(new PaymentMethodKey(request.PaymentMethodId)) == null)
+            if (_store.PaymentMethods.Find(new PaymentMethodKey(request.PaymentMethodId)) == null)
                 return new CustomerRepositorySavePaymentInfoResponse(c.ConcurrencyId, RequestContext.Error("PaymentMethodId", "Unknown payment method."));
             if (request.ExpirationMonth < 1 || request.ExpirationMonth > 12 || year < 2000 || year > 2999)
                 return new CustomerRepositorySavePaymentInfoResponse(c.ConcurrencyId, RequestContext.Error("ExpirationDate", "The card's expiry date is not valid."));
@@ -359,16 +359,16 @@ namespace RaltaZoServer.Persistence
     /// </summary>
     public sealed class LicensePlateRepository : LicensePlateRepositoryBase
     {
-        private readonly DataStore _s;
+        private readonly DataStore _store;
 
         public LicensePlateRepository(DataStore store)
         {
-            _s = store;
+            _store = store;
         }
 
         private List<LicensePlate> Own(Customer customer)
         {
-            return _s.LicensePlates.All().Cast<LicensePlate>().Where(p => p.CustomerId == customer.CustomerId).OrderBy(p => p.CreatedOn).ToList();
+            return _store.LicensePlates.All().Cast<LicensePlate>().Where(p => p.CustomerId == customer.CustomerId).OrderBy(p => p.CreatedOn).ToList();
         }
 
         private LicensePlate OwnById(Guid licensePlateId)
@@ -397,12 +397,12 @@ namespace RaltaZoServer.Persistence
         {
             var customer = RequestContext.Customer;
             var plates = Own(customer);
-            var lastUsed = _s.ParkingSessionHistories.All().Where(h => h.CustomerId == customer.CustomerId)
+            var lastUsed = _store.ParkingSessionHistories.All().Where(h => h.CustomerId == customer.CustomerId)
                              .OrderByDescending(h => h.SessionEnd).Select(h => h.PlateNumber).FirstOrDefault();
             var plate = plates.FirstOrDefault(p => p.PlateNumber == lastUsed) ?? plates.FirstOrDefault();
             if (plate == null)
                 return new LicensePlateRepositoryLoadDefaultWithCountryByCurrentUserResponse(null);
-            var countryPlate = _s.CountryPlates.Find(new CountryPlateKey(plate.CountryPlateId));
+            var countryPlate = _store.CountryPlates.Find(new CountryPlateKey(plate.CountryPlateId));
             return new LicensePlateRepositoryLoadDefaultWithCountryByCurrentUserResponse(
                 new LicensePlateRepositoryLoadDefaultWithCountryByCurrentUserResponse.LicensePlate
                 {
@@ -416,7 +416,7 @@ namespace RaltaZoServer.Persistence
         {
             var customer = RequestContext.Customer;
             var plateNumber = Normalize(request.PlateNumber);
-            if (_s.CountryPlates.Find(new CountryPlateKey(request.CountryPlateId)) == null)
+            if (_store.CountryPlates.Find(new CountryPlateKey(request.CountryPlateId)) == null)
                 throw new RequestRefusedException("Unknown country plate " + request.CountryPlateId + ".");
             if (Own(customer).Any(p => p.PlateNumber == plateNumber))
                 throw new RequestRefusedException("The customer already has license plate " + plateNumber + ".");
@@ -425,7 +425,7 @@ namespace RaltaZoServer.Persistence
             {
                 PlateNumberFormatted = DataStore.FormatPlate(plateNumber, request.CountryPlateId)
             };
-            _s.LicensePlates.Add(plate);
+            _store.LicensePlates.Add(plate);
             return new LicensePlateRepositoryAddResponse(plate);
         }
 
@@ -438,7 +438,7 @@ namespace RaltaZoServer.Persistence
                 throw new RequestRefusedException("The customer already has license plate " + plateNumber + ".");
             if (request.LicensePlate.CountryPlateId != Guid.Empty)
             {
-                if (_s.CountryPlates.Find(new CountryPlateKey(request.LicensePlate.CountryPlateId)) == null)
+                if (_store.CountryPlates.Find(new CountryPlateKey(request.LicensePlate.CountryPlateId)) == null)
                     throw new RequestRefusedException("Unknown country plate " + request.LicensePlate.CountryPlateId + ".");
                 plate.CountryPlateId = request.LicensePlate.CountryPlateId;
             }
@@ -452,7 +452,7 @@ namespace RaltaZoServer.Persistence
 
         public override LicensePlateRepositoryDeleteResponse Delete(LicensePlateRepositoryDeleteRequest request)
         {
-            _s.LicensePlates.Remove(OwnById(request.LicensePlateId));
+            _store.LicensePlates.Remove(OwnById(request.LicensePlateId));
             return new LicensePlateRepositoryDeleteResponse();
         }
 

@@ -13,31 +13,31 @@ namespace RaltaZoServer.Persistence
 {
     public sealed class AppSettingsRepository : AppSettingsRepositoryBase
     {
-        private readonly DataStore _s;
+        private readonly DataStore _store;
 
         public AppSettingsRepository(DataStore store)
         {
-            _s = store;
+            _store = store;
         }
 
         public override AppSettingsRepositoryLoadAllAppSettingsResponse LoadAllAppSettings(AppSettingsRepositoryLoadAllAppSettingsRequest request)
         {
-            return new AppSettingsRepositoryLoadAllAppSettingsResponse(_s.AppSettings.All().Cast<AppSetting>().ToList());
+            return new AppSettingsRepositoryLoadAllAppSettingsResponse(_store.AppSettings.All().Cast<AppSetting>().ToList());
         }
     }
 
     public sealed class CultureRepository : CultureRepositoryBase
     {
-        private readonly DataStore _s;
+        private readonly DataStore _store;
 
         public CultureRepository(DataStore store)
         {
-            _s = store;
+            _store = store;
         }
 
         public override CultureRepositoryLoadAllResponse LoadAll(CultureRepositoryLoadAllRequest request)
         {
-            return new CultureRepositoryLoadAllResponse(_s.Cultures.All().Cast<Culture>().ToList());
+            return new CultureRepositoryLoadAllResponse(_store.Cultures.All().Cast<Culture>().ToList());
         }
 
         /// <summary>The request carries nothing and the response holds no rows.</summary>
@@ -49,16 +49,16 @@ namespace RaltaZoServer.Persistence
 
     public sealed class SeverityRepository : SeverityRepositoryBase
     {
-        private readonly DataStore _s;
+        private readonly DataStore _store;
 
         public SeverityRepository(DataStore store)
         {
-            _s = store;
+            _store = store;
         }
 
         public override SeverityRepositoryLoadAllSeveritiesResponse LoadAllSeverities(SeverityRepositoryLoadAllSeveritiesRequest request)
         {
-            return new SeverityRepositoryLoadAllSeveritiesResponse(_s.Severities.All().Cast<Severity>().ToList());
+            return new SeverityRepositoryLoadAllSeveritiesResponse(_store.Severities.All().Cast<Severity>().ToList());
         }
     }
 }

@@ -14,75 +14,75 @@ namespace RaltaZoServer.Persistence
 {
     public sealed class PaymentsUnitOfWork : IPaymentsUnitOfWork
     {
-        private readonly DataStore _s;
+        private readonly DataStore _store;
 
         public PaymentsUnitOfWork(DataStore store)
         {
-            _s = store;
+            _store = store;
             TariffPlanRepository = new TariffPlanRepository(store);
             ParkingSessionRepository = new ParkingSessionRepository(store);
             ParkingSessionHistoryRepository = new ParkingSessionHistoryRepository(store);
             ParkingSessionOriginRepository = new ParkingSessionOriginRepository(store);
         }
 
-        public object Context => _s;
+        public object Context => _store;
         public void Commit() { }
         public void Dispose() { }
 
-        public IQueryable<ITariffPlan> TariffPlans => _s.TariffPlans.Query;
-        public IQueryable<ITariffPlanType> TariffPlanTypes => _s.TariffPlanTypes.Query;
-        public IQueryable<IParkingSessionOrigin> ParkingSessionOrigins => _s.ParkingSessionOrigins.Query;
-        public IQueryable<IParkingSession> ParkingSessions => _s.ParkingSessions.Query;
-        public IQueryable<IParkingSessionHistory> ParkingSessionHistories => _s.ParkingSessionHistories.Query;
-        public IQueryable<IParkingZoneTariffPlan> ParkingZoneTariffPlans => _s.ParkingZoneTariffPlans.Query;
-        public IQueryable<IParkingSessionState> ParkingSessionStates => _s.ParkingSessionStates.Query;
+        public IQueryable<ITariffPlan> TariffPlans => _store.TariffPlans.Query;
+        public IQueryable<ITariffPlanType> TariffPlanTypes => _store.TariffPlanTypes.Query;
+        public IQueryable<IParkingSessionOrigin> ParkingSessionOrigins => _store.ParkingSessionOrigins.Query;
+        public IQueryable<IParkingSession> ParkingSessions => _store.ParkingSessions.Query;
+        public IQueryable<IParkingSessionHistory> ParkingSessionHistories => _store.ParkingSessionHistories.Query;
+        public IQueryable<IParkingZoneTariffPlan> ParkingZoneTariffPlans => _store.ParkingZoneTariffPlans.Query;
+        public IQueryable<IParkingSessionState> ParkingSessionStates => _store.ParkingSessionStates.Query;
 
         public ITariffPlanRepository TariffPlanRepository { get; }
         public IParkingSessionRepository ParkingSessionRepository { get; }
         public IParkingSessionHistoryRepository ParkingSessionHistoryRepository { get; }
         public IParkingSessionOriginRepository ParkingSessionOriginRepository { get; }
 
-        public IEnumerable<ITariffPlan> AllTariffPlans(CultureKey cultureKey) => _s.TariffPlans.All();
-        public ITariffPlan Find(TariffPlanKey key) => _s.TariffPlans.Find(key);
-        public ITariffPlan Add(ITariffPlan row) => _s.TariffPlans.Add(row);
-        public ITariffPlan Attach(ITariffPlan row) => _s.TariffPlans.Attach(row);
-        public ITariffPlan Remove(ITariffPlan row) => _s.TariffPlans.Remove(row);
+        public IEnumerable<ITariffPlan> AllTariffPlans(CultureKey cultureKey) => _store.TariffPlans.All();
+        public ITariffPlan Find(TariffPlanKey key) => _store.TariffPlans.Find(key);
+        public ITariffPlan Add(ITariffPlan row) => _store.TariffPlans.Add(row);
+        public ITariffPlan Attach(ITariffPlan row) => _store.TariffPlans.Attach(row);
+        public ITariffPlan Remove(ITariffPlan row) => _store.TariffPlans.Remove(row);
 
-        public IEnumerable<ITariffPlanType> AllTariffPlanTypes(CultureKey cultureKey) => _s.TariffPlanTypes.All();
-        public ITariffPlanType Find(TariffPlanTypeKey key) => _s.TariffPlanTypes.Find(key);
-        public ITariffPlanType Add(ITariffPlanType row) => _s.TariffPlanTypes.Add(row);
-        public ITariffPlanType Attach(ITariffPlanType row) => _s.TariffPlanTypes.Attach(row);
-        public ITariffPlanType Remove(ITariffPlanType row) => _s.TariffPlanTypes.Remove(row);
+        public IEnumerable<ITariffPlanType> AllTariffPlanTypes(CultureKey cultureKey) => _store.TariffPlanTypes.All();
+        public ITariffPlanType Find(TariffPlanTypeKey key) => _store.TariffPlanTypes.Find(key);
+        public ITariffPlanType Add(ITariffPlanType row) => _store.TariffPlanTypes.Add(row);
+        public ITariffPlanType Attach(ITariffPlanType row) => _store.TariffPlanTypes.Attach(row);
+        public ITariffPlanType Remove(ITariffPlanType row) => _store.TariffPlanTypes.Remove(row);
 
-        public IEnumerable<IParkingSessionOrigin> AllParkingSessionOrigins(CultureKey cultureKey) => _s.ParkingSessionOrigins.All();
-        public IParkingSessionOrigin Find(ParkingSessionOriginKey key) => _s.ParkingSessionOrigins.Find(key);
-        public IParkingSessionOrigin Add(IParkingSessionOrigin row) => _s.ParkingSessionOrigins.Add(row);
-        public IParkingSessionOrigin Attach(IParkingSessionOrigin row) => _s.ParkingSessionOrigins.Attach(row);
-        public IParkingSessionOrigin Remove(IParkingSessionOrigin row) => _s.ParkingSessionOrigins.Remove(row);
+        public IEnumerable<IParkingSessionOrigin> AllParkingSessionOrigins(CultureKey cultureKey) => _store.ParkingSessionOrigins.All();
+        public IParkingSessionOrigin Find(ParkingSessionOriginKey key) => _store.ParkingSessionOrigins.Find(key);
+        public IParkingSessionOrigin Add(IParkingSessionOrigin row) => _store.ParkingSessionOrigins.Add(row);
+        public IParkingSessionOrigin Attach(IParkingSessionOrigin row) => _store.ParkingSessionOrigins.Attach(row);
+        public IParkingSessionOrigin Remove(IParkingSessionOrigin row) => _store.ParkingSessionOrigins.Remove(row);
 
-        public IEnumerable<IParkingSession> AllParkingSessions() => _s.ParkingSessions.All();
-        public IParkingSession Find(ParkingSessionKey key) => _s.ParkingSessions.Find(key);
-        public IParkingSession Add(IParkingSession row) => _s.ParkingSessions.Add(row);
-        public IParkingSession Attach(IParkingSession row) => _s.ParkingSessions.Attach(row);
-        public IParkingSession Remove(IParkingSession row) => _s.ParkingSessions.Remove(row);
+        public IEnumerable<IParkingSession> AllParkingSessions() => _store.ParkingSessions.All();
+        public IParkingSession Find(ParkingSessionKey key) => _store.ParkingSessions.Find(key);
+        public IParkingSession Add(IParkingSession row) => _store.ParkingSessions.Add(row);
+        public IParkingSession Attach(IParkingSession row) => _store.ParkingSessions.Attach(row);
+        public IParkingSession Remove(IParkingSession row) => _store.ParkingSessions.Remove(row);
 
-        public IEnumerable<IParkingSessionHistory> AllParkingSessionHistories() => _s.ParkingSessionHistories.All();
-        public IParkingSessionHistory Find(ParkingSessionHistoryKey key) => _s.ParkingSessionHistories.Find(key);
-        public IParkingSessionHistory Add(IParkingSessionHistory row) => _s.ParkingSessionHistories.Add(row);
-        public IParkingSessionHistory Attach(IParkingSessionHistory row) => _s.ParkingSessionHistories.Attach(row);
-        public IParkingSessionHistory Remove(IParkingSessionHistory row) => _s.ParkingSessionHistories.Remove(row);
+        public IEnumerable<IParkingSessionHistory> AllParkingSessionHistories() => _store.ParkingSessionHistories.All();
+        public IParkingSessionHistory Find(ParkingSessionHistoryKey key) => _store.ParkingSessionHistories.Find(key);
+        public IParkingSessionHistory Add(IParkingSessionHistory row) => _store.ParkingSessionHistories.Add(row);
+        public IParkingSessionHistory Attach(IParkingSessionHistory row) => _store.ParkingSessionHistories.Attach(row);
+        public IParkingSessionHistory Remove(IParkingSessionHistory row) => _store.ParkingSessionHistories.Remove(row);
 
-        public IEnumerable<IParkingZoneTariffPlan> AllParkingZoneTariffPlans() => _s.ParkingZoneTariffPlans.All();
-        public IParkingZoneTariffPlan Find(ParkingZoneTariffPlanKey key) => _s.ParkingZoneTariffPlans.Find(key);
-        public IParkingZoneTariffPlan Add(IParkingZoneTariffPlan row) => _s.ParkingZoneTariffPlans.Add(row);
-        public IParkingZoneTariffPlan Attach(IParkingZoneTariffPlan row) => _s.ParkingZoneTariffPlans.Attach(row);
-        public IParkingZoneTariffPlan Remove(IParkingZoneTariffPlan row) => _s.ParkingZoneTariffPlans.Remove(row);
+        public IEnumerable<IParkingZoneTariffPlan> AllParkingZoneTariffPlans() => _store.ParkingZoneTariffPlans.All();
+        public IParkingZoneTariffPlan Find(ParkingZoneTariffPlanKey key) => _store.ParkingZoneTariffPlans.Find(key);
+        public IParkingZoneTariffPlan Add(IParkingZoneTariffPlan row) => _store.ParkingZoneTariffPlans.Add(row);
+        public IParkingZoneTariffPlan Attach(IParkingZoneTariffPlan row) => _store.ParkingZoneTariffPlans.Attach(row);
+        public IParkingZoneTariffPlan Remove(IParkingZoneTariffPlan row) => _store.ParkingZoneTariffPlans.Remove(row);
 
-        public IEnumerable<IParkingSessionState> AllParkingSessionStates(CultureKey cultureKey) => _s.ParkingSessionStates.All();
-        public IParkingSessionState Find(ParkingSessionStateKey key) => _s.ParkingSessionStates.Find(key);
-        public IParkingSessionState Add(IParkingSessionState row) => _s.ParkingSessionStates.Add(row);
-        public IParkingSessionState Attach(IParkingSessionState row) => _s.ParkingSessionStates.Attach(row);
-        public IParkingSessionState Remove(IParkingSessionState row) => _s.ParkingSessionStates.Remove(row);
+        public IEnumerable<IParkingSessionState> AllParkingSessionStates(CultureKey cultureKey) => _store.ParkingSessionStates.All();
+        public IParkingSessionState Find(ParkingSessionStateKey key) => _store.ParkingSessionStates.Find(key);
+        public IParkingSessionState Add(IParkingSessionState row) => _store.ParkingSessionStates.Add(row);
+        public IParkingSessionState Attach(IParkingSessionState row) => _store.ParkingSessionStates.Attach(row);
+        public IParkingSessionState Remove(IParkingSessionState row) => _store.ParkingSessionStates.Remove(row);
     }
 
     /// <summary>
@@ -91,18 +91,18 @@ namespace RaltaZoServer.Persistence
     /// </summary>
     public sealed class TariffPlanRepository : TariffPlanRepositoryBase
     {
-        private readonly DataStore _s;
+        private readonly DataStore _store;
 
         public TariffPlanRepository(DataStore store)
         {
-            _s = store;
+            _store = store;
         }
 
         public override TariffPlanRepositoryLoadByParkingZoneIdAndTimeResponse LoadByParkingZoneIdAndTime(TariffPlanRepositoryLoadByParkingZoneIdAndTimeRequest request)
         {
-            var plan = _s.ParkingZoneTariffPlans.All()
+            var plan = _store.ParkingZoneTariffPlans.All()
                          .Where(link => link.ParkingZoneId == request.ParkingZoneId)
-                         .Select(link => _s.TariffPlans.Find(new TariffPlanKey(link.TariffPlanId)))
+                         .Select(link => _store.TariffPlans.Find(new TariffPlanKey(link.TariffPlanId)))
                          .FirstOrDefault(p => p.StartDateTime <= request.Date && (p.EndDateTime == null || request.Date < p.EndDateTime) && OnDay(p, request.Date.DayOfWeek));
             return new TariffPlanRepositoryLoadByParkingZoneIdAndTimeResponse(plan == null
                 ? null
@@ -111,7 +111,7 @@ namespace RaltaZoServer.Persistence
 
         public override TariffPlanRepositoryLoadAssemblyByTariffPlanIdResponse LoadAssemblyByTariffPlanId(TariffPlanRepositoryLoadAssemblyByTariffPlanIdRequest request)
         {
-            var plan = _s.TariffPlans.Find(new TariffPlanKey(request.TariffPlanId));
+            var plan = _store.TariffPlans.Find(new TariffPlanKey(request.TariffPlanId));
             return new TariffPlanRepositoryLoadAssemblyByTariffPlanIdResponse(plan == null ? null : plan.Assembly);
         }
 
@@ -135,23 +135,23 @@ namespace RaltaZoServer.Persistence
     /// </summary>
     public sealed class ParkingSessionRepository : ParkingSessionRepositoryBase
     {
-        private readonly DataStore _s;
+        private readonly DataStore _store;
 
         public ParkingSessionRepository(DataStore store)
         {
-            _s = store;
+            _store = store;
         }
 
         public override ParkingSessionRepositoryLoadByCurrentUserResponse LoadByCurrentUser(ParkingSessionRepositoryLoadByCurrentUserRequest request)
         {
             return new ParkingSessionRepositoryLoadByCurrentUserResponse(
-                _s.ParkingSessions.All().Cast<ParkingSession>().FirstOrDefault(p => p.CustomerId == request.Customer.Key.CustomerId));
+                _store.ParkingSessions.All().Cast<ParkingSession>().FirstOrDefault(p => p.CustomerId == request.Customer.Key.CustomerId));
         }
 
         public override ParkingSessionRepositoryLoadByLicensePlateResponse LoadByLicensePlate(ParkingSessionRepositoryLoadByLicensePlateRequest request)
         {
             return new ParkingSessionRepositoryLoadByLicensePlateResponse(
-                _s.ParkingSessions.All().Cast<ParkingSession>().FirstOrDefault(p => string.Equals(p.PlateNumber, request.PlateNumber, StringComparison.OrdinalIgnoreCase)));
+                _store.ParkingSessions.All().Cast<ParkingSession>().FirstOrDefault(p => string.Equals(p.PlateNumber, request.PlateNumber, StringComparison.OrdinalIgnoreCase)));
         }
 
         /// <summary>Stores the session, with its plate number as it is shown.</summary>
@@ -160,33 +160,33 @@ namespace RaltaZoServer.Persistence
             var session = request.ParkingSession;
             if (session.PlateNumberFormatted == null)
                 session.PlateNumberFormatted = DataStore.FormatPlate(session.PlateNumber, session.CountryPlateId);
-            _s.ParkingSessions.Add(session);
+            _store.ParkingSessions.Add(session);
             return new ParkingSessionRepositoryAddResponse(request.ParkingSession);
         }
 
         public override ParkingSessionRepositoryMoveToHistoryWithEndAndPriceAndDeleteResponse MoveToHistoryWithEndAndPriceAndDelete(ParkingSessionRepositoryMoveToHistoryWithEndAndPriceAndDeleteRequest request)
         {
-            var session = (ParkingSession)_s.ParkingSessions.Find(new ParkingSessionKey(request.ParkingSessionId));
+            var session = (ParkingSession)_store.ParkingSessions.Find(new ParkingSessionKey(request.ParkingSessionId));
             var price = request.Price;
-            _s.ParkingSessionHistories.Add(new ParkingSessionHistory(
+            _store.ParkingSessionHistories.Add(new ParkingSessionHistory(
                 new ParkingSessionHistoryKey(session.ParkingSessionId), ParkingSessionStateKeys.Closed.ParkingSessionStateId, session.CustomerId,
                 session.CountryPlateId, session.PlateNumber, session.PlateNumberFormatted, session.SessionStart, session.MaxSessionTime, request.SessionEnd,
                 session.ParkingSessionOriginId, session.TariffPlanId, session.ParkingOperatorId, session.CityId, session.ParkingZoneId, session.ParkingMeterId,
                 price.TotalAmountTaxExcluded, price.TaxPercentageAmount, price.TaxAmount, price.TotalMarginTaxExcl, price.TaxPercentageMargin, price.TaxMargin,
                 price.TotalTaxIncluded, null, null, request.CreatedOn, request.CreatedBy, null, null, Guid.NewGuid()));
-            _s.ParkingSessions.Remove(session);
+            _store.ParkingSessions.Remove(session);
             return new ParkingSessionRepositoryMoveToHistoryWithEndAndPriceAndDeleteResponse();
         }
 
         /// <summary>The sessions whose maximum end time has passed, with what the closing text needs.</summary>
         public override ParkingSessionRepositoryGetExpiredParkingSessionsWithTarifPlanIdResponse GetExpiredParkingSessionsWithTarifPlanId(ParkingSessionRepositoryGetExpiredParkingSessionsWithTarifPlanIdRequest request)
         {
-            return new ParkingSessionRepositoryGetExpiredParkingSessionsWithTarifPlanIdResponse(_s.ParkingSessions.All()
+            return new ParkingSessionRepositoryGetExpiredParkingSessionsWithTarifPlanIdResponse(_store.ParkingSessions.All()
                 .Where(p => p.MaxSessionTime <= request.CurrentTime)
                 .Select(p =>
                 {
-                    var customer = _s.Customers.All().First(c => c.Key.CustomerId == p.CustomerId);
-                    var account = _s.Accounts.All().FirstOrDefault(a => a.ID == customer.UserAccountId);
+                    var customer = _store.Customers.All().First(c => c.Key.CustomerId == p.CustomerId);
+                    var account = _store.Accounts.All().FirstOrDefault(a => a.ID == customer.UserAccountId);
                     return new ParkingSessionRepositoryGetExpiredParkingSessionsWithTarifPlanIdResponse.ParkingSession
                     {
                         ParkingSessionId = p.Key.ParkingSessionId,
@@ -195,7 +195,7 @@ namespace RaltaZoServer.Persistence
                         ParkingSessionOriginId = p.ParkingSessionOriginId,
                         CustomerMobileNumber = account == null ? null : account.MobilePhoneNumber,
                         LicensePlate = p.PlateNumber,
-                        ParkingZoneDescription = _s.ParkingZones.Find(new ParkingZoneKey(p.ParkingZoneId)).Name
+                        ParkingZoneDescription = _store.ParkingZones.Find(new ParkingZoneKey(p.ParkingZoneId)).Name
                     };
                 }).ToList());
         }
@@ -222,17 +222,17 @@ namespace RaltaZoServer.Persistence
     /// <summary>The signed-in customer's finished sessions, latest first.</summary>
     public sealed class ParkingSessionHistoryRepository : ParkingSessionHistoryRepositoryBase
     {
-        private readonly DataStore _s;
+        private readonly DataStore _store;
 
         public ParkingSessionHistoryRepository(DataStore store)
         {
-            _s = store;
+            _store = store;
         }
 
         public override ParkingSessionHistoryRepositoryGetByCurrentUserResponse GetByCurrentUser(ParkingSessionHistoryRepositoryGetByCurrentUserRequest request)
         {
             var customer = RequestContext.Customer;
-            var history = _s.ParkingSessionHistories.All().Cast<ParkingSessionHistory>()
+            var history = _store.ParkingSessionHistories.All().Cast<ParkingSessionHistory>()
                             .Where(h => h.CustomerId == customer.CustomerId)
                             .OrderByDescending(h => h.SessionEnd);
             return new ParkingSessionHistoryRepositoryGetByCurrentUserResponse((request.Amount > 0 ? history.Take(request.Amount) : history).ToList());
@@ -247,16 +247,16 @@ namespace RaltaZoServer.Persistence
 
     public sealed class ParkingSessionOriginRepository : ParkingSessionOriginRepositoryBase
     {
-        private readonly DataStore _s;
+        private readonly DataStore _store;
 
         public ParkingSessionOriginRepository(DataStore store)
         {
-            _s = store;
+            _store = store;
         }
 
         public override ParkingSessionOriginRepositoryLoadAllResponse LoadAll(ParkingSessionOriginRepositoryLoadAllRequest request)
         {
-            return new ParkingSessionOriginRepositoryLoadAllResponse(_s.ParkingSessionOrigins.All().Cast<ParkingSessionOrigin>().ToList());
+            return new ParkingSessionOriginRepositoryLoadAllResponse(_store.ParkingSessionOrigins.All().Cast<ParkingSessionOrigin>().ToList());
         }
     }
 }

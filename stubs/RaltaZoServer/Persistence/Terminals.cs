@@ -13,60 +13,60 @@ namespace RaltaZoServer.Persistence
 {
     public sealed class TerminalsUnitOfWork : ITerminalsUnitOfWork
     {
-        private readonly DataStore _s;
+        private readonly DataStore _store;
 
         public TerminalsUnitOfWork(DataStore store)
         {
-            _s = store;
+            _store = store;
             ParkingMeterRepository = new ParkingMeterRepository(store);
             CityRepository = new CityRepository(store);
             ParkingZoneRepository = new ParkingZoneRepository(store);
         }
 
-        public object Context => _s;
+        public object Context => _store;
         public void Commit() { }
         public void Dispose() { }
 
-        public IQueryable<IParkingMeter> ParkingMeters => _s.ParkingMeters.Query;
-        public IQueryable<ICity> Cities => _s.Cities.Query;
-        public IQueryable<IParkingZone> ParkingZones => _s.ParkingZones.Query;
+        public IQueryable<IParkingMeter> ParkingMeters => _store.ParkingMeters.Query;
+        public IQueryable<ICity> Cities => _store.Cities.Query;
+        public IQueryable<IParkingZone> ParkingZones => _store.ParkingZones.Query;
 
         public IParkingMeterRepository ParkingMeterRepository { get; }
         public ICityRepository CityRepository { get; }
         public IParkingZoneRepository ParkingZoneRepository { get; }
 
-        public IEnumerable<IParkingMeter> AllParkingMeters(CultureKey cultureKey) => _s.ParkingMeters.All();
-        public IParkingMeter Find(ParkingMeterKey key) => _s.ParkingMeters.Find(key);
-        public IParkingMeter Add(IParkingMeter row) => _s.ParkingMeters.Add(row);
-        public IParkingMeter Attach(IParkingMeter row) => _s.ParkingMeters.Attach(row);
-        public IParkingMeter Remove(IParkingMeter row) => _s.ParkingMeters.Remove(row);
+        public IEnumerable<IParkingMeter> AllParkingMeters(CultureKey cultureKey) => _store.ParkingMeters.All();
+        public IParkingMeter Find(ParkingMeterKey key) => _store.ParkingMeters.Find(key);
+        public IParkingMeter Add(IParkingMeter row) => _store.ParkingMeters.Add(row);
+        public IParkingMeter Attach(IParkingMeter row) => _store.ParkingMeters.Attach(row);
+        public IParkingMeter Remove(IParkingMeter row) => _store.ParkingMeters.Remove(row);
 
-        public IEnumerable<ICity> AllCities(CultureKey cultureKey) => _s.Cities.All();
-        public ICity Find(CityKey key) => _s.Cities.Find(key);
-        public ICity Add(ICity row) => _s.Cities.Add(row);
-        public ICity Attach(ICity row) => _s.Cities.Attach(row);
-        public ICity Remove(ICity row) => _s.Cities.Remove(row);
+        public IEnumerable<ICity> AllCities(CultureKey cultureKey) => _store.Cities.All();
+        public ICity Find(CityKey key) => _store.Cities.Find(key);
+        public ICity Add(ICity row) => _store.Cities.Add(row);
+        public ICity Attach(ICity row) => _store.Cities.Attach(row);
+        public ICity Remove(ICity row) => _store.Cities.Remove(row);
 
-        public IEnumerable<IParkingZone> AllParkingZones(CultureKey cultureKey) => _s.ParkingZones.All();
-        public IParkingZone Find(ParkingZoneKey key) => _s.ParkingZones.Find(key);
-        public IParkingZone Add(IParkingZone row) => _s.ParkingZones.Add(row);
-        public IParkingZone Attach(IParkingZone row) => _s.ParkingZones.Attach(row);
-        public IParkingZone Remove(IParkingZone row) => _s.ParkingZones.Remove(row);
+        public IEnumerable<IParkingZone> AllParkingZones(CultureKey cultureKey) => _store.ParkingZones.All();
+        public IParkingZone Find(ParkingZoneKey key) => _store.ParkingZones.Find(key);
+        public IParkingZone Add(IParkingZone row) => _store.ParkingZones.Add(row);
+        public IParkingZone Attach(IParkingZone row) => _store.ParkingZones.Attach(row);
+        public IParkingZone Remove(IParkingZone row) => _store.ParkingZones.Remove(row);
     }
 
     /// <summary>Cities by country; only active cities are offered for parking.</summary>
     public sealed class CityRepository : CityRepositoryBase
     {
-        private readonly DataStore _s;
+        private readonly DataStore _store;
 
         public CityRepository(DataStore store)
         {
-            _s = store;
+            _store = store;
         }
 
         private IEnumerable<ICity> ActiveIn(Guid countryId)
         {
-            return _s.Cities.All().Where(c => c.Active && c.CountryId == countryId).OrderBy(c => c.Name);
+            return _store.Cities.All().Where(c => c.Active && c.CountryId == countryId).OrderBy(c => c.Name);
         }
 
         public override CityRepositoryLoadByCountryIdResponse LoadByCountryId(CityRepositoryLoadByCountryIdRequest request)
@@ -79,7 +79,7 @@ namespace RaltaZoServer.Persistence
         public override CityRepositoryLoadDefaultByCountryResponse LoadDefaultByCountry(CityRepositoryLoadDefaultByCountryRequest request)
         {
             var cities = ActiveIn(request.CountryId).ToList();
-            var city = cities.FirstOrDefault(c => _s.DefaultCities.Contains(c.Key.CityId)) ?? cities.FirstOrDefault();
+            var city = cities.FirstOrDefault(c => _store.DefaultCities.Contains(c.Key.CityId)) ?? cities.FirstOrDefault();
             return new CityRepositoryLoadDefaultByCountryResponse(city == null
                 ? null
                 : new CityRepositoryLoadByCountryIdResponse.City { CityId = city.Key.CityId, CityName = city.Name });
@@ -87,22 +87,22 @@ namespace RaltaZoServer.Persistence
 
         public override CityRepositoryLoadByIdResponse LoadById(CityRepositoryLoadByIdRequest request)
         {
-            return new CityRepositoryLoadByIdResponse((City)_s.Cities.Find(new CityKey(request.CityId)));
+            return new CityRepositoryLoadByIdResponse((City)_store.Cities.Find(new CityKey(request.CityId)));
         }
     }
 
     public sealed class ParkingZoneRepository : ParkingZoneRepositoryBase
     {
-        private readonly DataStore _s;
+        private readonly DataStore _store;
 
         public ParkingZoneRepository(DataStore store)
         {
-            _s = store;
+            _store = store;
         }
 
         public override ParkingZoneRepositoryLoadByIdResponse LoadById(ParkingZoneRepositoryLoadByIdRequest request)
         {
-            return new ParkingZoneRepositoryLoadByIdResponse((ParkingZone)_s.ParkingZones.Find(new ParkingZoneKey(request.ParkingZoneId)));
+            return new ParkingZoneRepositoryLoadByIdResponse((ParkingZone)_store.ParkingZones.Find(new ParkingZoneKey(request.ParkingZoneId)));
         }
     }
 
@@ -113,11 +113,11 @@ namespace RaltaZoServer.Persistence
     public sealed class ParkingMeterRepository : ParkingMeterRepositoryBase
     {
         private const double EarthRadiusInMeters = 6371000;
-        private readonly DataStore _s;
+        private readonly DataStore _store;
 
         public ParkingMeterRepository(DataStore store)
         {
-            _s = store;
+            _store = store;
         }
 
         private sealed class Row
@@ -132,9 +132,9 @@ namespace RaltaZoServer.Persistence
         /// <summary>The active meters in active zones of active cities.</summary>
         private IEnumerable<Row> Rows()
         {
-            return from meter in _s.ParkingMeters.All()
-                   let zone = _s.ParkingZones.Find(new ParkingZoneKey(meter.ParkingZoneId))
-                   let city = _s.Cities.Find(new CityKey(zone.CityId))
+            return from meter in _store.ParkingMeters.All()
+                   let zone = _store.ParkingZones.Find(new ParkingZoneKey(meter.ParkingZoneId))
+                   let city = _store.Cities.Find(new CityKey(zone.CityId))
                    where meter.Active && zone.Active && city.Active
                    orderby meter.Name
                    select new Row
@@ -142,8 +142,8 @@ namespace RaltaZoServer.Persistence
                        Meter = meter,
                        Zone = zone,
                        City = city,
-                       Country = _s.Countries.Find(new CountryKey(city.CountryId)),
-                       Details = _s.MeterDetails[meter.Key.ParkingMeterId]
+                       Country = _store.Countries.Find(new CountryKey(city.CountryId)),
+                       Details = _store.MeterDetails[meter.Key.ParkingMeterId]
                    };
         }
 

@@ -30,100 +30,100 @@ namespace RaltaZoServer.Services
                 return use(lifestyled.Instance);
         }
 
-        public static void Map(SoapDispatcher d, DataStore store)
+        public static void Map(SoapDispatcher dispatcher, DataStore store)
         {
             // Lists the app loads at start; no user token needed.
-            d.Map<AppSettingsRepositoryServiceLoadAllAppSettingsRequest, AppSettingsRepositoryServiceLoadAllAppSettingsResponse>(r =>
+            dispatcher.Map<AppSettingsRepositoryServiceLoadAllAppSettingsRequest, AppSettingsRepositoryServiceLoadAllAppSettingsResponse>(r =>
                 new AppSettingsRepositoryServiceLoadAllAppSettingsResponse(new AppSettingsRepository(store).LoadAllAppSettings(new AppSettingsRepositoryLoadAllAppSettingsRequest()).AppSettings));
-            d.Map<SeverityRepositoryServiceLoadAllSeveritiesRequest, SeverityRepositoryServiceLoadAllSeveritiesResponse>(r =>
+            dispatcher.Map<SeverityRepositoryServiceLoadAllSeveritiesRequest, SeverityRepositoryServiceLoadAllSeveritiesResponse>(r =>
                 new SeverityRepositoryServiceLoadAllSeveritiesResponse(new SeverityRepository(store).LoadAllSeverities(new SeverityRepositoryLoadAllSeveritiesRequest()).Severities));
-            d.Map<CultureRepositoryServiceLoadAllRequest, CultureRepositoryServiceLoadAllResponse>(r =>
+            dispatcher.Map<CultureRepositoryServiceLoadAllRequest, CultureRepositoryServiceLoadAllResponse>(r =>
                 new CultureRepositoryServiceLoadAllResponse(new CultureRepository(store).LoadAll(new CultureRepositoryLoadAllRequest()).Cultures.ToList()));
-            d.Map<TitleRepositoryServiceLoadAllRequest, TitleRepositoryServiceLoadAllResponse>(r =>
+            dispatcher.Map<TitleRepositoryServiceLoadAllRequest, TitleRepositoryServiceLoadAllResponse>(r =>
                 new TitleRepositoryServiceLoadAllResponse(With<IContactsUnitOfWork, TitleRepositoryLoadAllResponse>(u => u.TitleRepository.LoadAll(new TitleRepositoryLoadAllRequest())).Titles));
-            d.Map<PaymentMethodRepositoryServiceLoadAllRequest, PaymentMethodRepositoryServiceLoadAllResponse>(r =>
+            dispatcher.Map<PaymentMethodRepositoryServiceLoadAllRequest, PaymentMethodRepositoryServiceLoadAllResponse>(r =>
                 new PaymentMethodRepositoryServiceLoadAllResponse(With<IContactsUnitOfWork, PaymentMethodRepositoryLoadAllResponse>(u => u.PaymentMethodRepository.LoadAll(new PaymentMethodRepositoryLoadAllRequest())).PaymentMethods));
-            d.Map<CountryPlateRepositoryServiceLoadAllRequest, CountryPlateRepositoryServiceLoadAllResponse>(r =>
+            dispatcher.Map<CountryPlateRepositoryServiceLoadAllRequest, CountryPlateRepositoryServiceLoadAllResponse>(r =>
                 new CountryPlateRepositoryServiceLoadAllResponse(With<IContactsUnitOfWork, CountryPlateRepositoryLoadAllResponse>(u => u.CountryPlateRepository.LoadAll(new CountryPlateRepositoryLoadAllRequest())).CountryPlates));
-            d.Map<ParkingSessionOriginRepositoryServiceLoadAllRequest, ParkingSessionOriginRepositoryServiceLoadAllResponse>(r =>
+            dispatcher.Map<ParkingSessionOriginRepositoryServiceLoadAllRequest, ParkingSessionOriginRepositoryServiceLoadAllResponse>(r =>
                 new ParkingSessionOriginRepositoryServiceLoadAllResponse(With<IPaymentsUnitOfWork, ParkingSessionOriginRepositoryLoadAllResponse>(u => u.ParkingSessionOriginRepository.LoadAll(new ParkingSessionOriginRepositoryLoadAllRequest())).ParkingSessionOrigins.ToList()));
 
             // Countries, cities and parking meters.
-            d.Map<CountryRepositoryServiceLoadAllRequest, CountryRepositoryServiceLoadAllResponse>(r =>
+            dispatcher.Map<CountryRepositoryServiceLoadAllRequest, CountryRepositoryServiceLoadAllResponse>(r =>
                 new CountryRepositoryServiceLoadAllResponse(With<IContactsUnitOfWork, CountryRepositoryLoadAllResponse>(u => u.CountryRepository.LoadAll(new CountryRepositoryLoadAllRequest())).Countries));
-            d.Map<CountryRepositoryServiceLoadWithActiveCitiesRequest, CountryRepositoryServiceLoadWithActiveCitiesResponse>(r =>
+            dispatcher.Map<CountryRepositoryServiceLoadWithActiveCitiesRequest, CountryRepositoryServiceLoadWithActiveCitiesResponse>(r =>
                 new CountryRepositoryServiceLoadWithActiveCitiesResponse(With<IContactsUnitOfWork, CountryRepositoryLoadWithActiveCitiesResponse>(u => u.CountryRepository.LoadWithActiveCities(new CountryRepositoryLoadWithActiveCitiesRequest())).Countries));
-            d.Map<CityRepositoryServiceLoadByCountryIdRequest, CityRepositoryServiceLoadByCountryIdResponse>(r =>
+            dispatcher.Map<CityRepositoryServiceLoadByCountryIdRequest, CityRepositoryServiceLoadByCountryIdResponse>(r =>
                 new CityRepositoryServiceLoadByCountryIdResponse(With<ITerminalsUnitOfWork, CityRepositoryLoadByCountryIdResponse>(u => u.CityRepository.LoadByCountryId(new CityRepositoryLoadByCountryIdRequest(r.CountryId))).Cities.ToList()));
-            d.Map<CityRepositoryServiceLoadDefaultByCountryRequest, CityRepositoryServiceLoadDefaultByCountryResponse>(r =>
+            dispatcher.Map<CityRepositoryServiceLoadDefaultByCountryRequest, CityRepositoryServiceLoadDefaultByCountryResponse>(r =>
                 new CityRepositoryServiceLoadDefaultByCountryResponse(With<ITerminalsUnitOfWork, CityRepositoryLoadDefaultByCountryResponse>(u => u.CityRepository.LoadDefaultByCountry(new CityRepositoryLoadDefaultByCountryRequest(r.CountryId))).DefaultCity));
-            d.Map<ParkingMeterRepositoryServiceLoadByCityRequest, ParkingMeterRepositoryServiceLoadByCityResponse>(r =>
+            dispatcher.Map<ParkingMeterRepositoryServiceLoadByCityRequest, ParkingMeterRepositoryServiceLoadByCityResponse>(r =>
                 new ParkingMeterRepositoryServiceLoadByCityResponse(With<ITerminalsUnitOfWork, ParkingMeterRepositoryLoadByCityResponse>(u => u.ParkingMeterRepository.LoadByCity(new ParkingMeterRepositoryLoadByCityRequest(r.CityId))).ParkingMeters));
-            d.Map<ParkingMeterRepositoryServiceLoadDefaultByCityRequest, ParkingMeterRepositoryServiceLoadDefaultByCityResponse>(r =>
+            dispatcher.Map<ParkingMeterRepositoryServiceLoadDefaultByCityRequest, ParkingMeterRepositoryServiceLoadDefaultByCityResponse>(r =>
                 new ParkingMeterRepositoryServiceLoadDefaultByCityResponse(With<ITerminalsUnitOfWork, ParkingMeterRepositoryLoadDefaultByCityResponse>(u => u.ParkingMeterRepository.LoadDefaultByCity(new ParkingMeterRepositoryLoadDefaultByCityRequest(r.CityId))).Meter));
 
             // The first commit's ParkingMeterLogic; it reads the signed-in customer's culture.
-            d.Map<ParkingMeterLogicServiceLocateNearestWithTarifPlanByGeoLocationRequest, ParkingMeterLogicServiceLocateNearestWithTarifPlanByGeoLocationResponse>(r =>
+            dispatcher.Map<ParkingMeterLogicServiceLocateNearestWithTarifPlanByGeoLocationRequest, ParkingMeterLogicServiceLocateNearestWithTarifPlanByGeoLocationResponse>(r =>
                 SignedIn(() => new ParkingMeterLogicServiceLocateNearestWithTarifPlanByGeoLocationResponse(new ParkingMeterLogic().LocateNearestWithTarifPlanByGeoLocation(
                     new ParkingMeterLogicLocateNearestWithTarifPlanByGeoLocationRequest(r.MaxAmount, r.Latitude, r.Longitude)).ParkingMeters)));
-            d.Map<ParkingMeterLogicServiceFindDefaultWithTariffPlanByCityRequest, ParkingMeterLogicServiceFindDefaultWithTariffPlanByCityResponse>(r =>
+            dispatcher.Map<ParkingMeterLogicServiceFindDefaultWithTariffPlanByCityRequest, ParkingMeterLogicServiceFindDefaultWithTariffPlanByCityResponse>(r =>
                 SignedIn(() => new ParkingMeterLogicServiceFindDefaultWithTariffPlanByCityResponse(new ParkingMeterLogic().FindDefaultWithTariffPlanByCity(
                     new ParkingMeterLogicFindDefaultWithTariffPlanByCityRequest(r.CityId)).Meter)));
-            d.Map<ParkingMeterLogicServiceLoadWithTariffPlanByParkingMeterIdRequest, ParkingMeterLogicServiceLoadWithTariffPlanByParkingMeterIdResponse>(r =>
+            dispatcher.Map<ParkingMeterLogicServiceLoadWithTariffPlanByParkingMeterIdRequest, ParkingMeterLogicServiceLoadWithTariffPlanByParkingMeterIdResponse>(r =>
                 SignedIn(() => new ParkingMeterLogicServiceLoadWithTariffPlanByParkingMeterIdResponse(new ParkingMeterLogic().LoadWithTariffPlanByParkingMeterId(
                     new ParkingMeterLogicLoadWithTariffPlanByParkingMeterIdRequest(r.ParkingMeterId)).Meter)));
 
             // Authentication.
-            d.Map<AuthenticationLogicServiceLogonRequest, AuthenticationLogicServiceLogonResponse>(r =>
+            dispatcher.Map<AuthenticationLogicServiceLogonRequest, AuthenticationLogicServiceLogonResponse>(r =>
             {
                 var response = With<IAuthenticationLogic, AuthenticationLogicLogonResponse>(l => l.Logon(new AuthenticationLogicLogonRequest(r.Email, r.Password)));
                 return new AuthenticationLogicServiceLogonResponse((Principal)response.Principal, response.ValidationResult, response.AuthenticationResult);
             });
-            d.Map<AuthenticationLogicServiceAuthenticateRequest, AuthenticationLogicServiceAuthenticateResponse>(r =>
+            dispatcher.Map<AuthenticationLogicServiceAuthenticateRequest, AuthenticationLogicServiceAuthenticateResponse>(r =>
             {
                 var response = With<IAuthenticationLogic, AuthenticationLogicAuthenticateResponse>(l => l.Authenticate(new AuthenticationLogicAuthenticateRequest(r.UserToken)));
                 return new AuthenticationLogicServiceAuthenticateResponse((Principal)response.Principal, response.ValidationResult, response.AuthenticationResult);
             });
-            d.Map<AuthenticationLogicServiceLogoffRequest, AuthenticationLogicServiceLogoffResponse>(r =>
+            dispatcher.Map<AuthenticationLogicServiceLogoffRequest, AuthenticationLogicServiceLogoffResponse>(r =>
             {
                 With<IAuthenticationLogic, AuthenticationLogicLogoffResponse>(l => l.Logoff(new AuthenticationLogicLogoffRequest()));
                 return new AuthenticationLogicServiceLogoffResponse();
             });
-            d.Map<AuthenticationLogicServiceRegisterRequest, AuthenticationLogicServiceRegisterResponse>(r =>
+            dispatcher.Map<AuthenticationLogicServiceRegisterRequest, AuthenticationLogicServiceRegisterResponse>(r =>
             {
                 var response = With<IAuthenticationLogic, AuthenticationLogicRegisterResponse>(l => l.Register(new AuthenticationLogicRegisterRequest(
                     r.CustomerId, r.Email, r.Password, r.CultureId, r.CountryPlateId, r.PlateNumber, r.PaymentMethodId, r.CardHolderName, r.CreditcardMask,
                     r.CreditcardCcv, r.CreditcardExpiryDate, r.PspAuthorizationDate, r.PspAuthorizationTransactionId, r.PspToken, r.PspReferenceId)));
                 return new AuthenticationLogicServiceRegisterResponse(response.Customer, response.ValidationResult);
             });
-            d.Map<AuthenticationLogicServiceChangePasswordRequest, AuthenticationLogicServiceChangePasswordResponse>(r =>
+            dispatcher.Map<AuthenticationLogicServiceChangePasswordRequest, AuthenticationLogicServiceChangePasswordResponse>(r =>
             {
                 var response = With<IAuthenticationLogic, AuthenticationLogicChangePasswordResponse>(l => l.ChangePassword(
                     new AuthenticationLogicChangePasswordRequest(r.OldPassword, r.NewPassword, r.NewPasswordRepeated)));
                 return new AuthenticationLogicServiceChangePasswordResponse(response.ValidationResult, response.NewUserToken);
             });
-            d.Map<AuthenticationLogicServiceForgotPasswordRequest, AuthenticationLogicServiceForgotPasswordResponse>(r =>
+            dispatcher.Map<AuthenticationLogicServiceForgotPasswordRequest, AuthenticationLogicServiceForgotPasswordResponse>(r =>
                 new AuthenticationLogicServiceForgotPasswordResponse(With<IAuthenticationLogic, AuthenticationLogicForgotPasswordResponse>(l => l.ForgotPassword(
                     new AuthenticationLogicForgotPasswordRequest(r.Email))).ValidationResult));
 
             // The signed-in customer's account and payment card.
-            d.Map<CustomerRepositoryServiceLoadByUserAccountIdRequest, CustomerRepositoryServiceLoadByUserAccountIdResponse>(r =>
+            dispatcher.Map<CustomerRepositoryServiceLoadByUserAccountIdRequest, CustomerRepositoryServiceLoadByUserAccountIdResponse>(r =>
                 new CustomerRepositoryServiceLoadByUserAccountIdResponse((Flow.RaltaZo.Domain.Contacts.Customer)With<IContactsUnitOfWork, CustomerRepositoryLoadByUserAccountIdResponse>(u =>
                     u.CustomerRepository.LoadByUserAccountId(new CustomerRepositoryLoadByUserAccountIdRequest(r.UserAccountId))).Customer));
-            d.Map<CustomerRepositoryServiceSaveRequest, CustomerRepositoryServiceSaveResponse>(r =>
+            dispatcher.Map<CustomerRepositoryServiceSaveRequest, CustomerRepositoryServiceSaveResponse>(r =>
             {
                 var response = With<IContactsUnitOfWork, CustomerRepositorySaveResponse>(u => u.CustomerRepository.Save(new CustomerRepositorySaveRequest(
                     r.TitleId, r.FirstName, r.LastName, r.AddressLine1, r.AddressLine2, r.PostalCode, r.City, r.CountryId, r.CultureId, r.ConcurrencyId)));
                 return new CustomerRepositoryServiceSaveResponse(response.ConcurrencyId, response.ValidationResult);
             });
-            d.Map<CustomerRepositoryServiceLoadPaymentInfoByCurrentUserRequest, CustomerRepositoryServiceLoadPaymentInfoByCurrentUserResponse>(r =>
+            dispatcher.Map<CustomerRepositoryServiceLoadPaymentInfoByCurrentUserRequest, CustomerRepositoryServiceLoadPaymentInfoByCurrentUserResponse>(r =>
             {
                 var response = With<IContactsUnitOfWork, CustomerRepositoryLoadPaymentInfoByCurrentUserResponse>(u => u.CustomerRepository.LoadPaymentInfoByCurrentUser(
                     new CustomerRepositoryLoadPaymentInfoByCurrentUserRequest()));
                 return new CustomerRepositoryServiceLoadPaymentInfoByCurrentUserResponse(response.PaymentMethodId, response.CreditcardHolderName, response.CreditCardMask,
                                                                                           response.CreditCardCcv, response.CreditCardExpiryDate, response.ConcurrencyId);
             });
-            d.Map<CustomerRepositoryServiceSavePaymentInfoRequest, CustomerRepositoryServiceSavePaymentInfoResponse>(r =>
+            dispatcher.Map<CustomerRepositoryServiceSavePaymentInfoRequest, CustomerRepositoryServiceSavePaymentInfoResponse>(r =>
             {
                 var response = With<IContactsUnitOfWork, CustomerRepositorySavePaymentInfoResponse>(u => u.CustomerRepository.SavePaymentInfo(new CustomerRepositorySavePaymentInfoRequest(
                     r.PaymentMethodId, r.CreditcardHolderName, r.CreditcardMask, r.ExpirationMonth, r.ExpirationYear, r.CreditcardCCV, r.PayBoxTransactionId,
@@ -132,59 +132,59 @@ namespace RaltaZoServer.Services
             });
 
             // The signed-in customer's license plates.
-            d.Map<LicensePlateRepositoryServiceLoadByCurrentUserRequest, LicensePlateRepositoryServiceLoadByCurrentUserResponse>(r =>
+            dispatcher.Map<LicensePlateRepositoryServiceLoadByCurrentUserRequest, LicensePlateRepositoryServiceLoadByCurrentUserResponse>(r =>
                 new LicensePlateRepositoryServiceLoadByCurrentUserResponse(With<IContactsUnitOfWork, LicensePlateRepositoryLoadByCurrentUserResponse>(u =>
                     u.LicensePlateRepository.LoadByCurrentUser(new LicensePlateRepositoryLoadByCurrentUserRequest())).LicensePlates));
-            d.Map<LicensePlateRepositoryServiceLoadDefaultWithCountryByCurrentUserRequest, LicensePlateRepositoryServiceLoadDefaultWithCountryByCurrentUserResponse>(r =>
+            dispatcher.Map<LicensePlateRepositoryServiceLoadDefaultWithCountryByCurrentUserRequest, LicensePlateRepositoryServiceLoadDefaultWithCountryByCurrentUserResponse>(r =>
                 new LicensePlateRepositoryServiceLoadDefaultWithCountryByCurrentUserResponse(With<IContactsUnitOfWork, LicensePlateRepositoryLoadDefaultWithCountryByCurrentUserResponse>(u =>
                     u.LicensePlateRepository.LoadDefaultWithCountryByCurrentUser(new LicensePlateRepositoryLoadDefaultWithCountryByCurrentUserRequest())).Plate));
-            d.Map<LicensePlateRepositoryServiceAddRequest, LicensePlateRepositoryServiceAddResponse>(r =>
+            dispatcher.Map<LicensePlateRepositoryServiceAddRequest, LicensePlateRepositoryServiceAddResponse>(r =>
                 new LicensePlateRepositoryServiceAddResponse(With<IContactsUnitOfWork, LicensePlateRepositoryAddResponse>(u =>
                     u.LicensePlateRepository.Add(new LicensePlateRepositoryAddRequest(r.PlateNumber, r.CountryPlateId))).LicensePlate));
-            d.Map<LicensePlateRepositoryServiceSaveRequest, LicensePlateRepositoryServiceSaveResponse>(r =>
+            dispatcher.Map<LicensePlateRepositoryServiceSaveRequest, LicensePlateRepositoryServiceSaveResponse>(r =>
                 new LicensePlateRepositoryServiceSaveResponse(With<IContactsUnitOfWork, LicensePlateRepositorySaveResponse>(u =>
                     u.LicensePlateRepository.Save(new LicensePlateRepositorySaveRequest(r.LicensePlate))).LicensePlate));
-            d.Map<LicensePlateRepositoryServiceDeleteRequest, LicensePlateRepositoryServiceDeleteResponse>(r =>
+            dispatcher.Map<LicensePlateRepositoryServiceDeleteRequest, LicensePlateRepositoryServiceDeleteResponse>(r =>
             {
                 With<IContactsUnitOfWork, LicensePlateRepositoryDeleteResponse>(u => u.LicensePlateRepository.Delete(new LicensePlateRepositoryDeleteRequest(r.LicensePlateId)));
                 return new LicensePlateRepositoryServiceDeleteResponse();
             });
 
             // The signed-in customer's parking history.
-            d.Map<ParkingSessionHistoryRepositoryServiceGetByCurrentUserRequest, ParkingSessionHistoryRepositoryServiceGetByCurrentUserResponse>(r =>
+            dispatcher.Map<ParkingSessionHistoryRepositoryServiceGetByCurrentUserRequest, ParkingSessionHistoryRepositoryServiceGetByCurrentUserResponse>(r =>
                 new ParkingSessionHistoryRepositoryServiceGetByCurrentUserResponse(With<IPaymentsUnitOfWork, ParkingSessionHistoryRepositoryGetByCurrentUserResponse>(u =>
                     u.ParkingSessionHistoryRepository.GetByCurrentUser(new ParkingSessionHistoryRepositoryGetByCurrentUserRequest(r.Amount))).ParkingSessionList.ToList()));
 
             // The first commit's ParkingSessionLogic: the signed-in customer's session, the two jobs
             // run at the time their caller gives, and the text message path for the customer the
             // caller found.
-            d.Map<ParkingSessionLogicServiceStartRequest, ParkingSessionLogicServiceStartResponse>(r => SignedIn(() =>
+            dispatcher.Map<ParkingSessionLogicServiceStartRequest, ParkingSessionLogicServiceStartResponse>(r => SignedIn(() =>
             {
                 var response = new ParkingSessionLogic().Start(new ParkingSessionLogicStartRequest(r.ParkingMeterId, r.LicensePlateName, r.CountryPlateId, r.ParkingSessionOriginId, r.Longitude, r.Lattitude));
                 return new ParkingSessionLogicServiceStartResponse(response.LicensePlate, response.StartTime, response.CurrentTime, response.CurrentPrice, response.Meter, response.ValidationResult);
             }));
-            d.Map<ParkingSessionLogicServiceStopRequest, ParkingSessionLogicServiceStopResponse>(r => SignedIn(() =>
+            dispatcher.Map<ParkingSessionLogicServiceStopRequest, ParkingSessionLogicServiceStopResponse>(r => SignedIn(() =>
                 new ParkingSessionLogicServiceStopResponse(new ParkingSessionLogic().Stop(new ParkingSessionLogicStopRequest()).ValidationResult)));
-            d.Map<ParkingSessionLogicServiceCheckCurrentRequest, ParkingSessionLogicServiceCheckCurrentResponse>(r => SignedIn(() =>
+            dispatcher.Map<ParkingSessionLogicServiceCheckCurrentRequest, ParkingSessionLogicServiceCheckCurrentResponse>(r => SignedIn(() =>
             {
                 var response = new ParkingSessionLogic().CheckCurrent(new ParkingSessionLogicCheckCurrentRequest());
                 return new ParkingSessionLogicServiceCheckCurrentResponse(response.LicensePlate, response.StartTime, response.CurrentTime, response.CurrentPrice, response.Meter,
                                                                           (ParkingSessionState)response.ParkingSessionState);
             }));
-            d.Map<ParkingSessionLogicServiceEndExpiredSessionsRequest, ParkingSessionLogicServiceEndExpiredSessionsResponse>(r =>
+            dispatcher.Map<ParkingSessionLogicServiceEndExpiredSessionsRequest, ParkingSessionLogicServiceEndExpiredSessionsResponse>(r =>
             {
                 new ParkingSessionLogic().EndExpiredSessions(new ParkingSessionLogicEndExpiredSessionsRequest(r.CurrentTime));
                 return new ParkingSessionLogicServiceEndExpiredSessionsResponse();
             });
-            d.Map<ParkingSessionLogicServicePayClosedParkingSessionsRequest, ParkingSessionLogicServicePayClosedParkingSessionsResponse>(r =>
+            dispatcher.Map<ParkingSessionLogicServicePayClosedParkingSessionsRequest, ParkingSessionLogicServicePayClosedParkingSessionsResponse>(r =>
             {
                 new ParkingSessionLogic().PayClosedParkingSessions(new ParkingSessionLogicPayClosedParkingSessionsRequest(r.CurrentTime));
                 return new ParkingSessionLogicServicePayClosedParkingSessionsResponse();
             });
-            d.Map<ParkingSessionLogicServiceStartByParkingMeterNameAndPlateNumberRequest, ParkingSessionLogicServiceStartByParkingMeterNameAndPlateNumberResponse>(r =>
+            dispatcher.Map<ParkingSessionLogicServiceStartByParkingMeterNameAndPlateNumberRequest, ParkingSessionLogicServiceStartByParkingMeterNameAndPlateNumberResponse>(r =>
                 new ParkingSessionLogicServiceStartByParkingMeterNameAndPlateNumberResponse(new ParkingSessionLogic().StartByParkingMeterNameAndPlateNumber(
                     new ParkingSessionLogicStartByParkingMeterNameAndPlateNumberRequest(r.ParkingMeterName, r.PlateNumber, r.MobileNumber, r.Customer)).ValidationResult));
-            d.Map<ParkingSessionLogicServiceStopByCustomerRequest, ParkingSessionLogicServiceStopByCustomerResponse>(r =>
+            dispatcher.Map<ParkingSessionLogicServiceStopByCustomerRequest, ParkingSessionLogicServiceStopByCustomerResponse>(r =>
                 new ParkingSessionLogicServiceStopByCustomerResponse(new ParkingSessionLogic().StopByCustomer(
                     new ParkingSessionLogicStopByCustomerRequest(r.Customer, r.MobileNumber)).ValidationResult));
         }
