@@ -271,7 +271,7 @@ namespace CoreClient
                   find.Add(ParkingSessionStateKeys.Charged, new ParkingSessionState(ParkingSessionStateKeys.Charged, cultureKey.CultureId, @"Charged", DateTime.Now, "TEMP", null, null, Guid.NewGuid()));
                   find.Add(ParkingSessionStateKeys.Closed, new ParkingSessionState(ParkingSessionStateKeys.Closed, cultureKey.CultureId, @"Closed", DateTime.Now, "TEMP", null, null, Guid.NewGuid()));
                   find.Add(ParkingSessionStateKeys.Manual, new ParkingSessionState(ParkingSessionStateKeys.Manual, cultureKey.CultureId, @"Active", DateTime.Now, "TEMP", null, null, Guid.NewGuid()));
-                  find.Add(ParkingSessionStateKeys.NoSession, new ParkingSessionState(ParkingSessionStateKeys.NoSession, cultureKey.CultureId, @"Active", DateTime.Now, "TEMP", null, null, Guid.NewGuid()));
+                  find.Add(ParkingSessionStateKeys.NoSession, new ParkingSessionState(ParkingSessionStateKeys.NoSession, cultureKey.CultureId, @"No session", DateTime.Now, "TEMP", null, null, Guid.NewGuid()));
                   find.Add(ParkingSessionStateKeys.Payed, new ParkingSessionState(ParkingSessionStateKeys.Payed, cultureKey.CultureId, @"Payed", DateTime.Now, "TEMP", null, null, Guid.NewGuid()));
                   return new ParkingSessionStates(find);
               }));

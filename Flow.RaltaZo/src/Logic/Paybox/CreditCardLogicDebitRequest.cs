@@ -23,10 +23,8 @@ namespace Flow.RaltaZo.Logic.Paybox
 
         #region Constructor
 
-        /// <summary>
-        /// The constructor takes no token, so PspToken stays null for every instance built here.
-        /// </summary>
         public CreditCardLogicDebitRequest(
+            String pspToken,
             Decimal amountInCents,
             Guid customerId,
             String invoiceReference,
@@ -34,6 +32,7 @@ namespace Flow.RaltaZo.Logic.Paybox
             Guid traceId
             )
         {
+            _pspToken=pspToken;
             _amountInCents=amountInCents;
             _customerId=customerId;
             _invoiceReference=invoiceReference;

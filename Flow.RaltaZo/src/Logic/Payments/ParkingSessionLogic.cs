@@ -543,8 +543,9 @@ namespace Flow.RaltaZo.Logic.Payments
 
 
                 // The tariff plan is found from the meter's current zone, not from the zone id
-                // stored on the session.
-                var parkingMeter = terminalsUow.Instance.ParkingMeterRepository.LoadById(new ParkingMeterRepositoryLoadByIdRequest(session.ParkingMeterId)).Meter;
+                // stored on the session, unless the meter is gone.
+                var parkingMeter = terminalsUow.Instance.ParkingMeterRepository.LoadById(new ParkingMeterRepositoryLoadByIdRequest(session.ParkingMeterId)).Meter
+                                   ?? new ParkingMeterRepositoryLoadByIdResponse.ParkingMeter { ParkingMeterId = session.ParkingMeterId, ParkingZoneId = session.ParkingZoneId };
                 var tariffPlan = paymentUow.Instance.TariffPlanRepository.LoadByParkingZoneIdAndTime(new TariffPlanRepositoryLoadByParkingZoneIdAndTimeRequest(parkingMeter.ParkingZoneId, currentTime, customer.CultureId)).Plan;
                 var assembly = paymentUow.Instance.TariffPlanRepository.LoadAssemblyByTariffPlanId(new TariffPlanRepositoryLoadAssemblyByTariffPlanIdRequest(tariffPlan?.TariffPlanId ?? session.TariffPlanId)).Assembly;
                 ITariffPlanCalculatorLogic tariffPlanCalculator = tariffPlanLogicFactory.Instance.LoadFromAssembly(new TariffPlanLogicLoadFromAssemblyRequest(assembly)).TariffPlanCalculatorLogic;
@@ -678,6 +679,7 @@ namespace Flow.RaltaZo.Logic.Payments
             {
                 using (var paymentUnitOfWork = Lifestyle<string, IPaymentsUnitOfWork>.Current())
                 using (var creditCardLogicFactory = Lifestyle<string, ICreditCardLogic>.Current())
+                using (var contactsUnitOfWork = Lifestyle<string, IContactsUnitOfWork>.Current())
                 {
                     //Get closed parking sessions from previous month
                     DateTime periodEnd = new DateTime(request.CurrentTime.Year, request.CurrentTime.Month, 1);
@@ -718,10 +720,11 @@ namespace Flow.RaltaZo.Logic.Payments
                         decimal amount = parkingSessions.Sum(s => s.TotalTaxIncl.Value);
                         Guid invoiceReference = Guid.NewGuid();
                         // The amount is passed in the smallest currency unit, so 12.35 becomes
-                        // 1235. The customer id is the group key, and the trace id links the debit
-                        // to this run's traces.
+                        // 1235. The customer id is the group key, the card is the customer's
+                        // payment token, and the trace id links the debit to this run's traces.
+                        var pspToken = contactsUnitOfWork.Instance.Customers.Where(c => c.Key.CustomerId == parkingSessions.Key).Select(c => c.PspToken).FirstOrDefault();
                         var resultCode = creditCardLogicFactory.Instance.Debit(
-                            new CreditCardLogicDebitRequest(amount*100, parkingSessions.Key, invoiceReference.ToString(), request.CurrentTime, traceId)).ResultCode;
+                            new CreditCardLogicDebitRequest(pspToken, amount*100, parkingSessions.Key, invoiceReference.ToString(), request.CurrentTime, traceId)).ResultCode;
                         // Every result other than Success, failures included, marks the
                         // sessions as Charged instead of Payed.
                         var parkingSessionStateId =
